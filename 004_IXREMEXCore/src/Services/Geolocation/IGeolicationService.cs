@@ -1,0 +1,14 @@
+using System.Threading.Tasks;
+
+namespace IXREMEX.Core.Services.Geolocation
+{
+    /// <summary>
+    /// Location is returned as object, so callers must cast it to the platform type.
+    /// </summary>
+    public interface IGeolicationService
+    {
+        bool IsGpsActivated();
+
+        Task<object> GetCurrentLocation();
+    }
+}

@@ -1,0 +1,16 @@
+#pragma warning disable 1591
+
+namespace IXREMEX.Droid {
+    
+    
+    /// <summary>
+    ///  A list of all the resources defined in the application.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "12.1.0.11")]
+    public partial class Resource {
+        
+        static Resource() {
+            global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.IO;
+using Quatadex.Mobile.Data.Core;
+
+namespace IXREMEX.Droid.Services
+{
+    public class DatabasePathProvider : IDatabasePathProvider
+    {
+        public bool DatabaseFileExists(string path)
+        {
+            var result = File.Exists(path);
+            return result;
+        }
+
+        public string GetDatabasePath()
+        {
+            // Personal resolves to the app's private files directory, so the database is removed
+            // along with the app.
+            var externalFilesDir = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            var databasePath = Path.Combine(externalFilesDir, "IXREMEXDatabase.db3");
+            return databasePath;
+        }
+    }
+}
