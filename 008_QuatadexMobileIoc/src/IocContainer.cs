@@ -15,7 +15,7 @@ namespace Quatadex.Mobile.Ioc
         /// Static and created once per process; there is no way to dispose or reset it from this
         /// class.
         /// </summary>
-        private static readonly UnityContainer _container = new UnityContainer();
+        private static readonly IUnityContainer _container = new UnityContainer();
 
         public object GetInstance(Type type)
         {
@@ -44,6 +44,7 @@ namespace Quatadex.Mobile.Ioc
         {
             switch (lifeTime)
             {
+                case LifeTimeEnum.Singleton:
                 case LifeTimeEnum.Container:
                     return new ContainerControlledLifetimeManager();
                 case LifeTimeEnum.Hierarchical:
@@ -72,12 +73,12 @@ namespace Quatadex.Mobile.Ioc
         /// </summary>
         public void Register<TService, TImplementation>(LifeTimeEnum lifeTime = LifeTimeEnum.Container) where TImplementation : TService
         {
-            _container.RegisterType<TService, TImplementation>(GetLifeTime(lifeTime));
+            _container.RegisterType<TService, TImplementation>((ITypeLifetimeManager)GetLifeTime(lifeTime));
         }
 
         public void Register<TService, TImplementation>(string name, LifeTimeEnum lifeTime = LifeTimeEnum.Container) where TImplementation : TService
         {
-            _container.RegisterType<TService, TImplementation>(name, GetLifeTime(lifeTime));
+            _container.RegisterType<TService, TImplementation>(name, (ITypeLifetimeManager)GetLifeTime(lifeTime));
         }
 
         /// <summary>
@@ -86,24 +87,24 @@ namespace Quatadex.Mobile.Ioc
         /// </summary>
         public void RegisterInstance<TService>(TService instance, LifeTimeEnum lifeTime = LifeTimeEnum.Container)
         {
-            _container.RegisterInstance(instance, GetLifeTime(lifeTime));
+            _container.RegisterInstance(instance, (IInstanceLifetimeManager)GetLifeTime(lifeTime));
         }
 
         public void RegisterInstance<TService>(TService instance, string name, LifeTimeEnum lifeTime = LifeTimeEnum.Container)
         {
-            _container.RegisterInstance(name, instance, GetLifeTime(lifeTime));
+            _container.RegisterInstance(name, instance, (IInstanceLifetimeManager)GetLifeTime(lifeTime));
         }
 
         public void Register(Type service, Type impl, LifeTimeEnum lifeTime = LifeTimeEnum.Container)
         {
-            _container.RegisterType(service, impl, GetLifeTime(lifeTime));
+            _container.RegisterType(service, impl, (ITypeLifetimeManager)GetLifeTime(lifeTime));
         }
 
         public void Register(Type service, Type impl, string name, LifeTimeEnum lifeTime = LifeTimeEnum.Container)
         {
             // The trailing null passes no injection members, so Unity builds the type with its
             // default constructor choice.
-            _container.RegisterType(service, impl, name, GetLifeTime(lifeTime), null);
+            _container.RegisterType(service, impl, name, (ITypeLifetimeManager)GetLifeTime(lifeTime), null);
         }
     }
 }

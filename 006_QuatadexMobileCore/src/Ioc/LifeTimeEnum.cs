@@ -10,6 +10,8 @@ namespace Quatadex.Mobile.Core.Ioc
         Singleton,
         PerRequest,
         PerThread,
+        Container,
+        Hierarchical,
         Undefined = 99
     }
 }

@@ -1,0 +1,9 @@
+namespace Quatadex.Mobile.Data.Core
+{
+    /// <summary>
+    /// Repository of one entity type; BaseRepository holds the operations.
+    /// </summary>
+    public interface IRepository<T>
+    {
+    }
+}
