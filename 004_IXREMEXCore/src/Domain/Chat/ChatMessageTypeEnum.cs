@@ -1,0 +1,7 @@
+namespace IXREMEX.Core.Domain.Chat
+{
+    public enum ChatMessageTypeEnum
+    {
+        Text
+    }
+}

@@ -1,0 +1,8 @@
+namespace IXREMEX.Core.Domain.Chat
+{
+    public enum ChatUserTypeEnum
+    {
+        Client,
+        Operator
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace IXREMEX.Core.Domain
+{
+    public class DocumentsFormModel
+    {
+        public IEnumerable<DocumentFormModel> Documents { get; set; }
+    }
+}

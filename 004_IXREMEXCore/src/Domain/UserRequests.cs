@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace IXREMEX.Core.Domain
+{
+    public class UserRequests
+    {
+        public List<UserRequestData> RequestsSended { get; set; }
+        public List<UserRequestData> RequestsRecieved { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace IXREMEX.Core.Enums
+{
+    public enum AddRequestResponseEnum
+    {
+        NotDefine,
+        Done,
+        Already,
+        NotFoundUser,
+        SameUser
+    }
+}

@@ -1,0 +1,8 @@
+namespace IXREMEX.Core.Enums.Call
+{
+    public enum ConnectionTypeEnum
+    {
+        VIDEO,
+        CHAT
+    }
+}

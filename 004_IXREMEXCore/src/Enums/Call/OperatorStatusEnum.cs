@@ -1,0 +1,9 @@
+namespace IXREMEX.Core.Enums.Call
+{
+    public enum OperatorStatusEnum
+    {
+        Available,
+        Busy,
+        ConnectionPossible
+    }
+}

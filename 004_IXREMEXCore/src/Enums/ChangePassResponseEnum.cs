@@ -1,0 +1,10 @@
+namespace IXREMEX.Core.Enums
+{
+    public enum ChangePassResponseEnum
+    {
+        Ok,
+        NotSuccess,
+        RepeatOldPassword,
+        OldPassError
+    }
+}

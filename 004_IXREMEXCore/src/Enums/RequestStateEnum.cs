@@ -1,0 +1,8 @@
+namespace IXREMEX.Core.Enums
+{
+    public enum RequestStateEnum
+    {
+        Accepted,
+        Declined
+    }
+}
