@@ -29,6 +29,12 @@ namespace Utils {
         } // public List<T> Contents {...
 
         /// <summary>
+        /// An empty page: Count 0 and no contents.
+        /// </summary>
+        public PagedList(int size, int page) : this(size, page, (IOrderedQueryable<T>)null) {
+        } // public PagedList(int size, int page) {
+
+        /// <summary>
         /// Page is zero-based: page 2 with size 10 skips 20 items and keeps items 20 to 29.
         /// </summary>
         public PagedList(int size, int page, IOrderedQueryable<T> queryable) {

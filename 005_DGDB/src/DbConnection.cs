@@ -1,4 +1,3 @@
-using DG.COMM;
 using DG.DB;
 using System;
 using System.Data;

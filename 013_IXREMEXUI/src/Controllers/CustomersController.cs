@@ -1,4 +1,3 @@
-using IXREMEX.Authentication;
 using IXREMEX.Core;
 using IXREMEX.UI.Models;
 using Utils;

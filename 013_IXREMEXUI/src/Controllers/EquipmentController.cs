@@ -10,7 +10,6 @@ using System.Net.Http;
 using IXREMEX.AuthManager;
 using Utils;
 using System.Web.UI;
-using IXREMEX.AuthManager.Models;
 using System.Net.Http.Headers;
 using System.Web;
 

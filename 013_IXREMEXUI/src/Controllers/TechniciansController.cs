@@ -117,7 +117,7 @@ namespace IXREMEX.UI.Controllers
 				// A non-null search selects only rows with Type 1 for this AgentID, matched
 				// against the part, model, make, serial, customer and equipment fields; an empty
 				// string matches every such row.
-				IQueryable<ItemHistory> history = db.ItemHistory
+				IOrderedQueryable<ItemHistory> history = db.ItemHistory
 					.Where(h =>  h.AgentID == id
 						&& h.Type == 1
 						&& (h.ParentNumber.Contains(search)

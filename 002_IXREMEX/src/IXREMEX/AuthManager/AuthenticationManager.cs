@@ -84,7 +84,7 @@ namespace IXREMEX.AuthManager
 			_ChangePassword_161(user, newPassword);
 		}
 
-		private void _ChangePassword_81(string user, string newPassword)
+		private void _ChangePassword_161(string user, string newPassword)
 		{
 			using (SqlConnection conn = new SqlConnection(_ConnectionString))
 			{
