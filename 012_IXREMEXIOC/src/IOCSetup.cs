@@ -112,7 +112,7 @@ namespace IXREMEX.IOC
         public virtual IOCSetup InitDefaults()
 		{
 			//navigation definition
-			_container.Register<INavigationFormDefinitionReader,NavigationReader>(LifeTimeEnum.Singleton);
+			_container.Register<INavigationFormDefinitionReader,IXREMEX.Settings.Navigation.NavigationReader>(LifeTimeEnum.Singleton);
 			//Ioc
 			_container.Register<IIocResolver, IocResolver>(LifeTimeEnum.Singleton);
 			_container.Register<IPageFactory, ViewsFactory>(LifeTimeEnum.Singleton);
@@ -128,7 +128,7 @@ namespace IXREMEX.IOC
             _container.Register<IMessagingCenter, MessagingCenter>(LifeTimeEnum.Singleton);
             _container.Register<IConnectionWrapper, ConnectionWrapper>(LifeTimeEnum.Singleton);
             _container.Register<IViewModelServicesFactory, ViewModelServicesFactory>(LifeTimeEnum.Singleton);
-			_container.Register<ISettingsFactory<ApplicationSettings>, ApplicationSettingsFactory>(LifeTimeEnum.Singleton);
+			_container.Register<ISettingsFactory<IXREMEX.Settings.Application.ApplicationSettings>, ApplicationSettingsFactory>(LifeTimeEnum.Singleton);
 			// Like the line above, the full namespace selects the IXREMEX.Services.Http
 			// implementation.
 			_container.Register<IHttpRestService, IXREMEX.Services.Http.RestService>(LifeTimeEnum.Singleton);
@@ -200,7 +200,7 @@ namespace IXREMEX.IOC
             _container.Register<IDigitalSignatureManager, DigitalSignatureManager>(LifeTimeEnum.Singleton);
             _container.Register<IDocumentManager, DocumentManager>(LifeTimeEnum.Singleton);
             _container.Register<IInsurancesManager, InsurancesManager>(LifeTimeEnum.Singleton);
-            _container.Register<IMediaManager, MediaManager>(LifeTimeEnum.Singleton);
+            _container.Register<IMediaManager, IXREMEX.Managers.MediaManager>(LifeTimeEnum.Singleton);
             _container.Register<IPushManager, PushManager>(LifeTimeEnum.Singleton);
 		  	_container.Register<IRequestManager, RequestManager>(LifeTimeEnum.Singleton);
 			_container.Register<IResourceManager , ResourceManager>(LifeTimeEnum.Singleton);

@@ -7,7 +7,6 @@ using Quatadex.Mobile.Core.Services.Http;
 using IXREMEX.Core.Domain;
 using IXREMEX.Core.Dto;
 using IXREMEX.Core.Dto.Document;
-using IXREMEX.Core.Dto.Security;
 using IXREMEX.Core.Enums;
 using IXREMEX.Core.Repositories;
 using IXREMEX.Core.Services.Document;

@@ -12,6 +12,7 @@ using IXREMEX.Mapper.ToModel.Insurance;
 using IXREMEX.Mapper.ToModel.Receipt;
 using IXREMEX.Mapper.ToModel.Sinister;
 using IXREMEX.Settings.Application;
+using ApplicationSettings = IXREMEX.Settings.Application.ApplicationSettings;
 using System;
 
 namespace IXREMEX.Services

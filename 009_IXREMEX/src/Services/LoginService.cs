@@ -8,6 +8,7 @@ using IXREMEX.Core.Dto.Password;
 using IXREMEX.Core.Enums;
 using IXREMEX.Core.Repositories;
 using IXREMEX.Core.Services.Security;
+using IXREMEX.Core.Services;
 using IXREMEX.Core.Services.Settings;
 using IXREMEX.Mapper.ToDto.User;
 using IXREMEX.Mapper.ToModel.User;

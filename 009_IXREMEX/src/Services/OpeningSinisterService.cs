@@ -8,6 +8,7 @@ using IXREMEX.Core.Services.OpeningSinister;
 using IXREMEX.Mapper.ToDto.OpeningSinister;
 using IXREMEX.Mapper.ToModel.OpeningSinister;
 using IXREMEX.Settings.Application;
+using ApplicationSettings = IXREMEX.Settings.Application.ApplicationSettings;
 using System.IO;
 using System.Threading.Tasks;
 

@@ -8,6 +8,7 @@ using IXREMEX.Core.Managers;
 using IXREMEX.Core.Repositories;
 using IXREMEX.Core.Services;
 using IXREMEX.Settings.Application;
+using ApplicationSettings = IXREMEX.Settings.Application.ApplicationSettings;
 using Xamarin.Forms;
 
 namespace IXREMEX.Services

@@ -18,6 +18,7 @@ using IXREMEX.Core.Services.Geolocation;
 using IXREMEX.Core.Services.PhoneDialer;
 using IXREMEX.Core.Services.PhoneSettings;
 using IXREMEX.Settings.Application;
+using ApplicationSettings = IXREMEX.Settings.Application.ApplicationSettings;
 using IXREMEX.ViewModels.Documents;
 using IXREMEX.ViewModels.Insurances;
 using IXREMEX.ViewModels.Menu;
@@ -513,7 +514,7 @@ namespace IXREMEX.ViewModels
         /// </summary>
         async void LogoutMessageResult(DialogMessageResult obj)
         {
-            if (obj.DialogResult == DialogResult.OK)
+            if (obj.DialogResult == DialogResult.Ok)
             {
                 _userService.RemoveCurrentUser();
                 UnSubscribeEvents();
@@ -532,7 +533,7 @@ namespace IXREMEX.ViewModels
 
         void CloseAppMessageResult(DialogMessageResult obj)
         {
-            if (obj.DialogResult == DialogResult.OK)
+            if (obj.DialogResult == DialogResult.Ok)
             {
                 _deviceService.CloseApp();
             }

@@ -3,6 +3,7 @@ using Quatadex.Mobile.Core.ViewModels;
 using IXREMEX.Core.Managers;
 using IXREMEX.Core.Services;
 using IXREMEX.Settings.Application;
+using ApplicationSettings = IXREMEX.Settings.Application.ApplicationSettings;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Input;

@@ -3,6 +3,7 @@ using Quatadex.Mobile.Core.Settings;
 using IXREMEX.Core.Services.Security;
 using IXREMEX.Core.Services.Settings;
 using IXREMEX.Settings.Application;
+using ApplicationSettings = IXREMEX.Settings.Application.ApplicationSettings;
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;

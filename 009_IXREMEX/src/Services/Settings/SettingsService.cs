@@ -1,4 +1,3 @@
-using Quatadex.Mobile.Core.Services.Settings;
 using IXREMEX.Core.Services.Settings;
 
 namespace IXREMEX.Services.Settings

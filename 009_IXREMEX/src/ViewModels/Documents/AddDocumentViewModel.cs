@@ -17,6 +17,8 @@ using ApplicationSettings = IXREMEX.Settings.Application.ApplicationSettings;
 
 namespace IXREMEX.ViewModels.Documents
 {
+	using Resources = IXREMEX.Properties.Resources;
+
 	/// <summary>
 	/// View model for the page that sends a new document of one category: a required comment, at
 	/// least one photo, and a subtype when the category is Others.
@@ -314,7 +316,7 @@ namespace IXREMEX.ViewModels.Documents
 			{
 				if(haveErrorFields)
 				{
-					await CurrentPage.DisplayAlert(Resources.ErrorFields, Resources.HealthErrorFields, Resources.Accept);
+					await ((Page)CurrentPage).DisplayAlert(Resources.ErrorFields, Resources.HealthErrorFields, Resources.Accept);
 				}
 				else
 				{
@@ -329,17 +331,17 @@ namespace IXREMEX.ViewModels.Documents
 							// step neither asks again nor forgets to refresh the list page.
 							_canRefresh = true;
 							_needConfirmation = false;
-							await CurrentPage.DisplayAlert(Resources.AlentInfo, Resources.HealthRequestResultOk, Resources.Accept);
+							await ((Page)CurrentPage).DisplayAlert(Resources.AlentInfo, Resources.HealthRequestResultOk, Resources.Accept);
 							GoBackCommandExecute();
 						}
 						else
 						{
-							await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo, Resources.Accept);
+							await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo, Resources.Accept);
 						}
 					}
 					catch (Exception)
 					{
-						await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo, Resources.Accept);
+						await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo, Resources.Accept);
 					}
 					finally
 					{
@@ -394,7 +396,7 @@ namespace IXREMEX.ViewModels.Documents
 				}
 				catch (Exception)
 				{
-					await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto, Resources.Accept);
+					await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto, Resources.Accept);
 				}
 				finally
 				{
@@ -403,7 +405,7 @@ namespace IXREMEX.ViewModels.Documents
 			}
 			else
 			{
-				await CurrentPage.DisplayAlert(Resources.Alert, Resources.ErrorMaxImages, Resources.Accept);
+				await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ErrorMaxImages, Resources.Accept);
 			}
 		}
 
@@ -436,7 +438,7 @@ namespace IXREMEX.ViewModels.Documents
 				}
 				catch (Exception)
 				{
-					await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto, Resources.Accept);
+					await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto, Resources.Accept);
 				}
 				finally
 				{
@@ -445,7 +447,7 @@ namespace IXREMEX.ViewModels.Documents
 			}
 			else
 			{
-				await CurrentPage.DisplayAlert(Resources.Alert, Resources.ErrorMaxImages, Resources.Accept);
+				await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ErrorMaxImages, Resources.Accept);
 			}
 		}
 
@@ -497,7 +499,7 @@ namespace IXREMEX.ViewModels.Documents
 				if(_canRefresh)
 				{
 					// Tells the document list page to reload so the new document shows.
-					MessagingCenter.Send<BaseViewModel>(this, MessagingConstants.RefreshDocumentTypeList);
+					MessagingCenter.SendMessage<BaseViewModel>(this, MessagingConstants.RefreshDocumentTypeList);
 				}
 				await PopPage(Navigation, CurrentPage);
 			}

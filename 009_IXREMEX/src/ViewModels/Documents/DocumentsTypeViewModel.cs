@@ -13,6 +13,8 @@ using Xamarin.Forms;
 
 namespace IXREMEX.ViewModels.Documents
 {
+	using Resources = IXREMEX.Properties.Resources;
+
 	/// <summary>
 	/// View model for the list of documents in one category, with delete and a link to add a new
 	/// one.
@@ -231,7 +233,7 @@ namespace IXREMEX.ViewModels.Documents
 					}
 					else
 					{
-						await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.DeleteErrorDocument, Resources.Accept);
+						await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.DeleteErrorDocument, Resources.Accept);
 					}
 				}
 				catch (Exception)
@@ -288,7 +290,7 @@ namespace IXREMEX.ViewModels.Documents
 
 		private void UnsuscribeEvents()
 		{
-			MessagingCenter.Unsubscribe<BaseViewModel>(this, MessagingConstants.RefreshDocumentTypeList);
+			MessagingCenter.UnSubscribe<BaseViewModel>(this, MessagingConstants.RefreshDocumentTypeList);
 		}
 	}
 }

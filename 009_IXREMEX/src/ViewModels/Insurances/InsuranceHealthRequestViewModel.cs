@@ -10,6 +10,7 @@ using IXREMEX.Core.Managers;
 using IXREMEX.Core.Services;
 using IXREMEX.Core.Services.Device;
 using IXREMEX.Settings.Application;
+using ApplicationSettings = IXREMEX.Settings.Application.ApplicationSettings;
 using Quatadex.Mobile.Core.Messaging.Dialogs;
 using Quatadex.Mobile.Core.Settings;
 using Quatadex.Mobile.Core.ViewModels;
@@ -19,6 +20,8 @@ using IXREMEX.Constants;
 
 namespace IXREMEX.ViewModels.Insurances
 {
+    using Resources = IXREMEX.Properties.Resources;
+
 
     /// <summary>
     /// Builds a health request (authorization or refund) with a comment and up to the configured
@@ -259,7 +262,7 @@ namespace IXREMEX.ViewModels.Insurances
             if (string.IsNullOrEmpty(InsuranceRequestComment) || !ListImages.Any() ||
                 string.IsNullOrEmpty(InsuranceRequestUser))
             {
-                await CurrentPage.DisplayAlert(
+                await ((Page)CurrentPage).DisplayAlert(
                     Resources.ErrorFields,
                     Resources.HealthErrorFields,
                     Resources.Accept);
@@ -281,7 +284,7 @@ namespace IXREMEX.ViewModels.Insurances
                         // confirmation.
                         _needConfirmation = false;
 
-                        await CurrentPage.DisplayAlert(
+                        await ((Page)CurrentPage).DisplayAlert(
                             Resources.AlentInfo,
                             Resources.HealthRequestResultOk,
                             Resources.Accept);
@@ -289,12 +292,12 @@ namespace IXREMEX.ViewModels.Insurances
                         GoBackCommandExecute();
                     }
                     else
-                        await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo,
+                        await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo,
                             Resources.Accept);
                 }
                 catch (Exception)
                 {
-                    await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo,
+                    await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo,
                         Resources.Accept);
                 }
                 finally
@@ -360,7 +363,7 @@ namespace IXREMEX.ViewModels.Insurances
                 }
                 catch (Exception)
                 {
-                    await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto,
+                    await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto,
                         Resources.Accept);
                 }
                 finally
@@ -369,7 +372,7 @@ namespace IXREMEX.ViewModels.Insurances
                 }
             }
             else
-                await CurrentPage.DisplayAlert(Resources.Alert, Resources.ErrorMaxImages, Resources.Accept);
+                await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ErrorMaxImages, Resources.Accept);
         }
 
         /// <summary>
@@ -408,7 +411,7 @@ namespace IXREMEX.ViewModels.Insurances
                 }
                 catch (Exception)
                 {
-                    await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto,
+                    await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto,
                         Resources.Accept);
                 }
                 finally
@@ -417,7 +420,7 @@ namespace IXREMEX.ViewModels.Insurances
                 }
             }
             else
-                await CurrentPage.DisplayAlert(Resources.Alert, Resources.ErrorMaxImages, Resources.Accept);
+                await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ErrorMaxImages, Resources.Accept);
         }
 
         /// <summary>
@@ -434,7 +437,7 @@ namespace IXREMEX.ViewModels.Insurances
                 Text = Resources.NeedDeleteConfirmation
             }, "InsuranceHealthRequestView", (result) =>
             {
-                if (result.DialogResult == DialogResult.Accepted)
+                if (result.DialogResult == DialogResult.Ok)
                 {
                     ListImages.Remove(imageControlModel);
 
@@ -479,7 +482,7 @@ namespace IXREMEX.ViewModels.Insurances
                     Text = Resources.HealthRequestBack
                 }, "InsuranceHealthRequestView", async (result) =>
                 {
-                    if (result.DialogResult == DialogResult.Accepted)
+                    if (result.DialogResult == DialogResult.Ok)
                         await PopPage(Navigation, CurrentPage);
                 });
             }

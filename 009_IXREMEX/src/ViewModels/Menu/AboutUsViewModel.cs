@@ -7,6 +7,8 @@ using IXREMEX.Properties;
 
 namespace IXREMEX.ViewModels.Menu
 {
+    using Resources = IXREMEX.Properties.Resources;
+
 
     /// <summary>
     /// Screen that loads the "about us" HTML from the insurances service and shows an error text

@@ -8,6 +8,8 @@ using IXREMEX.Properties;
 
 namespace IXREMEX.ViewModels.Menu
 {
+    using Resources = IXREMEX.Properties.Resources;
+
 
     /// <summary>
     /// Screen that loads the contact details from the insurances service, with a refresh that

@@ -10,6 +10,8 @@ using IXREMEX.Properties;
 
 namespace IXREMEX.ViewModels.Menu
 {
+    using Resources = IXREMEX.Properties.Resources;
+
 
     /// <summary>
     /// Lists the user's push notifications and shows a message in place of the list when there are

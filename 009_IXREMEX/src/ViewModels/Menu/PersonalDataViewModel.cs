@@ -10,6 +10,8 @@ using IXREMEX.Properties;
 
 namespace IXREMEX.ViewModels.Menu
 {
+    using Resources = IXREMEX.Properties.Resources;
+
     /// <summary>
     /// Shows the user's data and lets it be edited on a copy; the shown data changes only after the
     /// server accepts the save.
@@ -201,7 +203,7 @@ namespace IXREMEX.ViewModels.Menu
                         // later edit does not alter the shown data.
                         UserData = UserDataEdit.Clone();
 
-                        await CurrentPage.DisplayAlert(Resources.AlentInfo, Resources.HealthRequestResultOk,
+                        await ((Page)CurrentPage).DisplayAlert(Resources.AlentInfo, Resources.HealthRequestResultOk,
                             Resources.Accept);
 
                         // Here this only leaves edit mode, since ShowEdit is still true; the page
@@ -209,7 +211,7 @@ namespace IXREMEX.ViewModels.Menu
                         GoBackCommandExecute();
                     }
                     else
-                        await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo,
+                        await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo,
                             Resources.Accept);
                 }
                 catch (Exception)

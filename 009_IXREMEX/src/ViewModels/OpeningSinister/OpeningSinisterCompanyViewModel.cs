@@ -22,6 +22,8 @@ using Quatadex.Mobile.Core.ViewModels;
 
 namespace IXREMEX.ViewModels.OpeningSinister
 {
+    using Resources = IXREMEX.Properties.Resources;
+
     /// <summary>
     /// View model for the non-motor claim wizard. Exactly one of the main data, claim data, injured
     /// parties, documents or success panels is meant to be visible at a time, and the flags
@@ -596,31 +598,31 @@ namespace IXREMEX.ViewModels.OpeningSinister
                     _saveAddHarmedPersonCommand = _saveAddHarmedPersonCommand ?? new Command(SaveAddHarmedPersonCommandExecute);
 
         public ICommand EditHarmedPersonCommand =>
-                    _editHarmedPersonCommand = _editHarmedPersonCommand ?? new Command<HarmedUserModel>(EditHarmedPersonCommandExecute);
+                    _editHarmedPersonCommand = _editHarmedPersonCommand ?? new Xamarin.Forms.Command<HarmedUserModel>(EditHarmedPersonCommandExecute);
 
         public ICommand DeleteHarmedPersonCommand =>
-                    _deleteHarmedPersonCommand = _deleteHarmedPersonCommand ?? new Command<HarmedUserModel>(DeleteHarmedPersonCommandExecute);
+                    _deleteHarmedPersonCommand = _deleteHarmedPersonCommand ?? new Xamarin.Forms.Command<HarmedUserModel>(DeleteHarmedPersonCommandExecute);
 
         public ICommand GetCityFromPostalCodeCommand =>
                     _getCityFromPostalCodeCommand = _getCityFromPostalCodeCommand ?? new Command(GetCityFromPostalCodeCommandExecute);
 
         public ICommand GetSinisterCausesFromTypologyCommand =>
-                    _getSinisterCausesFromTypologyCommand = _getSinisterCausesFromTypologyCommand ?? new Command<SinisterTypologyModel>(GetSinisterCausesFromTypologyCommandExecute);
+                    _getSinisterCausesFromTypologyCommand = _getSinisterCausesFromTypologyCommand ?? new Xamarin.Forms.Command<SinisterTypologyModel>(GetSinisterCausesFromTypologyCommandExecute);
 
         public ICommand AddDocumentCommand =>
-                    _addDocumentCommand = _addDocumentCommand ?? new Command<FileModel>(AddDocumentCommandExecute);
+                    _addDocumentCommand = _addDocumentCommand ?? new Xamarin.Forms.Command<FileModel>(AddDocumentCommandExecute);
 
         public ICommand DeleteAddedFileFromListCommand =>
-                    _deleteAddedFileFromListCommand = _deleteAddedFileFromListCommand ?? new Command<FileModel>(DeleteAddedFileFromListCommandExecute);
+                    _deleteAddedFileFromListCommand = _deleteAddedFileFromListCommand ?? new Xamarin.Forms.Command<FileModel>(DeleteAddedFileFromListCommandExecute);
 
         public ICommand AddPhotoFromCameraCommand =>
-                    _addPhotoFromCameraCommand = _addPhotoFromCameraCommand ?? new Command<FileModel>(AddPhotoFromCameraCommandExecute);
+                    _addPhotoFromCameraCommand = _addPhotoFromCameraCommand ?? new Xamarin.Forms.Command<FileModel>(AddPhotoFromCameraCommandExecute);
 
         public ICommand GoBackConfirmationCommand =>
                     _goBackConfirmationCommand = _goBackConfirmationCommand ?? new Command(GoBackConfirmationCommandExecute);
 
         public ICommand SetSinisterCauseSelectedItemCommand =>
-                    _setSinisterCauseSelectedItemCommand = _setSinisterCauseSelectedItemCommand ?? new Command<SinisterCauseModel>(SetSinisterCauseSelectedItemCommandExecute);
+                    _setSinisterCauseSelectedItemCommand = _setSinisterCauseSelectedItemCommand ?? new Xamarin.Forms.Command<SinisterCauseModel>(SetSinisterCauseSelectedItemCommandExecute);
 
         public ICommand ShowSinisterTypologiesPickerCommand =>
                     _showSinisterTypologiesPickerCommand = _showSinisterTypologiesPickerCommand ?? new Command(ShowSinisterTypologiesPickerCommandExecute);
@@ -635,7 +637,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
                     _closeDocumentsTypePickerCommand = _closeDocumentsTypePickerCommand ?? new Command(CloseDocumentsTypePickerCommandExecute);
 
         public ICommand DocumentIsSelectedCommand =>
-                    _documentIsSelectedCommand = _documentIsSelectedCommand ?? new Command<DocumentFormModel>(DocumentIsSelectedCommandExecute);
+                    _documentIsSelectedCommand = _documentIsSelectedCommand ?? new Xamarin.Forms.Command<DocumentFormModel>(DocumentIsSelectedCommandExecute);
 
         public ICommand AddDocumentsTypesCommand =>
                     _addDocumentsTypesCommand = _addDocumentsTypesCommand ?? new Command(AddDocumentsTypesCommandExecute);

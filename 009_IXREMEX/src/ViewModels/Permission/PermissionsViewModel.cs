@@ -10,6 +10,8 @@ using Quatadex.Mobile.Core.ViewModels;
 using Xamarin.Forms;
 
 namespace IXREMEX.ViewModels.Permission {
+	using Resources = IXREMEX.Properties.Resources;
+
 	/// <summary>
 	/// Lists the access requests the user has sent and received, and sends, accepts or declines
 	/// them by ID number.

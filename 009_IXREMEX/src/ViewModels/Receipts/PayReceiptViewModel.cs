@@ -6,9 +6,12 @@ using IXREMEX.Core.Domain;
 using IXREMEX.Core.Managers;
 using IXREMEX.Properties;
 using IXREMEX.Settings.Application;
+using ApplicationSettings = IXREMEX.Settings.Application.ApplicationSettings;
 using Xamarin.Forms;
 
 namespace IXREMEX.ViewModels.Receipts {
+	using Resources = IXREMEX.Properties.Resources;
+
 	/// <summary>
 	/// Hosts the payment web page and shows an alert when the page reaches the success or error URL
 	/// in the PayReceipt.

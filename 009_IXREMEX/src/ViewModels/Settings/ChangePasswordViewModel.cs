@@ -7,6 +7,8 @@ using IXREMEX.Properties;
 using Xamarin.Forms;
 
 namespace IXREMEX.ViewModels.Settings {
+	using Resources = IXREMEX.Properties.Resources;
+
 	/// <summary>
 	/// Validates the password change locally before calling the login service, and maps each
 	/// service result to a message.

@@ -10,6 +10,8 @@ using IXREMEX.Properties;
 using Xamarin.Forms;
 
 namespace IXREMEX.ViewModels.SigningFile {
+	using Resources = IXREMEX.Properties.Resources;
+
 	/// <summary>
 	/// Screen that hosts the signing web page and, once the page navigates to a URL marking the
 	/// document as signed, saves, opens and uploads the signed PDF.

@@ -1,4 +1,5 @@
 using IXREMEX.Core.Managers;
+using IXREMEX.Views.Video;
 using System;
 using System.Windows.Input;
 using MediaManager;

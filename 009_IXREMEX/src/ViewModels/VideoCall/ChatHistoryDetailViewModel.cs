@@ -2,6 +2,7 @@ using Quatadex.Mobile.Core.ViewModels;
 using IXREMEX.Core.Domain.Chat;
 using IXREMEX.Core.Managers;
 using IXREMEX.Properties;
+using IXREMEX.Views.VideoCall;
 using IXREMEX.ViewModels.VideoCall;
 using Xamarin.Forms;
 using System;
@@ -12,6 +13,8 @@ using System.Windows.Input;
 
 namespace IXREMEX.ViewModels.VideoCall
 {
+    using Resources = IXREMEX.Properties.Resources;
+
     /// <summary>
     /// Shows the messages of one past conversation, passed in as navigation context data.
     /// </summary>

@@ -4,7 +4,7 @@ using IXREMEX.Core.Domain.Chat;
 using IXREMEX.Core.Managers;
 using IXREMEX.Core.Services;
 using IXREMEX.Properties;
-using IXREMEX.ViewModels.Calls;
+using IXREMEX.Views.VideoCall;
 using Xamarin.Forms;
 using System;
 using System.Collections.ObjectModel;
@@ -12,6 +12,8 @@ using System.Windows.Input;
 
 namespace IXREMEX.ViewModels.VideoCall
 {
+    using Resources = IXREMEX.Properties.Resources;
+
     /// <summary>
     /// Lists the user's past chat conversations and opens one on selection.
     /// </summary>

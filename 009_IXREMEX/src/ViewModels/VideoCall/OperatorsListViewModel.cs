@@ -6,7 +6,7 @@ using IXREMEX.Core.Enums.Call;
 using IXREMEX.Core.Managers;
 using IXREMEX.Core.Services;
 using IXREMEX.Properties;
-using IXREMEX.ViewModels.Calls;
+using IXREMEX.Views.VideoCall;
 using Xamarin.Forms;
 using System;
 using System.Collections.ObjectModel;
@@ -16,6 +16,8 @@ using System.Windows.Input;
 
 namespace IXREMEX.ViewModels.VideoCall
 {
+    using Resources = IXREMEX.Properties.Resources;
+
     /// <summary>
     /// Lists operator roles, refreshes them every five seconds, and starts a chat or video call
     /// with the one selected.

@@ -6,7 +6,6 @@ using IXREMEX.Core.Enums.Call;
 using IXREMEX.Core.Managers;
 using IXREMEX.Core.Services.Geolocation;
 using IXREMEX.Properties;
-using IXREMEX.ViewModels.Calls;
 using Xamarin.Forms;
 using IXREMEX.Views.VideoCall;
 using System;
@@ -18,6 +17,8 @@ using System.Windows.Input;
 
 namespace IXREMEX.ViewModels.VideoCall
 {
+    using Resources = IXREMEX.Properties.Resources;
+
     /// <summary>
     /// Runs a video call or text chat session described by the CallingModel passed as context data.
     /// </summary>
@@ -344,7 +345,7 @@ namespace IXREMEX.ViewModels.VideoCall
         {
             // Closing a chat needs confirmation; the view does the actual close.
             var accept =
-                await CurrentPage.DisplayAlert(
+                await ((Page)CurrentPage).DisplayAlert(
                     Resources.Chat, Resources.ChatFinichAsk,
                     Resources.Accept, Resources.Cancel);
 
