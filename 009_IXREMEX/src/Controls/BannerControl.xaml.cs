@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using IXREMEX.Pages;
+using System.Windows.Input;
+using IXREMEX.Constants;
+using IXREMEX.Core.Enums;
 using IXREMEX.Properties;
 using IXREMEX.Services;
 using IXREMEX.ViewModels;
@@ -44,6 +46,42 @@ namespace IXREMEX.Controls
         private StackLayout LogoutContent;
         private StackLayout MenuOptionExit;
         private StackLayout ExitContent;
+
+        #endregion
+
+        #region Bindable properties
+
+        public static readonly BindableProperty ShowGoBackProperty = CreateVisibility(nameof(ShowGoBack), banner => banner.BackButton);
+        public static readonly BindableProperty ShowTitleProperty = CreateVisibility(nameof(ShowTitle), banner => banner.TitleLabel);
+        public static readonly BindableProperty ShowRefreshProperty = CreateVisibility(nameof(ShowRefresh), banner => banner.RefreshButton);
+        public static readonly BindableProperty ShowMenuProperty = CreateVisibility(nameof(ShowMenu), banner => banner.MenuButton);
+        public static readonly BindableProperty ShowLogoProperty = CreateVisibility(nameof(ShowLogo), banner => banner.LogoImage);
+
+        public static readonly BindableProperty PageTitleProperty = BindableProperty.Create(nameof(PageTitle), typeof(string), typeof(BannerControl),
+            propertyChanged: (bindable, oldValue, newValue) => ((BannerControl)bindable).TitleLabel.Text = (string)newValue);
+
+        public static readonly BindableProperty GoBackCommandProperty = BindableProperty.Create(nameof(GoBackCommand), typeof(ICommand), typeof(BannerControl));
+        public static readonly BindableProperty RefreshCommandProperty = BindableProperty.Create(nameof(RefreshCommand), typeof(ICommand), typeof(BannerControl));
+        public static readonly BindableProperty LogoutCommandProperty = BindableProperty.Create(nameof(LogoutCommand), typeof(ICommand), typeof(BannerControl));
+
+        /// <summary>
+        /// Each Show property makes one header element visible; all start hidden.
+        /// </summary>
+        private static BindableProperty CreateVisibility(string name, Func<BannerControl, VisualElement> element)
+        {
+            return BindableProperty.Create(name, typeof(bool), typeof(BannerControl), false,
+                propertyChanged: (bindable, oldValue, newValue) => element((BannerControl)bindable).IsVisible = (bool)newValue);
+        }
+
+        public bool ShowGoBack { get => (bool)GetValue(ShowGoBackProperty); set => SetValue(ShowGoBackProperty, value); }
+        public bool ShowTitle { get => (bool)GetValue(ShowTitleProperty); set => SetValue(ShowTitleProperty, value); }
+        public bool ShowRefresh { get => (bool)GetValue(ShowRefreshProperty); set => SetValue(ShowRefreshProperty, value); }
+        public bool ShowMenu { get => (bool)GetValue(ShowMenuProperty); set => SetValue(ShowMenuProperty, value); }
+        public bool ShowLogo { get => (bool)GetValue(ShowLogoProperty); set => SetValue(ShowLogoProperty, value); }
+        public string PageTitle { get => (string)GetValue(PageTitleProperty); set => SetValue(PageTitleProperty, value); }
+        public ICommand GoBackCommand { get => (ICommand)GetValue(GoBackCommandProperty); set => SetValue(GoBackCommandProperty, value); }
+        public ICommand RefreshCommand { get => (ICommand)GetValue(RefreshCommandProperty); set => SetValue(RefreshCommandProperty, value); }
+        public ICommand LogoutCommand { get => (ICommand)GetValue(LogoutCommandProperty); set => SetValue(LogoutCommandProperty, value); }
 
         #endregion
 
@@ -355,12 +393,12 @@ namespace IXREMEX.Controls
 
         #region Functions
 
-        public async void Logout()
+        public void Logout()
         {
             try
             {
-                // Signs out through the shared AuthService instance.
-                await AuthService.Default.Signout();
+                // Signing out is the page's LogoutCommand (it asks for confirmation first).
+                LogoutCommand?.Execute(null);
             }
             catch (Exception ex)
             {
@@ -385,22 +423,7 @@ namespace IXREMEX.Controls
         {
             try
             {
-                NavigateToViewModel viewModel = new NavigateToViewModel();
-                viewModel.IsMessaging = false;
-                // A fresh parameter dictionary for each tap means the Add call never meets an
-                // existing key.
-                viewModel.Parameters = new Dictionary<string, object>();
-                // The key "MenuSelected" must match what the Menus page reads from Parameters.
-                viewModel.Parameters.Add("MenuSelected", IXREMEX.Pages.MenusViewModel.MenuItemTypeEnum.PersonalData);
-
-                // Every menu option navigates to the same Menus page. Only the "MenuSelected"
-                // value differs, and it tells that page which section to show. After navigating,
-                // one page is popped from the same navigator's stack.
-                var uri = new Uri("http://IXREMEX/Menus");
-                var navigationParameter = new Dictionary<string, object>();
-                navigationParameter.Add(ConstantsNavigation.NAVIGATE_VIEWMODEL, viewModel);
-                await AppContext.CurrentPage.Navigator.NavigateTo(uri, navigationParameter);
-                await AppContext.CurrentPage.Navigator.Navigation.PopAsync();
+                await SelectMenuOption(MenuOptionEnum.PersonalData);
             }
             catch (Exception ex)
             {
@@ -412,16 +435,7 @@ namespace IXREMEX.Controls
         {
             try
             {
-                NavigateToViewModel viewModel = new NavigateToViewModel();
-                viewModel.IsMessaging = false;
-                viewModel.Parameters = new Dictionary<string, object>();
-                viewModel.Parameters.Add("MenuSelected", IXREMEX.Pages.MenusViewModel.MenuItemTypeEnum.Contact);
-
-                var uri = new Uri("http://IXREMEX/Menus");
-                var navigationParameter = new Dictionary<string, object>();
-                navigationParameter.Add(ConstantsNavigation.NAVIGATE_VIEWMODEL, viewModel);
-                await AppContext.CurrentPage.Navigator.NavigateTo(uri, navigationParameter);
-                await AppContext.CurrentPage.Navigator.Navigation.PopAsync();
+                await SelectMenuOption(MenuOptionEnum.Contact);
             }
             catch (Exception ex)
             {
@@ -433,16 +447,7 @@ namespace IXREMEX.Controls
         {
             try
             {
-                NavigateToViewModel viewModel = new NavigateToViewModel();
-                viewModel.IsMessaging = false;
-                viewModel.Parameters = new Dictionary<string, object>();
-                viewModel.Parameters.Add("MenuSelected", IXREMEX.Pages.MenusViewModel.MenuItemTypeEnum.Notifications);
-
-                var uri = new Uri("http://IXREMEX/Menus");
-                var navigationParameter = new Dictionary<string, object>();
-                navigationParameter.Add(ConstantsNavigation.NAVIGATE_VIEWMODEL, viewModel);
-                await AppContext.CurrentPage.Navigator.NavigateTo(uri, navigationParameter);
-                await AppContext.CurrentPage.Navigator.Navigation.PopAsync();
+                await SelectMenuOption(MenuOptionEnum.Notifications);
             }
             catch (Exception ex)
             {
@@ -454,16 +459,7 @@ namespace IXREMEX.Controls
         {
             try
             {
-                NavigateToViewModel viewModel = new NavigateToViewModel();
-                viewModel.IsMessaging = false;
-                viewModel.Parameters = new Dictionary<string, object>();
-                viewModel.Parameters.Add("MenuSelected", IXREMEX.Pages.MenusViewModel.MenuItemTypeEnum.Documents);
-
-                var uri = new Uri("http://IXREMEX/Menus");
-                var navigationParameter = new Dictionary<string, object>();
-                navigationParameter.Add(ConstantsNavigation.NAVIGATE_VIEWMODEL, viewModel);
-                await AppContext.CurrentPage.Navigator.NavigateTo(uri, navigationParameter);
-                await AppContext.CurrentPage.Navigator.Navigation.PopAsync();
+                await SelectMenuOption(MenuOptionEnum.Documents);
             }
             catch (Exception ex)
             {
@@ -475,16 +471,7 @@ namespace IXREMEX.Controls
         {
             try
             {
-                NavigateToViewModel viewModel = new NavigateToViewModel();
-                viewModel.IsMessaging = false;
-                viewModel.Parameters = new Dictionary<string, object>();
-                viewModel.Parameters.Add("MenuSelected", IXREMEX.Pages.MenusViewModel.MenuItemTypeEnum.Permissions);
-
-                var uri = new Uri("http://IXREMEX/Menus");
-                var navigationParameter = new Dictionary<string, object>();
-                navigationParameter.Add(ConstantsNavigation.NAVIGATE_VIEWMODEL, viewModel);
-                await AppContext.CurrentPage.Navigator.NavigateTo(uri, navigationParameter);
-                await AppContext.CurrentPage.Navigator.Navigation.PopAsync();
+                await SelectMenuOption(MenuOptionEnum.Permissions);
             }
             catch (Exception ex)
             {
@@ -496,17 +483,7 @@ namespace IXREMEX.Controls
         {
             try
             {
-
-                NavigateToViewModel viewModel = new NavigateToViewModel();
-                viewModel.IsMessaging = false;
-                viewModel.Parameters = new Dictionary<string, object>();
-                viewModel.Parameters.Add("MenuSelected", IXREMEX.Pages.MenusViewModel.MenuItemTypeEnum.AboutUs);
-
-                var uri = new Uri("http://IXREMEX/Menus");
-                var navigationParameter = new Dictionary<string, object>();
-                navigationParameter.Add(ConstantsNavigation.NAVIGATE_VIEWMODEL, viewModel);
-                await AppContext.CurrentPage.Navigator.NavigateTo(uri, navigationParameter);
-                await AppContext.CurrentPage.Navigator.Navigation.PopAsync();
+                await SelectMenuOption(MenuOptionEnum.AboutUs);
             }
             catch (Exception ex)
             {
@@ -514,14 +491,40 @@ namespace IXREMEX.Controls
             }
         }
 
-        private void Logout_OnTapped(object sender, EventArgs e)
+        private async void Logout_OnTapped(object sender, EventArgs e)
         {
-
+            try
+            {
+                await LoadMenu(false);
+                Logout();
+            }
+            catch (Exception ex)
+            {
+                return;
+            }
         }
 
-        private void Exit_OnTapped(object sender, EventArgs e)
+        private async void Exit_OnTapped(object sender, EventArgs e)
         {
+            try
+            {
+                await SelectMenuOption(MenuOptionEnum.Exit);
+            }
+            catch (Exception ex)
+            {
+                return;
+            }
+        }
 
+        /// <summary>
+        /// Closes the drop-down, then tells the page that listens (the insurances page, the only
+        /// one showing the menu) which option was chosen; that page navigates to it. The sender
+        /// type is BannerControl, as the subscription expects.
+        /// </summary>
+        private async Task SelectMenuOption(MenuOptionEnum option)
+        {
+            await LoadMenu(false);
+            MessagingCenter.Send(this, MessagingConstants.OptionMenuSelected, option);
         }
         #endregion
 
@@ -547,10 +550,9 @@ namespace IXREMEX.Controls
         {
             try
             {
-                // The menu is fully closed before the Chat page is opened.
+                // The menu is fully closed before the page refreshes.
                 await LoadMenu(false);
-                var uri = new Uri("http://IXREMEX/Chat");
-                await AppContext.CurrentPage.Navigator.NavigateTo(uri);
+                RefreshCommand?.Execute(null);
             }
             catch (Exception ex)
             {
@@ -562,14 +564,9 @@ namespace IXREMEX.Controls
         {
             try
             {
-                LoadMenu(false);
-                // Any open popup is dismissed before the page stack is considered.
-                await AppContext.Navigator.Navigation.PopPopupAsync();
-
-                // Pops a page only when more than one page is on the stack, so the root page is
-                // never removed.
-                if (AppContext.Navigator.Navigation.NavigationStack.Count > 1)
-                    await AppContext.Navigator.Navigation.PopAsync();
+                await LoadMenu(false);
+                // The page's GoBackCommand decides how to leave (some ask for confirmation).
+                GoBackCommand?.Execute(null);
             }
             catch (Exception ex)
             {
@@ -586,20 +583,28 @@ namespace IXREMEX.Controls
                 // visibility is switched only after all eight have finished. On close, the panel
                 // stays shown while its items animate out. On open, the panel becomes visible only
                 // once every item's animation has run.
-                await AnimationService.AppearAnimationDivide(ExitContent, viewOn);
-                await AnimationService.AppearAnimationDivide(LogoutContent, viewOn);
-                await AnimationService.AppearAnimationDivide(ContactContent, viewOn);
-                await AnimationService.AppearAnimationDivide(AboutUsContent, viewOn);
-                await AnimationService.AppearAnimationDivide(PermissionsContent, viewOn);
-                await AnimationService.AppearAnimationDivide(DocumentsContent, viewOn);
-                await AnimationService.AppearAnimationDivide(NotificationsContent, viewOn);
-                await AnimationService.AppearAnimationDivide(PersonalDataContent, viewOn);
+                await AppearAnimationDivide(ExitContent, viewOn);
+                await AppearAnimationDivide(LogoutContent, viewOn);
+                await AppearAnimationDivide(ContactContent, viewOn);
+                await AppearAnimationDivide(AboutUsContent, viewOn);
+                await AppearAnimationDivide(PermissionsContent, viewOn);
+                await AppearAnimationDivide(DocumentsContent, viewOn);
+                await AppearAnimationDivide(NotificationsContent, viewOn);
+                await AppearAnimationDivide(PersonalDataContent, viewOn);
                 MenuView.IsVisible = viewOn;
             }
             catch (Exception ex)
             {
                 return;
             }
+        }
+
+        /// <summary>
+        /// Shows or hides one menu item by fading it in or out.
+        /// </summary>
+        private static async Task AppearAnimationDivide(View item, bool viewOn)
+        {
+            await item.FadeTo(viewOn ? 1 : 0, AnimationConstants.AnimationTimeMilisec);
         }
 
         #endregion

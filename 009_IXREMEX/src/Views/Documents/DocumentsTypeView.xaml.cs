@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 using IXREMEX.ViewModels.Documents;
 using IXREMEX.Core.Domain;
 using IXREMEX.Controls.Images;
-using Quatadex.Mobile.Core.Exceptions;
 
 namespace IXREMEX.Views.Documents
 {

@@ -58,7 +58,7 @@ namespace IXREMEX.Views.Insurances
                         var imageSource = (ImageSource)Application.Current.Resources["AutorizacionImageSource"];
                         ImageFirstOption.Source = imageSource;
 
-                        TextFirstOption.Text = Resources.HealthAuth;
+                        TextFirstOption.Text = Properties.Resources.HealthAuth;
                     }
                     else if (_currentInsurance.InsuranceType != InsuranceTypeEnum.None)
                     {
@@ -83,14 +83,14 @@ namespace IXREMEX.Views.Insurances
                         {
                             var imageSource2 = (ImageSource)Application.Current.Resources["GruaImageSource"];
                             ImageFirstOption.Source = imageSource2;
-                            TextFirstOption.Text = Resources.InsuranceAssistence;
+                            TextFirstOption.Text = Properties.Resources.InsuranceAssistence;
                         }
                     }
                     else
                     {
                         var imageSource = (ImageSource)Application.Current.Resources["GruaImageSource"];
                         ImageFirstOption.Source = imageSource;
-                        TextFirstOption.Text = Resources.InsuranceAssistence;
+                        TextFirstOption.Text = Properties.Resources.InsuranceAssistence;
                     }
                 }
             }

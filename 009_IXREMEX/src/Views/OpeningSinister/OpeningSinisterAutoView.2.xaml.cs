@@ -4,7 +4,6 @@ using IXREMEX.Controls;
 
 
 using Xamarin.Forms;
-using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Xamarin.Forms.Xaml;
 
 namespace IXREMEX.Views.OpeningSinister
@@ -12,14 +11,6 @@ namespace IXREMEX.Views.OpeningSinister
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OpeningSinisterAutoView : BaseContentPage
     {
-        public OpeningSinisterAutoView()
-        {
-            InitializeComponent();
-            // Resize shrinks the window when the Android keyboard opens, rather than panning it,
-            // so focused fields stay reachable.
-            On<Xamarin.Forms.PlatformConfiguration.Android>().SetWindowSoftInputModeAdjust(Xamarin.Forms.PlatformConfiguration.AndroidSpecific.WindowSoftInputModeAdjust.Resize);
-        }
-
         private DataTemplate CreateContraryTemplate()
         {
             // The factory runs once per item, so each row gets its own view tree.

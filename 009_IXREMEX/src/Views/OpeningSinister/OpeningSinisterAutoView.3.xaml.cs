@@ -2,7 +2,6 @@ using Quatadex.Mobile.XamarinComponents.Pages;
 using IXREMEX.Controls;
 using IXREMEX.Helpers;
 using IXREMEX.Helpers.Converter;
-using IXREMEX.Interfaces;
 using IXREMEX.Properties;
 using IXREMEX.ViewModels;
 using Xamarin.Forms;
@@ -12,19 +11,6 @@ namespace IXREMEX.Views.OpeningSinister
 {
     public partial class OpeningSinisterAutoView : BaseContentPage
     {
-        #region Constructor
-
-        public OpeningSinisterAutoView()
-        {
-            InitializeComponent();
-
-            // The template is a factory method, so each list cell gets its own fresh view tree
-            // rather than sharing one instance.
-            ExistingContrariesListView.ItemTemplate = new DataTemplate(LoadDataTemplate);
-        }
-
-        #endregion Constructor
-
         #region Data template
 
         /// <summary>

@@ -1,4 +1,3 @@
-using Quatadex.Mobile.Core.Repositories;
 using Quatadex.Mobile.XamarinComponents.Pages;
 using IXREMEX.Controls;
 using IXREMEX.Core.Managers;

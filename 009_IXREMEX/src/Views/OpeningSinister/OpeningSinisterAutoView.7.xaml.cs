@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace IXREMEX.Views.OpeningSinister
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OpeningSinisterAutoView : BaseContentPage
     {
         private DataTemplate CreateDocumentItemTemplate()
@@ -70,17 +69,6 @@ namespace IXREMEX.Views.OpeningSinister
                 itemButton.Children.Add(grid);
                 return itemButton;
             });
-        }
-
-        /// <summary>
-        /// Page resources take precedence; otherwise the application dictionary is used, and its
-        /// indexer throws if the key is absent there.
-        /// </summary>
-        private object FindStaticResource(string key)
-        {
-            if (Resources != null && Resources.TryGetValue(key, out var value))
-                return value;
-            return Application.Current.Resources[key];
         }
     }
 }

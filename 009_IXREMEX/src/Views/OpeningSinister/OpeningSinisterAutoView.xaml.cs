@@ -1,4 +1,5 @@
 using Xamarin.Forms;
+using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Xamarin.Forms.Xaml;
 using IXREMEX.ViewModels.OpeningSinister;
 
@@ -10,6 +11,17 @@ namespace IXREMEX.Views.OpeningSinister
         {
             InitializeComponent();
             NavigationPage.SetHasNavigationBar(this, false);
+            // Resize shrinks the window when the Android keyboard opens, rather than panning it,
+            // so focused fields stay reachable.
+            Xamarin.Forms.Application.Current.On<Xamarin.Forms.PlatformConfiguration.Android>().UseWindowSoftInputModeAdjust(Xamarin.Forms.PlatformConfiguration.AndroidSpecific.WindowSoftInputModeAdjust.Resize);
+
+            // The templates are factory methods, so each row gets its own fresh view tree
+            // rather than sharing one instance. CreateSinisterCauseItemTemplate builds the
+            // typology rows: a tap loads that typology's causes (GetSinisterCausesCommand).
+            ExistingContrariesListView.ItemTemplate = new DataTemplate(LoadDataTemplate);
+            BindableLayout.SetItemTemplate(SinisterTypologiesStack, CreateSinisterCauseItemTemplate());
+            BindableLayout.SetItemTemplate(SinisterCausesStack, settingPageDataTemplate());
+            BindableLayout.SetItemTemplate(DocumentsTypesStack, CreateDocumentItemTemplate());
         }
 
         protected override bool OnBackButtonPressed()

@@ -5,14 +5,8 @@ using Xamarin.Forms.Xaml;
 
 namespace IXREMEX.Views.OpeningSinister
 {
-    [XamlCompilation( XamlCompilationOptions.Compile )]
     public partial class OpeningSinisterCompanyView : BaseContentPage
     {
-        public OpeningSinisterCompanyView( )
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds the card shown for each harmed person: header row, details grid, then a one-pixel
         /// divider, stacked in rows 0, 1 and 2 of the container.

@@ -6,14 +6,13 @@ using Xamarin.Forms.Xaml;
 
 namespace IXREMEX.Views.OpeningSinister
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OpeningSinisterCompanyView : BaseContentPage
     {
         /// <summary>
         /// Each list row gets its own view tree from the factory, so no controls are shared between
         /// rows.
         /// </summary>
-        private DataTemplate CreateDocumentItemTemplate()
+        private DataTemplate CreateFileItemTemplate()
         {
             return new DataTemplate(CreateDocumentItemView);
         }
@@ -100,7 +99,7 @@ namespace IXREMEX.Views.OpeningSinister
 
             var addedLabel = new Label
             {
-                Text = Resources.Added,
+                Text = Properties.Resources.Added,
                 TextColor = Color.FromHex("#40BE00"),
                 VerticalOptions = LayoutOptions.CenterAndExpand
             };

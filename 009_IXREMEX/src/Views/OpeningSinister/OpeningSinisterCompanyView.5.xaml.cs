@@ -7,7 +7,6 @@ namespace IXREMEX.Views.OpeningSinister
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
 
-    [XamlFilePath("Views\\OpeningSinister\\OpeningSinisterCompanyView.xaml")]
     public partial class OpeningSinisterCompanyView : BaseContentPage
     {
         /// <summary>

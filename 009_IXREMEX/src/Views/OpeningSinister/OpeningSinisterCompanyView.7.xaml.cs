@@ -1,9 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
-using IXREMEX.Core.Abstractions;
-using IXREMEX.Core.ViewModels;
 using IXREMEX.Properties;
 using Xamarin.Forms;
-using Quatadex.Mobile.XamarinComponents.Models;
 using Quatadex.Mobile.XamarinComponents.Pages;
 using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;
@@ -11,9 +8,6 @@ using Plugin.Geolocator;
 using IXREMEX.Controls;
 using IXREMEX.Core;
 using IXREMEX.Helpers;
-using IXREMEX.Helpers.CodeLists.TierScheme;
-using IXREMEX.Localization.Resources;
-using IXREMEX.ServiceModel.OData.Abstractions;
 
 namespace IXREMEX.Views.OpeningSinister
 {
@@ -91,25 +85,6 @@ namespace IXREMEX.Views.OpeningSinister
                 documentButton.Children.Add(grid);
                 return documentButton;
             });
-        }
-
-        /// <summary>
-        /// Looks up the page's own resources first, then the application's, so a page-level key
-        /// overrides an app-wide one. Returns null when neither has the key.
-        /// </summary>
-        private object FindStaticResource(string key)
-        {
-            if (Resources != null && Resources.TryGetValue(key, out var pageValue))
-            {
-                return pageValue;
-            }
-
-            if (Application.Current?.Resources != null && Application.Current.Resources.TryGetValue(key, out var appValue))
-            {
-                return appValue;
-            }
-
-            return null;
         }
     }
 }

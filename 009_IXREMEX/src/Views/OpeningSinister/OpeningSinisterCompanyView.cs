@@ -1,26 +1,14 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Quatadex.Mobile.Core.Bases;
 using Quatadex.Mobile.Core.Settings;
-using Quatadex.Mobile.Core.Models;
-using Quatadex.Mobile.Core.Utils;
-using Quatadex.Mobile.XamarinComponents.ViewModels;
-using Quatadex.Mobile.XamarinComponents.Commands;
 using Quatadex.Mobile.XamarinComponents.Pages;
 
-using Plugin.Media;
-using Plugin.Media.Abstractions;
 
 using IXREMEX.Core;
-using IXREMEX.Core.Helpers.Service;
 using IXREMEX.Data.Repositories;
 using IXREMEX.Helpers;
-using IXREMEX.Helpers.Service;
-using IXREMEX.Data.Models;
 using IXREMEX.ViewModels;
-using IXREMEX.ViewModels.Claims;
-using IXREMEX.Data.Services;
 using IXREMEX.Properties;
 using IXREMEX.Views.OpeningSinister;
 using IXREMEX.Controls;
@@ -44,9 +32,9 @@ namespace IXREMEX.Views.OpeningSinister
                 #region ROW DEFINITIONS
                 // Three Auto rows in order: header (row 0), no-data area (row 1), divider (row 2).
                 // The Children.Add row indexes below depend on this order.
-                RowDefinition rowDefinition1 = new RowDefinition { Height = new GridLengthTypeConverter().ConvertFromInvariantString("Auto") };
-                RowDefinition rowDefinition2 = new RowDefinition { Height = new GridLengthTypeConverter().ConvertFromInvariantString("Auto") };
-                RowDefinition rowDefinition3 = new RowDefinition { Height = new GridLengthTypeConverter().ConvertFromInvariantString("Auto") };
+                RowDefinition rowDefinition1 = new RowDefinition { Height = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("Auto") };
+                RowDefinition rowDefinition2 = new RowDefinition { Height = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("Auto") };
+                RowDefinition rowDefinition3 = new RowDefinition { Height = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("Auto") };
                 #endregion
 
                 #region Grid
@@ -73,8 +61,8 @@ namespace IXREMEX.Views.OpeningSinister
                 
                 // The star column lets the title take the leftover width, so the Auto column keeps
                 // the button at the right edge at its image's size.
-                ColumnDefinition columnDefinition1 = new ColumnDefinition { Width = new GridLengthTypeConverter().ConvertFromInvariantString("*") };
-                ColumnDefinition columnDefinition2 = new ColumnDefinition { Width = new GridLengthTypeConverter().ConvertFromInvariantString("Auto") };
+                ColumnDefinition columnDefinition1 = new ColumnDefinition { Width = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("*") };
+                ColumnDefinition columnDefinition2 = new ColumnDefinition { Width = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("Auto") };
                 gridTopDetail.ColumnDefinitions.Add(columnDefinition1);
                 gridTopDetail.ColumnDefinitions.Add(columnDefinition2);
                 #endregion

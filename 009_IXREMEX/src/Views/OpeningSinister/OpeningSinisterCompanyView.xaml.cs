@@ -14,6 +14,13 @@ namespace IXREMEX.Views.OpeningSinister
             // The page hides the navigation bar, leaving the device back button as the built-in
             // way out.
             NavigationPage.SetHasNavigationBar(this, false);
+
+            // Rows built in code, one fresh view tree per item: typologies, injured parties, the
+            // files to attach and the document types to choose.
+            BindableLayout.SetItemTemplate(SinisterTypologiesStack, CreateTypologyItemTemplate());
+            BindableLayout.SetItemTemplate(HarmedUsersStack, CreateHarmedPersonTemplate());
+            BindableLayout.SetItemTemplate(FilesToAddStack, CreateFileItemTemplate());
+            BindableLayout.SetItemTemplate(DocumentsTypesStack, CreateDocumentItemTemplate());
         }
         protected override bool OnBackButtonPressed()
         {

@@ -1,6 +1,4 @@
-using IXREMEX.Data;
 using IXREMEX.Properties;
-using IXREMEX.Services.Permission;
 using IXREMEX.ViewModels.Permission;
 using Quatadex.Mobile.XamarinComponents.Pages;
 using Xamarin.Forms;
@@ -11,34 +9,7 @@ namespace IXREMEX.Views.Permission
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PermissionsView : BaseContentPage
     {
-        #region Constructor
-
-        public PermissionsView()
-        {
-            InitializeComponent();
-            // The view model is created once per page instance. OnAppearing casts BindingContext
-            // back to PermissionViewModel, so replacing it with another type would throw there.
-            BindingContext = new PermissionViewModel(new PermissionService());
-        }
-
-        #endregion
-
         #region Methods
-
-        #region Protected
-
-        /// <summary>
-        /// Overrides the method OnAppearing.
-        /// </summary>
-        protected override void OnAppearing()
-        {
-            // The base call runs first. The get command then executes on every appearance, so the
-            // list reloads each time the screen is shown, not only when it is created.
-            base.OnAppearing();
-            ((PermissionViewModel)BindingContext).GetCommand?.Execute(null);
-        }
-
-        #endregion
 
         #region Private
 

@@ -10,6 +10,10 @@ namespace IXREMEX.Views.Permission
             InitializeComponent();
 
             NavigationPage.SetHasNavigationBar(this, false);
+
+            // Sent requests show the other party's DNI and the state; the received rows in the
+            // XAML add the accept and deny buttons.
+            ListViewSended.ItemTemplate = new DataTemplate(CreatePermissionItemCell);
         }
 
         /// <summary>

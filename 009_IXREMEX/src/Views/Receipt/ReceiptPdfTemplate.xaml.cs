@@ -5,7 +5,6 @@ using IXREMEX.Constants;
 
 namespace IXREMEX.Views.Receipt
 {
-    [XamlFilePath("Views\\Receipt\\ReceiptPdfTemplate.xaml")]
     public partial class ReceiptPdfTemplate : StackLayout
     {
         private IXREMEX.Core.Domain.Receipt _currentReceipt;

@@ -8,7 +8,6 @@ using MediaManager;
 
 namespace IXREMEX.Views.Video
 {
-    [XamlFilePath("Views\\Video\\VideoView.xaml")]
     public partial class VideoView : BaseContentPage
     {
         public VideoView()

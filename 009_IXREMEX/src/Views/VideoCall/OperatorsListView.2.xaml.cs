@@ -1,16 +1,7 @@
-using Quatadex.Mobile.Core.Common;
-using IXREMEX.Services;
 using Xamarin.Forms;
-using IXREMEX.ViewModels.Controls;
 using Quatadex.Mobile.XamarinComponents.Pages;
-using IXREMEX.ViewModels.SignalR;
-using IXREMEX.ViewModels.Camera;
-using IXREMEX.Helpers;
 using IXREMEX.Helpers.Converter;
 using IXREMEX.Controls;
-using IXREMEX.Data.DTOs;
-using System.Collections.Generic;
-using System;
 using AppStrings = IXREMEX.Properties.Resources;
 
 namespace IXREMEX.Views.VideoCall
@@ -23,16 +14,6 @@ namespace IXREMEX.Views.VideoCall
         #region Private variables
 
         /// <summary>
-        /// The navigate service.
-        /// </summary>
-        private readonly INavigateService _navigateService;
-
-        /// <summary>
-        /// The operators list view model.
-        /// </summary>
-        private OperatorsListViewModel _operatorsListViewModel;
-
-        /// <summary>
         /// The label that shows the error message.
         /// </summary>
         private Label ErrorMessageLabel;
@@ -41,80 +22,6 @@ namespace IXREMEX.Views.VideoCall
         /// The list of the operators.
         /// </summary>
         private ListView ListViewOperators;
-
-        #endregion
-
-        #region Constructors
-
-        /// <summary>
-        /// This method is used to instantiate a new Operators List Page.
-        /// </summary>
-        public OperatorsListView()
-        {
-            InitializeComponent();
-        }
-
-        #endregion
-
-        #region Overrides
-
-        /// <inheritdoc />
-        protected override void OnAppearing()
-        {
-            base.OnAppearing();
-            // The toast subscription lasts only while the page is visible and is paired with the
-            // unsubscribe in OnDisappearing.
-            _navigateService.SubscribeForOnDemandOperatorToast();
-        }
-
-        /// <inheritdoc />
-        protected override void OnDisappearing()
-        {
-            base.OnDisappearing();
-            // Unsubscribing on disappearing keeps the toast from showing while another page is in
-            // front.
-            _navigateService.UnsubscribeForOnDemandCallOperatorToast();
-        }
-
-        /// <summary>
-        /// This method is used to get the value after the view model binding context has changed.
-        /// </summary>
-        protected override void OnBindingContextChanged()
-        {
-            base.OnBindingContextChanged();
-            // The cast throws an InvalidCastException when the binding context is of another type,
-            // so this page only works with an OperatorsListViewModel; a null context is kept as
-            // null.
-            _operatorsListViewModel = (OperatorsListViewModel)BindingContext;
-        }
-        #endregion
-
-
-        #region Event handlers
-
-        /// <summary>
-        /// This method is used when the item of the list is tapped.
-        /// </summary>
-        /// <param name="sender">Event sender</param>
-        /// <param name="e">Event arguments</param>
-        private async void ListViewOperators_OnItemTapped(object sender, ItemTappedEventArgs e)
-        {
-            // Clearing the selection in both paths keeps the tapped row from staying highlighted,
-            // so tapping the same operator again raises ItemTapped again.
-            try
-            {
-                ((ListView)sender).SelectedItem = null;
-                // The tapped item must be an OperatorCallInformationReportData; any exception from
-                // the cast or the view model is caught here so it does not escape this async void
-                // handler.
-                _operatorsListViewModel.ManageOperatorTapped((OperatorCallInformationReportData)e.Item);
-                
-            }
-            catch (Exception ex)
-            {
-                ((ListView)sender).SelectedItem = null;                
-            }
-        }
 
         #endregion
 
@@ -200,7 +107,7 @@ namespace IXREMEX.Views.VideoCall
             ListViewOperators.SetDynamicResource(VisualElement.BackgroundColorProperty, "White");
             ListViewOperators.ItemTapped += ListViewOperators_OnItemTapped;
             ListViewOperators.SetBinding(ListView.ItemsSourceProperty, "OperatorsList");
-            ListViewOperators.ItemTemplate = new DataTemplate(LoadOperatorItemTemplate);
+            ListViewOperators.ItemTemplate = CreateOperatorItemTemplate();
             contentLayout.Children.Add(ListViewOperators);
 
             var chatHistoryButton = new Button { Text = AppStrings.ChatHistory };
@@ -420,7 +327,7 @@ namespace IXREMEX.Views.VideoCall
             optionButton.SetValue(StackLayout.OrientationProperty, StackOrientation.Horizontal);
             optionButton.SetValue(View.HorizontalOptionsProperty, LayoutOptions.FillAndExpand);
             optionButton.SetDynamicResource(VisualElement.BackgroundColorProperty, "White");
-            optionButton.SetValue(Layout.PaddingProperty, new Thickness(10));
+            optionButton.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(10));
             // The tap runs the bound view model command, for example starting a video call or a
             // chat.
             optionButton.SetBinding(AnimatedButton.ClickCommandProperty, commandPath);

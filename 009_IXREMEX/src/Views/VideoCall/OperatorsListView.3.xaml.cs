@@ -1,26 +1,12 @@
 using IXREMEX.Controls;
-using IXREMEX.Graphql.Models;
 using IXREMEX.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace IXREMEX.Views.VideoCall
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]    
     public partial class OperatorsListView : Quatadex.Mobile.XamarinComponents.Pages.BaseContentPage
     {
-        #region Constructor
-
-        public OperatorsListView()
-        {
-            InitializeComponent();
-            // Set after InitializeComponent so ListViewOperators exists when the template is
-            // built.
-            ListViewOperators.ItemTemplate = CreateOperatorItemTemplate();
-        }
-
-        #endregion
-
         #region Item template
 
         private DataTemplate CreateOperatorItemTemplate()

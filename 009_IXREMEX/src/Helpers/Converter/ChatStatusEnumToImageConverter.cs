@@ -1,0 +1,23 @@
+using System;
+using System.Globalization;
+using IXREMEX.Core.Enums.Call;
+using Xamarin.Forms;
+
+namespace IXREMEX.Helpers.Converter
+{
+    /// <summary>
+    /// Status icon of an operator's chat channel: chat.png when available, chatbusy.png when busy.
+    /// </summary>
+    public class ChatStatusEnumToImageConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return ImageSource.FromFile(value is OperatorStatusEnum status && status == OperatorStatusEnum.Busy ? "chatbusy.png" : "chat.png");
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}
