@@ -1,0 +1,38 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.Http;
+using System.Web.Mvc;
+using System.Web.Routing;
+using IXREMEX.AuthManager;
+
+namespace IXREMEX.UI
+{
+    /// <summary>
+    /// The portal's start: the Web API route for the API controllers, the MVC routes, and
+    /// IxremexAuthorization over every MVC action ([AllowAnonymous] ones aside).
+    /// </summary>
+    public class MvcApplication : HttpApplication
+    {
+        protected void Application_Start()
+        {
+            // Mono's System.Data.Entity is built without its embedded schema files (the CSDL, SSDL
+            // and MSL schemas, the SqlClient provider manifest), so it could read no model.
+            // EntityFramework 6, its successor, carries the same files under the same names.
+            AppDomain.CurrentDomain.ResourceResolve += (sender, args) =>
+                new[] { typeof(System.Data.Entity.DbContext).Assembly, typeof(System.Data.Entity.SqlServer.SqlProviderServices).Assembly }
+                    .FirstOrDefault(a => a.GetManifestResourceInfo(args.Name) != null);
+
+            LicenseManager.EnsureInitialize(ConnectionSettings.SQLServer, ConnectionSettings.Database, ConnectionSettings.Username, ConnectionSettings.Password, AssemblyInfo.AssemblyVersion);
+
+            GlobalFilters.Filters.Add(new IxremexAuthorizationAttribute());
+
+            GlobalConfiguration.Configure(config =>
+                config.Routes.MapHttpRoute("Api", "api/{controller}/{action}", new { action = "DefaultAction" }));
+
+            RouteTable.Routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
+            RouteTable.Routes.MapRoute("CallList", "calllist", new { controller = "Angular", action = "AppRoot" });
+            RouteTable.Routes.MapRoute("Default", "{controller}/{action}/{id}", new { controller = "Home", action = "Index", id = UrlParameter.Optional });
+        }
+    }
+}
