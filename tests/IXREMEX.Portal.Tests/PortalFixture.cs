@@ -100,7 +100,16 @@ namespace IXREMEX.Portal.Tests
         {
             start.RedirectStandardOutput = true;
             start.RedirectStandardError = true;
-            using var process = Process.Start(start);
+            Process started;
+            try
+            {
+                started = Process.Start(start);
+            }
+            catch (System.ComponentModel.Win32Exception e)
+            {
+                throw new InvalidOperationException($"{start.FileName} is missing: the portal needs apt-get install -y mono-complete mono-fastcgi-server4 nginx-light", e);
+            }
+            using var process = started;
             string output = process.StandardOutput.ReadToEnd();
             string error = process.StandardError.ReadToEnd();
             process.WaitForExit();
