@@ -57,7 +57,7 @@ namespace IXREMEX.Droid
 						  .Register<IPhoneDialerService, PhoneDialerService>()
 						  .Register<IPhoneSettingsService, PhoneSettingsService>()
 						  .Register<ISmsService, SmsService>()
-						  .Register<IPlatformService, PlatformService>();
+						  .Register<IPlatformService, Services.PlatformService>();
 
 			// Only TLS 1.2 and 1.1 are enabled for connections made through ServicePointManager in
 			// this process.

@@ -9,6 +9,7 @@ using Xamarin.Essentials;
 
 namespace IXREMEX.Droid.Services
 {
+    using Resources = IXREMEX.Properties.Resources;
     public class PhoneDialerService : IPhoneDialerService
     {
         public void OpenPhoneDialer(string phoneNumber)

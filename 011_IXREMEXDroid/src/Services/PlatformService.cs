@@ -9,7 +9,7 @@ namespace IXREMEX.Droid.Services
         /// </summary>
         public override PlatformEnum GetCurrentPlatform()
         {
-            return PlatformEnum.Android;
+            return PlatformEnum.ANDROID;
         }
     }
 }
