@@ -1,0 +1,189 @@
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using IXREMEX.Constants;
+using IXREMEX.Core.Domain;
+using IXREMEX.Core.Enums;
+using IXREMEX.Core.Managers;
+using IXREMEX.Core.Services;
+using IXREMEX.ViewModels;
+using IXREMEX.ViewModels.Menu;
+using IXREMEX.ViewModels.Receipts;
+using IXREMEX.ViewModels.SigningFile;
+using IXREMEX.Views.InsuranceDetail;
+using IXREMEX.Views.Insurances;
+using IXREMEX.Views.Receipt;
+using Xamarin.Forms;
+using Xunit;
+
+namespace IXREMEX.Jobs.Tests
+{
+    using Resources = IXREMEX.Properties.Resources;
+
+    /// <summary>The policies: list, detail, receipts, claims, copy and signing, phone buttons, notifications, about, contact.</summary>
+    public class PolicyJobsTests
+    {
+        private static async Task<(Phone Phone, InsurancesViewModel Insurances)> Lucia(InsurerServer server)
+        {
+            var phone = await Phone.Start(server);
+            var insurances = await phone.SignIn("12345678Z", "clave1");
+            await Phone.Until(() => insurances.InsurancesList?.Count == 3);
+            return (phone, insurances);
+        }
+
+        private static async Task<InsuranceDetailViewModel> Detail(Phone phone, Insurance insurance)
+        {
+            MessagingCenter.Send(new ListInsurancesDetailTemplate(), MessagingConstants.ListProposalShowDetail, insurance);
+            return await phone.Screen<InsuranceDetailViewModel>();
+        }
+
+        [Fact]
+        public void PolicyList_AndDetail_ShowTheClientsPolicies() => MainThread.Run(async () =>
+        {
+            await using var server = await InsurerServer.Start();
+            var (phone, insurances) = await Lucia(server);
+
+            Assert.Equal(new[] { "HOG-1001", "AUT-2001", "SAL-3001" }, insurances.InsurancesList.Select(i => i.Poliza));
+            var health = insurances.InsurancesList[2];
+            Assert.Equal(InsuranceTypeEnum.Health, health.InsuranceType);
+            Assert.True(health.PendientePago);
+            Assert.False(insurances.InsurancesList[1].PendientePago);
+
+            var detail = await Detail(phone, health);
+            Assert.Equal("Salud Familiar", detail.InsuranceModel.Producto);
+        });
+
+        [Fact]
+        public void Receipts_ListWithPdfCopy_AndThePayPageChargesThePendingOne() => MainThread.Run(async () =>
+        {
+            await using var server = await InsurerServer.Start();
+            var (phone, insurances) = await Lucia(server);
+            await Detail(phone, insurances.InsurancesList[0]);
+            MessagingCenter.Send(new InsuranceDetailReciboTemplate(), MessagingConstants.InsuranceDetailRecibo);
+            var receipts = await phone.Screen<ReceiptsViewModel>();
+            await Phone.Until(() => receipts.ReceiptsList?.Count == 2);
+            var pending = receipts.ReceiptsList.Single(r => r.Pagar.HasValue);
+            Assert.Equal("R-2025-0001", pending.Recibo);
+
+            MessagingCenter.Send(new ReceiptPdfTemplate(), MessagingConstants.ListReceiptPdf, pending);
+            await Phone.Until(() => File.Exists(Phone.SavedFile("9002.pdf")));
+            var pdf = Encoding.Latin1.GetString(File.ReadAllBytes(Phone.SavedFile("9002.pdf")));
+            Assert.StartsWith("%PDF-", pdf);
+            Assert.Contains("(Importe: 325.00 EUR) Tj", pdf);
+
+            MessagingCenter.Send(new ReceiptPayTemplate(), MessagingConstants.ListReceiptPay, pending);
+            // The web view, busy until it has loaded the payment page; then its "Pagar" link, which ends on the
+            // page for a payment made.
+            var pay = await phone.Screen<PayReceiptViewModel>(idle: false);
+            using var web = new HttpClient();
+            var page = await web.GetStringAsync(pay.UrlPayment);
+            pay.NavigatedWebViewCommand.Execute(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = pay.UrlPayment }, pay.UrlPayment, WebNavigationResult.Success));
+            var link = Regex.Match(page, "href=\"(/tpv/[^\"]*/pay[^\"]*)\"").Groups[1].Value.Replace("&amp;", "&");
+            var paid = await web.GetAsync(server.BaseUrl + link.TrimStart('/'));
+            var landed = paid.RequestMessage.RequestUri.ToString();
+            pay.NavigatingWebViewCommand.Execute(new WebNavigatingEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = landed }, landed));
+            Assert.Equal(Resources.PayReceiptOk, await phone.Alert(0));
+
+            pay.GoBackCommand.Execute(null);
+            receipts = await phone.Screen<ReceiptsViewModel>();
+            receipts.RefreshCommand.Execute(null);
+            await Phone.Until(() => receipts.ReceiptsList.All(r => !r.Pagar.HasValue));
+            Assert.Equal("Cobrado", receipts.ReceiptsList.Single(r => r.Recibo == "R-2025-0001").Estado);
+        });
+
+        [Fact]
+        public void ClaimsList_ShowsThePolicysClaims() => MainThread.Run(async () =>
+        {
+            await using var server = await InsurerServer.Start();
+            var (phone, insurances) = await Lucia(server);
+            await Detail(phone, insurances.InsurancesList[0]);
+
+            MessagingCenter.Send(new InsuranceDetailSiniestroTemplate(), MessagingConstants.InsuranceDetailSiniestro);
+            var sinisters = await phone.Screen<SinistersViewModel>();
+            await Phone.Until(() => sinisters.SinistersList?.Count == 2);
+            Assert.Equal(new[] { "7002", "7001" }, sinisters.SinistersList.Select(s => s.Referencia));
+        });
+
+        [Fact]
+        public void PolicyCopy_IsOpened_AndSignedWhereThePolicyAsksForIt() => MainThread.Run(async () =>
+        {
+            await using var server = await InsurerServer.Start();
+            var (phone, insurances) = await Lucia(server);
+
+            var health = await Detail(phone, insurances.InsurancesList[2]);
+            MessagingCenter.Send(new InsuranceDetailDuplicadoTemplate(), MessagingConstants.InsuranceDetailDuplicado);
+            await Phone.Until(() => File.Exists(Phone.SavedFile("103.pdf")));
+            Assert.Contains("(Copia de poliza SAL-3001) Tj", Encoding.Latin1.GetString(File.ReadAllBytes(Phone.SavedFile("103.pdf"))));
+            health.GoBackCommand.Execute(null);
+            await phone.Screen<InsurancesViewModel>();
+
+            await Detail(phone, insurances.InsurancesList[0]);
+            MessagingCenter.Send(new InsuranceDetailDuplicadoTemplate(), MessagingConstants.InsuranceDetailDuplicado);
+            // The web view: the signing page, and its link to the signed document.
+            var signing = await phone.Screen<SigningFileViewModel>(idle: false);
+            using var web = new HttpClient();
+            var page = await web.GetStringAsync(signing.UrlSign.Url);
+            signing.NavigatedWebViewCommand.Execute(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = signing.UrlSign.Url }, signing.UrlSign.Url, WebNavigationResult.Success));
+            var signed = server.BaseUrl + Regex.Match(page, "href=\"/([^\"]*\\[Firmado\\][^\"]*)\"").Groups[1].Value;
+            signing.NavigatingWebViewCommand.Execute(new WebNavigatingEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = signed }, signed));
+
+            await Phone.Until(() => File.Exists(Phone.SavedFile("101.pdf")));
+            Assert.Contains("(Firmado digitalmente por Lucia Fernandez Gomez", Encoding.Latin1.GetString(File.ReadAllBytes(Phone.SavedFile("101.pdf"))));
+            // The signed copy went back to the insurer: the policy no longer asks for a signature.
+            await phone.Screen<InsuranceDetailViewModel>();
+            await Phone.UntilAsync(async () => (await phone.Get<IInsurancesService>().GetCopyInsurance(101)).IsSigned);
+            insurances.RefreshCommand.Execute(null);
+            await Phone.Until(() => !insurances.IsBusy && !insurances.InsurancesList[0].FirmaDigital);
+        });
+
+        [Fact]
+        public void PhoneButtons_DialAndReportTheIncidence_WhichTheNotificationsShow() => MainThread.Run(async () =>
+        {
+            await using var server = await InsurerServer.Start();
+            var (phone, insurances) = await Lucia(server);
+            MessagingCenter.Send(new ListInsurancesAssistenceTemplate(), MessagingConstants.ListProposalAssistence, insurances.InsurancesList[0]);
+            await Phone.Until(() => Android.DeviceEvents.Recorded.Any(e => e.Contains("android.intent.action.DIAL tel:900100100")));
+
+            phone.Menu(MenuOptionEnum.Notifications);
+            var notifications = await phone.Screen<NotificationsViewModel>();
+            await Phone.Until(() =>
+            {
+                if (!notifications.IsBusy && notifications.NotificationsList?.Count != 3) notifications.RefreshCommand.Execute(null);
+                return notifications.NotificationsList?.Count == 3;
+            });
+            Assert.Equal("Asistencia solicitada para la poliza HOG-1001 en (40.4168,-3.7038)", notifications.NotificationsList[0].PushMessage);
+            Assert.Equal("Su siniestro 7002 esta en peritacion", notifications.NotificationsList[1].PushMessage);
+
+            // A policy whose claims go by phone (no claim form).
+            var carmen = await Phone.Start(server);
+            var hers = await carmen.SignIn("11111111H", "clave3");
+            await Phone.Until(() => hers.InsurancesList?.Count == 1);
+            MessagingCenter.Send(new ListInsurancesSinisterTemplate(), MessagingConstants.ListProposalSinister, hers.InsurancesList[0]);
+            await Phone.Until(() => Android.DeviceEvents.Recorded.Any(e => e.Contains("android.intent.action.DIAL tel:900700200")));
+            await Phone.UntilAsync(async () => (await carmen.Get<IPushManager>().GetUserPushInfo()).Any(m => m.PushMessage == "Aviso de siniestro recibido para la poliza HOG-1004"));
+        });
+
+        [Fact]
+        public void AboutUs_AndContact_ShowTheInsurersTexts() => MainThread.Run(async () =>
+        {
+            await using var server = await InsurerServer.Start();
+            var (phone, _) = await Lucia(server);
+
+            phone.Menu(MenuOptionEnum.AboutUs);
+            var about = await phone.Screen<AboutUsViewModel>();
+            await Phone.Until(() => about.AboutUsHtmlSource != null);
+            Assert.Contains("IXREMEX Seguros", about.AboutUsHtmlSource);
+            about.GoBackCommand.Execute(null);
+            await phone.Screen<InsurancesViewModel>();
+
+            phone.Menu(MenuOptionEnum.Contact);
+            var contact = await phone.Screen<ContactViewModel>();
+            await Phone.Until(() => contact.ContactInfo != null);
+            Assert.Equal("910000000", contact.ContactInfo.ContactTel);
+            Assert.Equal("clientes@ixremex.example", contact.ContactInfo.ContactEmail);
+        });
+    }
+}
