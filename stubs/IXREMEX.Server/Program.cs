@@ -37,7 +37,7 @@ namespace IXREMEX.Server
         public static WebApplication Create(string[] args, string seedFile = null)
         {
             var builder = WebApplication.CreateBuilder(args);
-            builder.Logging.SetMinimumLevel(LogLevel.Warning);
+            builder.Logging.SetMinimumLevel(LogLevel.Warning).AddFilter("Microsoft.Hosting.Lifetime", LogLevel.Information);
             var app = builder.Build();
             var store = Store.Load(seedFile ?? Path.Combine(AppContext.BaseDirectory, "seed.json"));
             var gate = new SemaphoreSlim(1);
