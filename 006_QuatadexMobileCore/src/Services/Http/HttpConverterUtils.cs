@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
@@ -11,8 +12,13 @@ namespace Quatadex.Mobile.Core.Services.Http
 	/// </summary>
 	public static class HttpConverterUtils
 	{
+		/// <summary>
+		/// A 404 is thrown as ResourceNotFoundException, which the services catch; other statuses are
+		/// returned for the caller to read.
+		/// </summary>
 		public static HttpResponse CreateResponse(HttpResponseMessage message)
 		{
+			ThrowIfNotFound(message);
 			return new HttpResponse { ResponseMessage = message, StatusCode = message.StatusCode, IsSuccessful = message.IsSuccessStatusCode };
 		}
 
@@ -21,6 +27,7 @@ namespace Quatadex.Mobile.Core.Services.Http
 		/// </summary>
 		public static async Task<HttpResponse<TResponse>> CreateResponse<TResponse>(HttpResponseMessage message, Func<HttpResponseMessage, Task<TResponse>> responseConverter)
 		{
+			ThrowIfNotFound(message);
 			return new HttpResponse<TResponse>
 			{
 				ResponseMessage = message,
@@ -28,6 +35,12 @@ namespace Quatadex.Mobile.Core.Services.Http
 				IsSuccessful = message.IsSuccessStatusCode,
 				Entity = message.IsSuccessStatusCode ? await responseConverter(message) : default(TResponse)
 			};
+		}
+
+		private static void ThrowIfNotFound(HttpResponseMessage message)
+		{
+			if (message.StatusCode == HttpStatusCode.NotFound)
+				throw new ResourceNotFoundException("Resource not found in server " + message.RequestMessage?.RequestUri, null, message.RequestMessage?.RequestUri?.ToString());
 		}
 
 		public static Func<TRequest, Task<HttpContent>> GetRequestJsonConverter<TRequest>()
