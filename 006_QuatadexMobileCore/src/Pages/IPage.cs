@@ -1,3 +1,4 @@
+using System.Threading.Tasks;
 using Quatadex.Mobile.Core.Navigation;
 
 namespace Quatadex.Mobile.Core.Pages
@@ -19,5 +20,13 @@ namespace Quatadex.Mobile.Core.Pages
         /// A method, unlike the Is*Page flags, which are properties.
         /// </summary>
         bool IsModal();
+        /// <summary>
+        /// Shows an alert with one button.
+        /// </summary>
+        Task DisplayAlert(string title, string message, string cancel);
+        /// <summary>
+        /// Shows an alert with two buttons; true when the accept button is pressed.
+        /// </summary>
+        Task<bool> DisplayAlert(string title, string message, string accept, string cancel);
     }
 }

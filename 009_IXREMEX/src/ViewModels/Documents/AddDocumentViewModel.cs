@@ -316,7 +316,7 @@ namespace IXREMEX.ViewModels.Documents
 			{
 				if(haveErrorFields)
 				{
-					await ((Page)CurrentPage).DisplayAlert(Resources.ErrorFields, Resources.HealthErrorFields, Resources.Accept);
+					await CurrentPage.DisplayAlert(Resources.ErrorFields, Resources.HealthErrorFields, Resources.Accept);
 				}
 				else
 				{
@@ -331,17 +331,17 @@ namespace IXREMEX.ViewModels.Documents
 							// step neither asks again nor forgets to refresh the list page.
 							_canRefresh = true;
 							_needConfirmation = false;
-							await ((Page)CurrentPage).DisplayAlert(Resources.AlentInfo, Resources.HealthRequestResultOk, Resources.Accept);
+							await CurrentPage.DisplayAlert(Resources.AlentInfo, Resources.HealthRequestResultOk, Resources.Accept);
 							GoBackCommandExecute();
 						}
 						else
 						{
-							await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo, Resources.Accept);
+							await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo, Resources.Accept);
 						}
 					}
 					catch (Exception)
 					{
-						await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo, Resources.Accept);
+						await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo, Resources.Accept);
 					}
 					finally
 					{
@@ -396,7 +396,7 @@ namespace IXREMEX.ViewModels.Documents
 				}
 				catch (Exception)
 				{
-					await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto, Resources.Accept);
+					await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto, Resources.Accept);
 				}
 				finally
 				{
@@ -405,7 +405,7 @@ namespace IXREMEX.ViewModels.Documents
 			}
 			else
 			{
-				await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ErrorMaxImages, Resources.Accept);
+				await CurrentPage.DisplayAlert(Resources.Alert, Resources.ErrorMaxImages, Resources.Accept);
 			}
 		}
 
@@ -438,7 +438,7 @@ namespace IXREMEX.ViewModels.Documents
 				}
 				catch (Exception)
 				{
-					await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto, Resources.Accept);
+					await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto, Resources.Accept);
 				}
 				finally
 				{
@@ -447,7 +447,7 @@ namespace IXREMEX.ViewModels.Documents
 			}
 			else
 			{
-				await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ErrorMaxImages, Resources.Accept);
+				await CurrentPage.DisplayAlert(Resources.Alert, Resources.ErrorMaxImages, Resources.Accept);
 			}
 		}
 

@@ -233,7 +233,7 @@ namespace IXREMEX.ViewModels.Documents
 					}
 					else
 					{
-						await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.DeleteErrorDocument, Resources.Accept);
+						await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.DeleteErrorDocument, Resources.Accept);
 					}
 				}
 				catch (Exception)

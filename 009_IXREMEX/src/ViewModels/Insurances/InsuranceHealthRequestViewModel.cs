@@ -262,7 +262,7 @@ namespace IXREMEX.ViewModels.Insurances
             if (string.IsNullOrEmpty(InsuranceRequestComment) || !ListImages.Any() ||
                 string.IsNullOrEmpty(InsuranceRequestUser))
             {
-                await ((Page)CurrentPage).DisplayAlert(
+                await CurrentPage.DisplayAlert(
                     Resources.ErrorFields,
                     Resources.HealthErrorFields,
                     Resources.Accept);
@@ -284,7 +284,7 @@ namespace IXREMEX.ViewModels.Insurances
                         // confirmation.
                         _needConfirmation = false;
 
-                        await ((Page)CurrentPage).DisplayAlert(
+                        await CurrentPage.DisplayAlert(
                             Resources.AlentInfo,
                             Resources.HealthRequestResultOk,
                             Resources.Accept);
@@ -292,12 +292,12 @@ namespace IXREMEX.ViewModels.Insurances
                         GoBackCommandExecute();
                     }
                     else
-                        await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo,
+                        await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo,
                             Resources.Accept);
                 }
                 catch (Exception)
                 {
-                    await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo,
+                    await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo,
                         Resources.Accept);
                 }
                 finally
@@ -363,7 +363,7 @@ namespace IXREMEX.ViewModels.Insurances
                 }
                 catch (Exception)
                 {
-                    await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto,
+                    await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto,
                         Resources.Accept);
                 }
                 finally
@@ -372,7 +372,7 @@ namespace IXREMEX.ViewModels.Insurances
                 }
             }
             else
-                await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ErrorMaxImages, Resources.Accept);
+                await CurrentPage.DisplayAlert(Resources.Alert, Resources.ErrorMaxImages, Resources.Accept);
         }
 
         /// <summary>
@@ -411,7 +411,7 @@ namespace IXREMEX.ViewModels.Insurances
                 }
                 catch (Exception)
                 {
-                    await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto,
+                    await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto,
                         Resources.Accept);
                 }
                 finally
@@ -420,7 +420,7 @@ namespace IXREMEX.ViewModels.Insurances
                 }
             }
             else
-                await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ErrorMaxImages, Resources.Accept);
+                await CurrentPage.DisplayAlert(Resources.Alert, Resources.ErrorMaxImages, Resources.Accept);
         }
 
         /// <summary>

@@ -203,7 +203,7 @@ namespace IXREMEX.ViewModels.Menu
                         // later edit does not alter the shown data.
                         UserData = UserDataEdit.Clone();
 
-                        await ((Page)CurrentPage).DisplayAlert(Resources.AlentInfo, Resources.HealthRequestResultOk,
+                        await CurrentPage.DisplayAlert(Resources.AlentInfo, Resources.HealthRequestResultOk,
                             Resources.Accept);
 
                         // Here this only leaves edit mode, since ShowEdit is still true; the page
@@ -211,7 +211,7 @@ namespace IXREMEX.ViewModels.Menu
                         GoBackCommandExecute();
                     }
                     else
-                        await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo,
+                        await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.HealthRequestResultKo,
                             Resources.Accept);
                 }
                 catch (Exception)

@@ -698,17 +698,17 @@ namespace IXREMEX.ViewModels.OpeningSinister
                         }
                         else
                         {
-                            await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ErrorData, Resources.Accept);
+                            await CurrentPage.DisplayAlert(Resources.Alert, Resources.ErrorData, Resources.Accept);
                         }
                     }
                     else
                     {
-                        await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ErrorData, Resources.Accept);
+                        await CurrentPage.DisplayAlert(Resources.Alert, Resources.ErrorData, Resources.Accept);
                     }
                 }
                 else
                 {
-                    await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ErrorData, Resources.Accept);
+                    await CurrentPage.DisplayAlert(Resources.Alert, Resources.ErrorData, Resources.Accept);
                 }
             }
             catch (Exception ex)
@@ -806,47 +806,47 @@ namespace IXREMEX.ViewModels.OpeningSinister
                                                 }
                                                 else
                                                 {
-                                                    await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.NifHolderErrorText, Resources.Accept);
+                                                    await CurrentPage.DisplayAlert(Resources.Alert, Resources.NifHolderErrorText, Resources.Accept);
                                                 }
                                             }
                                             else
                                             {
-                                                await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.SelectCity, Resources.Accept);
+                                                await CurrentPage.DisplayAlert(Resources.Alert, Resources.SelectCity, Resources.Accept);
                                             }
                                         }
                                         else
                                         {
-                                            await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.DamagesErrorText, Resources.Accept);
+                                            await CurrentPage.DisplayAlert(Resources.Alert, Resources.DamagesErrorText, Resources.Accept);
                                         }
                                     }
                                     else
                                     {
-                                        await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.SinisterCircumstancesErrorText, Resources.Accept);
+                                        await CurrentPage.DisplayAlert(Resources.Alert, Resources.SinisterCircumstancesErrorText, Resources.Accept);
                                     }
                                 }
                                 else
                                 {
-                                    await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.AddressErrorText, Resources.Accept);
+                                    await CurrentPage.DisplayAlert(Resources.Alert, Resources.AddressErrorText, Resources.Accept);
                                 }
                             }
                             else
                             {
-                                await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.PostalCodeErrorText, Resources.Accept);
+                                await CurrentPage.DisplayAlert(Resources.Alert, Resources.PostalCodeErrorText, Resources.Accept);
                             }
                         }
                         else
                         {
-                            await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.DateErrorText, Resources.Accept);
+                            await CurrentPage.DisplayAlert(Resources.Alert, Resources.DateErrorText, Resources.Accept);
                         }
                     }
                     else
                     {
-                        await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.SinisterCauseErrorText, Resources.Accept);
+                        await CurrentPage.DisplayAlert(Resources.Alert, Resources.SinisterCauseErrorText, Resources.Accept);
                     }
                 }
                 else
                 {
-                    await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.SinisterTypologyErrorText, Resources.Accept);
+                    await CurrentPage.DisplayAlert(Resources.Alert, Resources.SinisterTypologyErrorText, Resources.Accept);
                 }
             }
             catch (Exception ex)
@@ -967,7 +967,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
             }
             else
             {
-                await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.OpeningSinisterSelectTypologyBeforeCauseText, Resources.Accept);
+                await CurrentPage.DisplayAlert(Resources.Alert, Resources.OpeningSinisterSelectTypologyBeforeCauseText, Resources.Accept);
             }
         }
 
@@ -1000,12 +1000,12 @@ namespace IXREMEX.ViewModels.OpeningSinister
                     }
                     else
                     {
-                        await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ErrorPostalCodeNotFound, Resources.Accept);
+                        await CurrentPage.DisplayAlert(Resources.Alert, Resources.ErrorPostalCodeNotFound, Resources.Accept);
                     }
                 }
                 else
                 {
-                    await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ErrorPostalCodeNotFound, Resources.Accept);
+                    await CurrentPage.DisplayAlert(Resources.Alert, Resources.ErrorPostalCodeNotFound, Resources.Accept);
                     CitiesFromPostalCode = new ObservableCollection<string>();
                 }
                 IsEnabledCitiesPicker = true;
@@ -1061,17 +1061,17 @@ namespace IXREMEX.ViewModels.OpeningSinister
                     }
                     else
                     {
-                        await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ContraryPolizaErrorText, Resources.Accept);
+                        await CurrentPage.DisplayAlert(Resources.Alert, Resources.ContraryPolizaErrorText, Resources.Accept);
                     }
                 }
                 else
                 {
-                    await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ContraryCiaErrorText, Resources.Accept);
+                    await CurrentPage.DisplayAlert(Resources.Alert, Resources.ContraryCiaErrorText, Resources.Accept);
                 }
             }
             else
             {
-                await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ContraryLicensePlateErrorText, Resources.Accept);
+                await CurrentPage.DisplayAlert(Resources.Alert, Resources.ContraryLicensePlateErrorText, Resources.Accept);
             }
         }
 
@@ -1130,7 +1130,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
             }
             catch (Exception ex)
             {
-                await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGeneric, Resources.Accept);
+                await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGeneric, Resources.Accept);
             }
             finally
             {
@@ -1164,7 +1164,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
             }
             catch (Exception ex)
             {
-                await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto, Resources.Accept);
+                await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto, Resources.Accept);
             }
             finally
             {
@@ -1313,12 +1313,12 @@ namespace IXREMEX.ViewModels.OpeningSinister
                 }
                 else
                 {
-                    await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, sinisterSaveResult.message, Resources.Accept);
+                    await CurrentPage.DisplayAlert(Resources.Alert, sinisterSaveResult.message, Resources.Accept);
                 }
             }
             catch (Exception ex)
             {
-                await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.SavingSinisterErrorText, Resources.Accept);
+                await CurrentPage.DisplayAlert(Resources.Alert, Resources.SavingSinisterErrorText, Resources.Accept);
             }
             finally
             {

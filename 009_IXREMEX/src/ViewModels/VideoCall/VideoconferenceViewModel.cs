@@ -345,7 +345,7 @@ namespace IXREMEX.ViewModels.VideoCall
         {
             // Closing a chat needs confirmation; the view does the actual close.
             var accept =
-                await ((Page)CurrentPage).DisplayAlert(
+                await CurrentPage.DisplayAlert(
                     Resources.Chat, Resources.ChatFinichAsk,
                     Resources.Accept, Resources.Cancel);
 
