@@ -9,6 +9,7 @@
 //   1 / Aceptar      answer the alert shown (its button's number or text)
 //   gps LAT LON      the GPS now reports this position (gps off / gps on: the location switch)
 //   file PATH        the next file the app asks the file chooser for is PATH (read from disk)
+//   photo PATH       the next photo the camera takes or the gallery gives is PATH (read from disk)
 // After each line it waits until the app settles and shows the page again; it ends at end of input.
 // All logic stays in the app's code.
 using System;
@@ -24,6 +25,7 @@ using Android.Content;
 using Plugin.FilePicker;
 using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
+using Plugin.Media;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Application = Xamarin.Forms.Application;
@@ -52,6 +54,11 @@ namespace IXREMEX.Launcher
             CrossFilePicker.Current.ChooseFile = () =>
             {
                 Console.WriteLine("[device] file chooser: no file chosen (type `file PATH` before)");
+                return null;
+            };
+            CrossMedia.Current.NextPhoto = () =>
+            {
+                Console.WriteLine("[device] camera/gallery: no photo taken (type `photo PATH` before)");
                 return null;
             };
 
@@ -160,6 +167,19 @@ namespace IXREMEX.Launcher
                 Console.WriteLine("[device] next file chosen will be " + path);
                 return true;
             }
+            if (command == "photo" && words.Length > 1)
+            {
+                var path = Path.GetFullPath(line.Substring(5).Trim());
+                var camera = CrossMedia.Current.NextPhoto;
+                CrossMedia.Current.NextPhoto = () =>
+                {
+                    CrossMedia.Current.NextPhoto = camera;
+                    Console.WriteLine("[device] camera/gallery: " + path);
+                    return path;
+                };
+                Console.WriteLine("[device] next photo will be " + path);
+                return true;
+            }
 
             if (alert != null)
             {
@@ -176,7 +196,7 @@ namespace IXREMEX.Launcher
 
             if (words.Length < 2 || !int.TryParse(words[1], out var n) || n < 1 || n > _screen.Items.Count)
             {
-                Console.WriteLine("(commands: tap N | type N TEXT | pick N ROW | back | gps LAT LON | gps on|off | file PATH)");
+                Console.WriteLine("(commands: tap N | type N TEXT | pick N ROW | back | gps LAT LON | gps on|off | file PATH | photo PATH)");
                 return true;
             }
             var item = _screen.Items[n - 1];

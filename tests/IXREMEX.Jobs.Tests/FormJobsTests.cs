@@ -1,5 +1,4 @@
 using System;
-using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -19,6 +18,7 @@ using IXREMEX.ViewModels.Permission;
 using IXREMEX.ViewModels.VideoCall;
 using IXREMEX.Views.Insurances;
 using Plugin.FilePicker;
+using Plugin.Media;
 using Xamarin.Forms;
 using Xunit;
 
@@ -37,12 +37,13 @@ namespace IXREMEX.Jobs.Tests
             return (phone, insurances);
         }
 
-        /// <summary>A photo on the device, for its file chooser.</summary>
+        /// <summary>A photo on the device, for its file chooser and the next one its camera or gallery gives.</summary>
         private static string PhotoFile(Phone phone, string name)
         {
             var path = Path.Combine(phone.Storage, name);
             File.WriteAllBytes(path, Files.Png("#3366CC", 24));
             CrossFilePicker.Current.ChooseFile = () => path;
+            CrossMedia.Current.NextPhoto = () => path;
             return path;
         }
 
@@ -167,11 +168,12 @@ namespace IXREMEX.Jobs.Tests
             request.SendRequestCommand.Execute(null);
             Assert.Equal(Resources.HealthErrorFields, await phone.Alert(0));
             request.InsuranceRequestComment = "Resonancia de rodilla";
-            request.ListImages = new ObservableCollection<ImageControlModel>
-            {
-                new ImageControlModel { ImageName = "volante", ImageBytes = Files.Png("#FFFFFF", 16) },
-                new ImageControlModel { ImageName = "informe", ImageBytes = Files.Png("#EEEEEE", 16) }
-            };
+            PhotoFile(phone, "volante.png");
+            request.AddPhotoFromCameraCommand.Execute(null);
+            await Phone.Until(() => request.ListImages.Count == 1 && !request.IsBusy);
+            PhotoFile(phone, "informe.png");
+            request.AddPhotoFromGalleryCommand.Execute(null);
+            await Phone.Until(() => request.ListImages.Count == 2 && !request.IsBusy);
             request.SendRequestCommand.Execute(null);
             Assert.Equal(Resources.HealthRequestResultOk, await phone.Alert(1));
             await phone.Screen<InsurancesViewModel>();
@@ -181,7 +183,9 @@ namespace IXREMEX.Jobs.Tests
             Assert.Equal(Resources.HealthRequestRefund, request.PageTitle);
             request.InsuranceRequestUser = "Lucia";
             request.InsuranceRequestComment = "Factura de fisioterapia";
-            request.ListImages.Add(new ImageControlModel { ImageName = "factura", ImageBytes = Files.Png("#DDDDDD", 16) });
+            PhotoFile(phone, "factura.png");
+            request.AddPhotoFromCameraCommand.Execute(null);
+            await Phone.Until(() => request.ListImages.Count == 1 && !request.IsBusy);
             request.SendRequestCommand.Execute(null);
             Assert.Equal(Resources.HealthRequestResultOk, await phone.Alert(2));
 
@@ -208,7 +212,9 @@ namespace IXREMEX.Jobs.Tests
             list.AddNewDocumentCommand.Execute(null);
             var add = await phone.Screen<AddDocumentViewModel>();
             add.InsuranceRequestComment = "DNI renovado";
-            add.ListImages.Add(new ImageControlModel { ImageName = "dni-nuevo", ImageBytes = Files.Png("#C0C0C0", 16) });
+            PhotoFile(phone, "dni-nuevo.png");
+            add.AddPhotoFromCameraCommand.Execute(null);
+            await Phone.Until(() => add.ListImages.Count == 1 && !add.IsBusy);
             add.SendRequestCommand.Execute(null);
             Assert.Equal(Resources.HealthRequestResultOk, await phone.Alert(0));
             list = await phone.Screen<DocumentsTypeViewModel>();
@@ -229,7 +235,9 @@ namespace IXREMEX.Jobs.Tests
             add = await phone.Screen<AddDocumentViewModel>();
             await Phone.Until(() => add.OtherTypes.Count == 3);
             add.InsuranceRequestComment = "Seguro de mi perro";
-            add.ListImages.Add(new ImageControlModel { ImageName = "poliza-perro", ImageBytes = Files.Png("#A0A0A0", 16) });
+            PhotoFile(phone, "poliza-perro.png");
+            add.AddPhotoFromGalleryCommand.Execute(null);
+            await Phone.Until(() => add.ListImages.Count == 1 && !add.IsBusy);
             add.SendRequestCommand.Execute(null);
             Assert.Equal(Resources.HealthErrorFields, await phone.Alert(2));
             add.OtherTypesSelectedItem = add.OtherTypes.Single(t => t.Subtype == "Mascotas");

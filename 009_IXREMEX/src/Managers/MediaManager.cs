@@ -7,12 +7,13 @@ using IXREMEX.Core.Domain;
 using IXREMEX.Core.Dto;
 using IXREMEX.Core.Managers;
 using IXREMEX.Core.Repositories;
-using Xamarin.Essentials;
+using Plugin.Media;
+using Plugin.Media.Abstractions;
 
 namespace IXREMEX.Managers
 {
     /// <summary>
-    /// Camera and gallery through Xamarin.Essentials' MediaPicker, file downloads, and the video
+    /// Camera and gallery through Plugin.Media (CrossMedia), file downloads, and the video
     /// URL of the stored branding style.
     /// </summary>
     public class MediaManager : IMediaManager
@@ -29,12 +30,14 @@ namespace IXREMEX.Managers
         /// </summary>
         public async Task<byte[]> GetPhotoFromCamera()
         {
-            return await ReadBytes(await MediaPicker.CapturePhotoAsync());
+            using var photo = await CrossMedia.Current.TakePhotoAsync(new StoreCameraMediaOptions());
+            return await ReadBytes(photo);
         }
 
         public async Task<byte[]> GetPhotoFromGallery()
         {
-            return await ReadBytes(await MediaPicker.PickPhotoAsync());
+            using var photo = await CrossMedia.Current.PickPhotoAsync();
+            return await ReadBytes(photo);
         }
 
         /// <summary>
@@ -64,7 +67,7 @@ namespace IXREMEX.Managers
         /// </summary>
         public async Task<FileModel> GetPhotoFromCameraMediaFile()
         {
-            var photo = await MediaPicker.CapturePhotoAsync();
+            using var photo = await CrossMedia.Current.TakePhotoAsync(new StoreCameraMediaOptions());
             var bytes = await ReadBytes(photo);
             if (bytes == null)
             {
@@ -74,18 +77,18 @@ namespace IXREMEX.Managers
             {
                 DataArray = bytes,
                 Content = Convert.ToBase64String(bytes),
-                FileName = photo.FileName,
-                FilePath = photo.FullPath
+                FileName = Path.GetFileName(photo.Path),
+                FilePath = photo.Path
             };
         }
 
-        private static async Task<byte[]> ReadBytes(FileResult fileResult)
+        private static async Task<byte[]> ReadBytes(MediaFile mediaFile)
         {
-            if (fileResult == null)
+            if (mediaFile == null)
             {
                 return null;
             }
-            using (var stream = await fileResult.OpenReadAsync())
+            using (var stream = mediaFile.GetStream())
             using (var memoryStream = new MemoryStream())
             {
                 await stream.CopyToAsync(memoryStream);

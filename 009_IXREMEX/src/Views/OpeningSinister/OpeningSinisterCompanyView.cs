@@ -4,6 +4,8 @@ using Xamarin.Forms.Xaml;
 using Quatadex.Mobile.Core.Settings;
 using Quatadex.Mobile.XamarinComponents.Pages;
 
+using Plugin.Media;
+using Plugin.Media.Abstractions;
 
 using IXREMEX.Core;
 using IXREMEX.Data.Repositories;
