@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -13,6 +14,11 @@ using IXREMEX.ViewModels;
 using IXREMEX.ViewModels.Menu;
 using IXREMEX.ViewModels.Receipts;
 using IXREMEX.ViewModels.SigningFile;
+using IXREMEX.ViewModels.Video;
+using MediaManager;
+using MediaManager.Playback;
+using Quatadex.Mobile.Core.Settings;
+using ApplicationSettings = IXREMEX.Settings.Application.ApplicationSettings;
 using IXREMEX.Views.InsuranceDetail;
 using IXREMEX.Views.Insurances;
 using IXREMEX.Views.Receipt;
@@ -185,5 +191,26 @@ namespace IXREMEX.Jobs.Tests
             Assert.Equal("910000000", contact.ContactInfo.ContactTel);
             Assert.Equal("clientes@ixremex.example", contact.ContactInfo.ContactEmail);
         });
-    }
+
+        [Fact]
+        public void VideoBuild_CallButtonOpensTheVideoPage_ThatPlaysTheStyleVideo_AndStopsOnBack() => MainThread.Run(async () =>
+        {
+            await using var server = await InsurerServer.Start();
+            var (phone, insurances) = await Lucia(server);
+            // The video build differs only in its AppId setting.
+            var settings = phone.Get<ISettingsFactory<ApplicationSettings>>().GetSettings();
+            var values = new[] { "BackendUri", "SinistersCompaniesUri", "SinistersAutosUri", "MaxImageWidth", "MaxImageWidthThumbnail" }
+                .ToDictionary(k => k, k => settings.GetValue(k));
+            settings.SetValues(new Dictionary<string, string> { ["AppId"] = "com.ixremex.video" }, values);
+
+            insurances.MenuBottomCallCommand.Execute(null);
+            var video = await phone.Screen<VideoViewModel>();
+            await Phone.Until(() => CrossMediaManager.Current.State == MediaPlayerState.Playing);
+            Assert.Equal("http://127.0.0.1:5080/media/bienvenida.mp4", CrossMediaManager.Current.Source);
+
+            video.GoBackCommand.Execute(null);
+            await phone.Screen<InsurancesViewModel>();
+            Assert.Equal(MediaPlayerState.Stopped, CrossMediaManager.Current.State);
+        });
+}
 }
