@@ -8,6 +8,7 @@ using Android.App;
 using Android.Content;
 using Android.Telephony;
 using IXREMEX.Droid.Services;
+using IXREMEX.ViewModels;
 using IXREMEX.Views;
 using Xamarin.Forms;
 using Xunit;
@@ -29,6 +30,7 @@ namespace IXREMEX.Droid.Tests
 
             var page = Xamarin.Forms.Application.Current.MainPage;
             var login = Assert.IsType<LoginView>(page is NavigationPage navigation ? navigation.CurrentPage : page);
+            Assert.IsType<LoginViewModel>(login.BindingContext);
             var resources = Xamarin.Forms.Application.Current.Resources;
             Assert.Equal(Color.FromHex("#24B0BF"), resources["PrimaryColor"]);
             // App's own default for this key is rsmloginlanscape.png; the head's InitializeImages replaces it.
