@@ -3,21 +3,14 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using IXREMEX.Controls;
 using IXREMEX.Core.Domain;
 using IXREMEX.Core.Domain.Chat;
 using IXREMEX.Core.Managers;
 using IXREMEX.Core.Services;
-using IXREMEX.Core.Services.Device;
-using IXREMEX.Core.Services.PhoneDialer;
-using IXREMEX.Core.Services.PhoneSettings;
-using IXREMEX.Core.Services.Sms;
-using IXREMEX.Droid.Services;
-using IXREMEX.IOC;
 using IXREMEX.Ioc;
-using IXREMEX.Ixremex.Common;
 using IXREMEX.Helpers.TemplateSelector;
-using IXREMEX.Settings.Application;
 using IXREMEX.ViewModels.OpeningSinister;
 using IXREMEX.Views.Insurances;
 using IXREMEX.Views.Receipt;
@@ -26,7 +19,6 @@ using Quatadex.Mobile.Core.Navigation;
 using Quatadex.Mobile.Core.Navigation.Definition;
 using Quatadex.Mobile.Core.Platform;
 using Quatadex.Mobile.Core.ViewModels;
-using Quatadex.Mobile.Data.Core;
 using Xamarin.Forms;
 using Xunit;
 
@@ -35,8 +27,8 @@ namespace IXREMEX.Screens.Tests
     public class ScreensTests
     {
         /// <summary>
-        /// Starts the app the way the Android head does (Forms.Init, IOCSetup with the platform
-        /// services, new App()), with the database in a folder of its own.
+        /// Starts the app as the launcher does (its MainLauncher activity, which starts MainActivity),
+        /// with the app's private folder, where the database is, in a folder of its own.
         /// </summary>
         private static void StartApp()
         {
@@ -44,21 +36,12 @@ namespace IXREMEX.Screens.Tests
                 return;
 
             var home = Path.Combine(Path.GetTempPath(), "ixremex-screens-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(home);
+            Directory.CreateDirectory(Path.Combine(home, "Documents"));
             Environment.SetEnvironmentVariable("HOME", home);
 
-            Forms.Init(null, null);
-            IOCSetup.Instance.InitDefaults()
-                .RegisterInstance(new ApplicationSettingsReader(typeof(IxremexCommonClass).Assembly, "IXREMEX.Ixremex.Common.Settings.ApplicationSettings.xml"))
-                .Register<IDeviceService, DeviceService>()
-                .Register<IDatabasePathProvider, DatabasePathProvider>()
-                .Register<IFileManagerService, FileManagerService>()
-                .Register<IImageResizerService, ImageResizerService>()
-                .Register<IPhoneDialerService, PhoneDialerService>()
-                .Register<IPhoneSettingsService, PhoneSettingsService>()
-                .Register<ISmsService, SmsService>()
-                .Register<IPlatformService, IXREMEX.Droid.Services.PlatformService>();
-            new App();
+            var launcher = typeof(IXREMEX.Droid.MainActivity).Assembly.GetTypes()
+                .Single(t => t.GetCustomAttribute<Android.App.ActivityAttribute>()?.MainLauncher == true);
+            Android.App.Application.Context.StartActivity(new Android.Content.Intent(Android.App.Application.Context, launcher));
         }
 
         [Fact]
