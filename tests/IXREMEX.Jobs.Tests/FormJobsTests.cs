@@ -29,14 +29,6 @@ namespace IXREMEX.Jobs.Tests
     /// <summary>The form jobs: motor and company claims, health requests, documents, permissions, operators and chat.</summary>
     public class FormJobsTests
     {
-        private static async Task<(Phone Phone, InsurancesViewModel Insurances)> Lucia(InsurerServer server)
-        {
-            var phone = await Phone.Start(server);
-            var insurances = await phone.SignIn("12345678Z", "clave1");
-            await Phone.Until(() => insurances.InsurancesList?.Count == 3);
-            return (phone, insurances);
-        }
-
         /// <summary>A photo on the device, for its file chooser and the next one its camera or gallery gives.</summary>
         private static string PhotoFile(Phone phone, string name)
         {
@@ -54,7 +46,7 @@ namespace IXREMEX.Jobs.Tests
         public void MotorClaim_ChecksThePolicy_GivesCausesAndCities_AndStoresTheClaimWithItsFiles() => MainThread.Run(async () =>
         {
             await using var server = await InsurerServer.Start();
-            var (phone, insurances) = await Lucia(server);
+            var (phone, insurances) = await Phone.Lucia(server);
             MessagingCenter.Send(new ListInsurancesSinisterTemplate(), MessagingConstants.ListProposalSinister, insurances.InsurancesList[1]);
             var form = await phone.Screen<OpeningSinisterAutoViewModel>();
             await Phone.Until(() => form.SinisterTypologies?.Count == 2);
@@ -106,7 +98,7 @@ namespace IXREMEX.Jobs.Tests
         public void CompanyClaim_ChecksNifAndPolicy_GivesTypologies_TakesInjuredParties_AndStoresTheClaim() => MainThread.Run(async () =>
         {
             await using var server = await InsurerServer.Start();
-            var (phone, insurances) = await Lucia(server);
+            var (phone, insurances) = await Phone.Lucia(server);
             MessagingCenter.Send(new ListInsurancesSinisterTemplate(), MessagingConstants.ListProposalSinister, insurances.InsurancesList[0]);
             var form = await phone.Screen<OpeningSinisterCompanyViewModel>();
             await Phone.Until(() => form.OpeningSinisterCompany?.Poliza == "HOG-1001" && !form.IsBusy);
@@ -158,7 +150,7 @@ namespace IXREMEX.Jobs.Tests
         public void HealthRequests_AuthorisationAndRefund_GoWithTheirPhotos() => MainThread.Run(async () =>
         {
             await using var server = await InsurerServer.Start();
-            var (phone, insurances) = await Lucia(server);
+            var (phone, insurances) = await Phone.Lucia(server);
             var health = insurances.InsurancesList[2];
 
             MessagingCenter.Send(new ListInsurancesAssistenceTemplate(), MessagingConstants.ListProposalAssistence, health);
@@ -198,7 +190,7 @@ namespace IXREMEX.Jobs.Tests
         public void Documents_TypesListAddWithSubtypeAndDelete() => MainThread.Run(async () =>
         {
             await using var server = await InsurerServer.Start();
-            var (phone, _) = await Lucia(server);
+            var (phone, _) = await Phone.Lucia(server);
             phone.Menu(MenuOptionEnum.Documents);
             var types = await phone.Screen<DocumentsViewModel>();
             await Phone.Until(() => types.DocumentTypes?.Count == 9);
@@ -252,7 +244,7 @@ namespace IXREMEX.Jobs.Tests
         public void Permissions_SendByDni_AcceptAndDeny() => MainThread.Run(async () =>
         {
             await using var server = await InsurerServer.Start();
-            var (phone, _) = await Lucia(server);
+            var (phone, _) = await Phone.Lucia(server);
             phone.Menu(MenuOptionEnum.Permissions);
             var permissions = await phone.Screen<PermissionsViewModel>();
             await Phone.Until(() => permissions.RequestsRecieved?.Count == 1 && permissions.RequestsSended?.Count == 1);
@@ -286,7 +278,7 @@ namespace IXREMEX.Jobs.Tests
         public void Operators_ChatWithAFreeOperator_AndTheChatHistory() => MainThread.Run(async () =>
         {
             await using var server = await InsurerServer.Start();
-            var (phone, insurances) = await Lucia(server);
+            var (phone, insurances) = await Phone.Lucia(server);
             await Phone.Until(() => insurances.ShowButtonContact);
             insurances.MenuBottomVideoCommand.Execute(null);
             var operators = await phone.Screen<OperatorsListViewModel>();

@@ -96,6 +96,15 @@ namespace IXREMEX.Jobs.Tests
 
         public Phone(string storage = null) { Storage = storage ?? Directory.CreateTempSubdirectory("ixremex-phone").FullName; }
 
+        /// <summary>A start signed in as the seed's first client, with her three policies listed.</summary>
+        public static async Task<(Phone Phone, InsurancesViewModel Insurances)> Lucia(InsurerServer server)
+        {
+            var phone = await Start(server);
+            var insurances = await phone.SignIn("12345678Z", "clave1");
+            await Until(() => insurances.InsurancesList?.Count == 3);
+            return (phone, insurances);
+        }
+
         public static async Task<Phone> Start(InsurerServer server, string storage = null)
         {
             var phone = new Phone(storage);

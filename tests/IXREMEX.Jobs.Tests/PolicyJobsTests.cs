@@ -32,14 +32,6 @@ namespace IXREMEX.Jobs.Tests
     /// <summary>The policies: list, detail, receipts, claims, copy and signing, phone buttons, notifications, about, contact.</summary>
     public class PolicyJobsTests
     {
-        private static async Task<(Phone Phone, InsurancesViewModel Insurances)> Lucia(InsurerServer server)
-        {
-            var phone = await Phone.Start(server);
-            var insurances = await phone.SignIn("12345678Z", "clave1");
-            await Phone.Until(() => insurances.InsurancesList?.Count == 3);
-            return (phone, insurances);
-        }
-
         private static async Task<InsuranceDetailViewModel> Detail(Phone phone, Insurance insurance)
         {
             MessagingCenter.Send(new ListInsurancesDetailTemplate(), MessagingConstants.ListProposalShowDetail, insurance);
@@ -50,7 +42,7 @@ namespace IXREMEX.Jobs.Tests
         public void PolicyList_AndDetail_ShowTheClientsPolicies() => MainThread.Run(async () =>
         {
             await using var server = await InsurerServer.Start();
-            var (phone, insurances) = await Lucia(server);
+            var (phone, insurances) = await Phone.Lucia(server);
 
             Assert.Equal(new[] { "HOG-1001", "AUT-2001", "SAL-3001" }, insurances.InsurancesList.Select(i => i.Poliza));
             var health = insurances.InsurancesList[2];
@@ -66,7 +58,7 @@ namespace IXREMEX.Jobs.Tests
         public void Receipts_ListWithPdfCopy_AndThePayPageChargesThePendingOne() => MainThread.Run(async () =>
         {
             await using var server = await InsurerServer.Start();
-            var (phone, insurances) = await Lucia(server);
+            var (phone, insurances) = await Phone.Lucia(server);
             await Detail(phone, insurances.InsurancesList[0]);
             MessagingCenter.Send(new InsuranceDetailReciboTemplate(), MessagingConstants.InsuranceDetailRecibo);
             var receipts = await phone.Screen<ReceiptsViewModel>();
@@ -104,7 +96,7 @@ namespace IXREMEX.Jobs.Tests
         public void ClaimsList_ShowsThePolicysClaims() => MainThread.Run(async () =>
         {
             await using var server = await InsurerServer.Start();
-            var (phone, insurances) = await Lucia(server);
+            var (phone, insurances) = await Phone.Lucia(server);
             await Detail(phone, insurances.InsurancesList[0]);
 
             MessagingCenter.Send(new InsuranceDetailSiniestroTemplate(), MessagingConstants.InsuranceDetailSiniestro);
@@ -117,7 +109,7 @@ namespace IXREMEX.Jobs.Tests
         public void PolicyCopy_IsOpened_AndSignedWhereThePolicyAsksForIt() => MainThread.Run(async () =>
         {
             await using var server = await InsurerServer.Start();
-            var (phone, insurances) = await Lucia(server);
+            var (phone, insurances) = await Phone.Lucia(server);
 
             var health = await Detail(phone, insurances.InsurancesList[2]);
             MessagingCenter.Send(new InsuranceDetailDuplicadoTemplate(), MessagingConstants.InsuranceDetailDuplicado);
@@ -149,7 +141,7 @@ namespace IXREMEX.Jobs.Tests
         public void PhoneButtons_DialAndReportTheIncidence_WhichTheNotificationsShow() => MainThread.Run(async () =>
         {
             await using var server = await InsurerServer.Start();
-            var (phone, insurances) = await Lucia(server);
+            var (phone, insurances) = await Phone.Lucia(server);
             MessagingCenter.Send(new ListInsurancesAssistenceTemplate(), MessagingConstants.ListProposalAssistence, insurances.InsurancesList[0]);
             await Phone.Until(() => Android.DeviceEvents.Recorded.Any(e => e.Contains("android.intent.action.DIAL tel:900100100")));
 
@@ -176,7 +168,7 @@ namespace IXREMEX.Jobs.Tests
         public void AboutUs_AndContact_ShowTheInsurersTexts() => MainThread.Run(async () =>
         {
             await using var server = await InsurerServer.Start();
-            var (phone, _) = await Lucia(server);
+            var (phone, _) = await Phone.Lucia(server);
 
             phone.Menu(MenuOptionEnum.AboutUs);
             var about = await phone.Screen<AboutUsViewModel>();
@@ -196,7 +188,7 @@ namespace IXREMEX.Jobs.Tests
         public void VideoBuild_CallButtonOpensTheVideoPage_ThatPlaysTheStyleVideo_AndStopsOnBack() => MainThread.Run(async () =>
         {
             await using var server = await InsurerServer.Start();
-            var (phone, insurances) = await Lucia(server);
+            var (phone, insurances) = await Phone.Lucia(server);
             // The video build differs only in its AppId setting.
             var settings = phone.Get<ISettingsFactory<ApplicationSettings>>().GetSettings();
             var values = new[] { "BackendUri", "SinistersCompaniesUri", "SinistersAutosUri", "MaxImageWidth", "MaxImageWidthThumbnail" }
