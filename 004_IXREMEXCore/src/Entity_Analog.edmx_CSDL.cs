@@ -6,13 +6,217 @@ using System;
 
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "ItemHistory_Customer", "Customer", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Customer), "ItemHistories", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ItemHistory))]
 
-[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "ItemHistory_Equipment", "Equipment", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Equipment), "ItemHistories", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ItemHistory))]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "ItemHistory_Equipment", "Equipment", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Equipment), "ItemHistories", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ItemHistory))]
 
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "ItemHistory_Item", "Item", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Item), "ItemHistories", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ItemHistory))]
 
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "ItemNoteDetails_ItemNote", "ItemNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.ItemNote), "ItemNoteDetails", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ItemNoteDetail))]
 
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "ItemNoteDetails_NoteType", "NoteType", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.NoteType), "ItemNoteDetails", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ItemNoteDetail))]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "ActivityCodes_ActivityCodeCategory", "ActivityCodeCategory", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.ActivityCodeCategory), "ActivityCodes", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ActivityCode), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "AgentNoteDetails_AgentNote", "AgentNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.AgentNote), "AgentNoteDetails", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.AgentNoteDetail), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "AgentNoteDetails_NoteType", "NoteType", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.NoteType), "AgentNoteDetails", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.AgentNoteDetail), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "AgentUnavailableHistory_ActivityCode", "ActivityCode", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.ActivityCode), "AgentUnavailableHistory", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.AgentUnavailableHistory), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "AgentUnavailableHistory_Agent", "Agent", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Agent), "AgentUnavailableHistory", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.AgentUnavailableHistory), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "AgentUnavailableHistory_BackupTechnician", "BackupTechnician", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Technician), "AgentUnavailableHistory", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.AgentUnavailableHistory), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Agents_AgentNote", "AgentNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.AgentNote), "Agents", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Agent), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Agents_Branch", "Branch", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Branch), "Agents", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Agent), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Agents_Manager", "Manager", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Agent), "Agents", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Agent), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Bins_Warehouse", "Warehouse", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Warehouse), "Bins", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Bin), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Branch_BranchCustomer", "Customer", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Customer), "Branch", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Branch), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "CallNoteDetails_CallNote", "CallNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.CallNote), "CallNoteDetails", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.CallNoteDetail), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "CallNoteDetails_NoteType", "NoteType", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.NoteType), "CallNoteDetails", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.CallNoteDetail), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Call_QReport", "Call", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Call), "QReport", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.QReport), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Call_Report", "Call", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Call), "Report", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Report), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Calls_Assistants", "Calls", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Call), "Assistants", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Technician))]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Calls_Branch", "Branch", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Branch), "Calls", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Call), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Calls_CallNote", "CallNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.CallNote), "Calls", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Call), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Calls_CallType", "CallType", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.CallType), "Calls", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Call), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Calls_CallbackCall", "CallbackCall", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Call), "Calls", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Call), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Calls_CancelCode", "CancelCode", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.CancelCode), "Calls", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Call), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Calls_Customer", "Customer", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Customer), "Calls", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Call), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Calls_Equipment", "Equipment", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Equipment), "Calls", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Call), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Calls_Location", "Location", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Customer), "Calls", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Call), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Calls_MasterCall", "MasterCall", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Call), "Calls", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Call), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Calls_OnHoldCode", "OnHoldCode", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.OnHoldCode), "Calls", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Call), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Calls_RescheduledCall", "RescheduledCall", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Call), "Calls", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Call), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Calls_ServiceableItem", "ServiceableItem", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.ServiceableItem), "Calls", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Call), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Calls_Technician", "Technician", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Technician), "Calls", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Call), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Calls_UnknownModel", "Model", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Model), "Calls", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Call), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Calls_WorkOrder", "WorkOrder", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.WorkOrder), "Calls", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Call), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "CustomerNoteDetails_CustomerNote", "CustomerNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.CustomerNote), "CustomerNoteDetails", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.CustomerNoteDetail), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "CustomerNoteDetails_NoteType", "NoteType", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.NoteType), "CustomerNoteDetails", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.CustomerNoteDetail), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Customers_Adjustment", "Adjustment", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Adjustment), "Customers", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Customer), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Customers_CustomerNote", "CustomerNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.CustomerNote), "Customers", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Customer), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Customers_OnHoldCode", "OnHoldCode", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.OnHoldCode), "Customers", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Customer), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Customers_ParentLocation", "ParentLocation", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Customer), "Customers", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Customer), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Customers_PriceLevel", "PriceLevel", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.PriceLevel), "Customers", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Customer), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Customers_Technician", "Technician", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Technician), "Customers", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Customer), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "EquipmentNoteDetails_EquipmentNote", "EquipmentNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.EquipmentNote), "EquipmentNoteDetails", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.EquipmentNoteDetail), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "EquipmentNoteDetails_NoteType", "NoteType", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.NoteType), "EquipmentNoteDetails", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.EquipmentNoteDetail), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Equipment_Customer", "Customer", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Customer), "Equipment", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Equipment), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Equipment_EquipmentNote", "EquipmentNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.EquipmentNote), "Equipment", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Equipment), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Equipment_HostEquipment", "HostEquipment", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Equipment), "Equipment", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Equipment), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Equipment_Item", "Item", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Item), "Equipment", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Equipment), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Equipment_Location", "Location", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Customer), "Equipment", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Equipment), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Equipment_Technician", "Technician", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Technician), "Equipment", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Equipment), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "GroupMembers_Agent", "Agent", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Agent), "GroupMembers", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.GroupMember), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "GroupMembers_Group", "Group", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Group), "GroupMembers", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.GroupMember), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "GroupRelations_Group", "Group", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Group), "GroupRelations", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.GroupRelation), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "GroupRelations_RelatedGroup", "RelatedGroup", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Group), "GroupRelations", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.GroupRelation), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Items_Category", "Category", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.ItemCategory), "Items", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Item), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Items_ItemNote", "ItemNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.ItemNote), "Items", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Item), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Items_Model", "Model", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Model), "Items", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Item), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "MakeNoteDetails_MakeNote", "MakeNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.MakeNote), "MakeNoteDetails", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.MakeNoteDetail), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "MakeNoteDetails_NoteType", "NoteType", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.NoteType), "MakeNoteDetails", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.MakeNoteDetail), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Makes_MakeNote", "MakeNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.MakeNote), "Makes", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Make), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Meter_MostRecentMeterReading", "MostRecentMeterReading", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.MeterReading), "Meter", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Meter), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Meters_Equipment", "Equipment", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Equipment), "Meters", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Meter), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "ModelNoteDetails_ModelNote", "ModelNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.ModelNote), "ModelNoteDetails", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ModelNoteDetail), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "ModelNoteDetails_NoteType", "NoteType", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.NoteType), "ModelNoteDetails", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ModelNoteDetail), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Models_Make", "Make", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Make), "Models", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Model), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Models_ModelNote", "ModelNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.ModelNote), "Models", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Model), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "QReportHolds_OnHoldCode", "OnHoldCode", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.OnHoldCode), "QReportHolds", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.QReportHold), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "QReportLabors_Technician", "Technician", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Technician), "QReportLabors", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.QReportLabor), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "QReportMaterials_Item", "Item", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Item), "QReportMaterials", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.QReportMaterial), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "QReportMeterReadings_Meter", "Meter", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Meter), "QReportMeterReadings", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.QReportMeterReading), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "QReport_Holds", "QReport", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.QReport), "Holds", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.QReportHold), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "QReport_Labors", "QReport", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.QReport), "Labors", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.QReportLabor), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "QReport_Materials", "QReport", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.QReport), "Materials", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.QReportMaterial), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "QReport_MeterReadings", "QReport", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.QReport), "MeterReadings", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.QReportMeterReading), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "QReport_ProblemCodes", "QReport", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.QReport), "ProblemCodes", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.QReportProblemCode), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "QReport_RepairCodes", "QReport", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.QReport), "RepairCodes", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.QReportRepairCode), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "ReportHolds_OnHoldCode", "OnHoldCode", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.OnHoldCode), "ReportHolds", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ReportHold), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "ReportLabors_Technician", "Technician", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Technician), "ReportLabors", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ReportLabor), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "ReportMaterials_Item", "Item", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Item), "ReportMaterials", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ReportMaterial), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "ReportMeterReadings_Meter", "Meter", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Meter), "ReportMeterReadings", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ReportMeterReading), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Report_Holds", "Report", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Report), "Holds", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ReportHold), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Report_Labors", "Report", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Report), "Labors", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ReportLabor), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Report_Materials", "Report", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Report), "Materials", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ReportMaterial), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Report_MeterReadings", "Report", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Report), "MeterReadings", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ReportMeterReading), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Report_ProblemCodes", "Report", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Report), "ProblemCodes", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ReportProblemCode), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Report_RepairCodes", "Report", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Report), "RepairCodes", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ReportRepairCode), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "SalesOrders_BillTo", "BillTo", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Customer), "SalesOrders", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.SalesOrder), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "SalesOrders_Branch", "Branch", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Branch), "SalesOrders", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.SalesOrder), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "SalesOrders_Customer", "Customer", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Customer), "SalesOrders", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.SalesOrder), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "SalesOrders_Location", "Location", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Customer), "SalesOrders", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.SalesOrder), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "ServiceableItems_Category", "Category", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.ItemCategory), "ServiceableItems", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ServiceableItem), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "ServiceableItems_ItemNote", "ItemNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.ItemNote), "ServiceableItems", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ServiceableItem), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "ServiceableItems_Model", "Model", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Model), "ServiceableItems", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.ServiceableItem), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Technician_Agent", "Agent", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Agent), "Technician", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Technician), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Technicians_BackupTechnician", "BackupTechnician", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Technician), "Technicians", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Technician), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Technicians_Warehouse", "Warehouse", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Warehouse), "Technicians", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Technician), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Users_UserBranches", "Users", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.User), "UserBranches", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Branch))]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Warehouses_Agent", "Agent", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Agent), "Warehouses", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Warehouse), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Warehouses_Branch", "Branch", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Branch), "Warehouses", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Warehouse), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "Warehouses_ParentWarehouse", "ParentWarehouse", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.Warehouse), "Warehouses", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.Warehouse), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "WorkOrderNoteDetails_NoteType", "NoteType", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.NoteType), "WorkOrderNoteDetails", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.WorkOrderNoteDetail), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "WorkOrderNoteDetails_WorkOrderNote", "WorkOrderNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.WorkOrderNote), "WorkOrderNoteDetails", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.WorkOrderNoteDetail), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "WorkOrders_Branch", "Branch", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Branch), "WorkOrders", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.WorkOrder), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "WorkOrders_Customer", "Customer", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::IXREMEX.Core.Customer), "WorkOrders", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.WorkOrder), true)]
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("EaModels", "WorkOrders_WorkOrderNote", "WorkOrderNote", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::IXREMEX.Core.WorkOrderNote), "WorkOrders", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::IXREMEX.Core.WorkOrder), true)]
 
 #endregion
 
@@ -714,9 +918,8 @@ namespace IXREMEX.Core
         {
             get
             {
-                // Null means the related Equipment is not loaded or not set. The relationship is
-                // declared with a multiplicity of one, so a saved row is expected to have an
-                // Equipment.
+                // Null means the related Equipment is not loaded or not set: EquipmentID, the key
+                // of this relationship, is nullable, so the Equipment end is zero or one.
                 return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IXREMEX.Core.Equipment>("EaModels.ItemHistory_Equipment", "Equipment").Value;
             }
             set
