@@ -67,5 +67,18 @@ namespace IXREMEX.Portal.Tests
             Assert.Contains(NoSqlServer, body);
             Assert.Contains("IXREMEX.UI.Controllers.API.CallsController.Get", body);
         }
+
+        [Fact]
+        public async Task Home_sends_admin_to_Administration_Index_which_checks_the_database_version()
+        {
+            var home = await _portal.Client.SendAsync(_portal.SignedIn("admin", "Home/Index"));
+            Assert.Equal("/Administration", home.Headers.Location.OriginalString);
+
+            var page = await _portal.Client.SendAsync(_portal.SignedIn("admin", "Administration/Index"));
+            string body = await page.Content.ReadAsStringAsync();
+            Assert.Equal(HttpStatusCode.InternalServerError, page.StatusCode);
+            Assert.Contains(NoSqlServer, body);
+            Assert.Contains("IXREMEX.UI.Controllers.AdministrationController.Index", body);
+        }
     }
 }
