@@ -16,12 +16,8 @@ namespace IXREMEX.UI
     {
         protected void Application_Start()
         {
-            // Mono's System.Data.Entity is built without its embedded schema files (the CSDL, SSDL
-            // and MSL schemas, the SqlClient provider manifest), so it could read no model.
-            // EntityFramework 6, its successor, carries the same files under the same names.
-            AppDomain.CurrentDomain.ResourceResolve += (sender, args) =>
-                new[] { typeof(System.Data.Entity.DbContext).Assembly, typeof(System.Data.Entity.SqlServer.SqlProviderServices).Assembly }
-                    .FirstOrDefault(a => a.GetManifestResourceInfo(args.Name) != null);
+            // The EF schema files and SqlClient provider manifest that Mono's System.Data.Entity lacks.
+            EntityResources.Register();
 
             LicenseManager.EnsureInitialize(ConnectionSettings.SQLServer, ConnectionSettings.Database, ConnectionSettings.Username, ConnectionSettings.Password, AssemblyInfo.AssemblyVersion);
 
