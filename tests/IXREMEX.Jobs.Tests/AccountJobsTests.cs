@@ -39,6 +39,16 @@ namespace IXREMEX.Jobs.Tests
         });
 
         [Fact]
+        public void NewerAppVersion_TheStartShowsTheNewVersionAlert_AndOpensTheStoreInTheBrowser() => MainThread.Run(async () =>
+        {
+            await using var server = await InsurerServer.Start(seed => seed["AppVersion"] = 0.8);
+            var phone = await Phone.Start(server);
+            Assert.Equal(Resources.NewVwrsionMessage, phone.Alerts.Single());
+            await Phone.Until(() => Android.DeviceEvents.Recorded.Contains("start activity android.intent.action.VIEW https://play.google.com/store/apps/details?id=com.ixremex"));
+            Assert.False(phone.Login.LoginVisible);
+        });
+
+        [Fact]
         public void AStoredUser_IsSignedInAtTheNextStart() => MainThread.Run(async () =>
         {
             await using var server = await InsurerServer.Start();

@@ -55,9 +55,18 @@ namespace IXREMEX.Jobs.Tests
 
         private InsurerServer(WebApplication app, string baseUrl) { _app = app; BaseUrl = baseUrl; }
 
-        public static async Task<InsurerServer> Start()
+        /// <param name="change">Changes a copy of the seed before the server loads it (seed.json stays).</param>
+        public static async Task<InsurerServer> Start(Action<JObject> change = null)
         {
-            var app = ServerApp.Create(new[] { "--urls", "http://127.0.0.1:0" });
+            string seedFile = null;
+            if (change != null)
+            {
+                var seed = JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.json")));
+                change(seed);
+                File.WriteAllText(seedFile = Path.GetTempFileName(), seed.ToString());
+            }
+            var app = ServerApp.Create(new[] { "--urls", "http://127.0.0.1:0" }, seedFile);
+            if (seedFile != null) File.Delete(seedFile);
             await app.StartAsync();
             var address = app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First();
             var server = new InsurerServer(app, address.TrimEnd('/') + "/");
@@ -150,7 +159,8 @@ namespace IXREMEX.Jobs.Tests
             Application.Current = App;
             App.UpdateStylesFromDb();
             Get<IPushManager>().SetTokenValues(FirebaseInstanceId.Instance.Token);
-            await Until(() => Login != null && Login.LoginVisible || Top is not LoginViewModel);
+            // The login form, another page, or an alert that leaves the start stopped (a newer app version).
+            await Until(() => Login != null && (Login.LoginVisible || !Login.IsBusy && Alerts.Count > 0) || Top is not LoginViewModel);
         }
 
         /// <summary>The server's address in place of 127.0.0.1:5080 in the settings the app reads.</summary>

@@ -185,6 +185,17 @@ namespace IXREMEX.Jobs.Tests
         });
 
         [Fact]
+        public void ContactOnline_StatusAlways_OpensTheChatInTheBrowser() => MainThread.Run(async () =>
+        {
+            await using var server = await InsurerServer.Start(seed => seed["Apps"][0]["ContactStatus"] = "Always");
+            var (phone, insurances) = await Phone.Lucia(server);
+            await Phone.Until(() => insurances.ShowButtonContact);
+            insurances.MenuBottomVideoCommand.Execute(null);
+            await Phone.Until(() => Android.DeviceEvents.Recorded.Contains("start activity android.intent.action.VIEW http://127.0.0.1:5080/chat"));
+            Assert.IsType<InsurancesViewModel>(phone.Top);
+        });
+
+        [Fact]
         public void VideoBuild_CallButtonOpensTheVideoPage_ThatPlaysTheStyleVideo_AndStopsOnBack() => MainThread.Run(async () =>
         {
             await using var server = await InsurerServer.Start();
