@@ -74,6 +74,21 @@ namespace IXREMEX.Portal.Tests
             return request;
         }
 
+        /// <summary>
+        /// Compiles the program named (a file beside the tests) with Mono's mcs against the site's
+        /// assemblies and runs it under Mono with the site's web.config as its own: its output.
+        /// </summary>
+        public string RunWithSite(string program)
+        {
+            string bin = Path.Combine(_dir, "site", "bin");
+            string exe = Path.Combine(_dir, Path.ChangeExtension(program, "exe"));
+            Run("mcs", $"-r:{bin}/IXREMEX.Core.dll -r:{bin}/IXREMEX.UI.dll -r:System.Data.Entity -out:{exe} {AppContext.BaseDirectory}{program}");
+            File.Copy(Path.Combine(_dir, "site", "web.config"), exe + ".config", true);
+            var run = new ProcessStartInfo("mono", exe);
+            run.Environment["MONO_PATH"] = bin;
+            return Run(run);
+        }
+
         public void Dispose()
         {
             Client?.Dispose();

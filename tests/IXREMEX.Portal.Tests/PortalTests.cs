@@ -69,6 +69,14 @@ namespace IXREMEX.Portal.Tests
         }
 
         [Fact]
+        public void The_portal_Entities_context_turns_a_query_with_an_Include_into_SQL_without_a_server()
+        {
+            string sql = _portal.RunWithSite("EntitiesQuery.cs");
+            Assert.Contains("FROM  [dbo].[SCTechnicians] AS [Extent1]", sql);
+            Assert.Contains("JOIN [dbo].[SHAgents] AS [Extent2] ON [Extent2].[AgentID] = [Extent1].[TechnicianID]", sql);
+        }
+
+        [Fact]
         public async Task Home_sends_admin_to_Administration_Index_which_checks_the_database_version()
         {
             var home = await _portal.Client.SendAsync(_portal.SignedIn("admin", "Home/Index"));
