@@ -2,9 +2,10 @@
 // finds the activity marked [Activity(MainLauncher = true)] in the app's assembly (IXREMEX.Droid) and starts it
 // as the launcher does (StartActivity -> OnCreate), then shows the app's current page as text (Screen.cs) and
 // turns the lines it reads from standard input into touches and device events:
-//   tap N            touch element N (button, tappable view, list row)
+//   tap N            touch element N (button, tappable view, list row, a web page's [N link], picker: opens its list)
 //   type N TEXT      touch entry/editor N, type TEXT, press the keyboard's Done
 //   pick N ROW       choose row ROW of picker N (a date picker takes a date: pick N 2024-05-31)
+//   pick ROW         choose row ROW of the picker list the app opened (back closes it)
 //   back             the back key
 //   1 / Aceptar      answer the alert shown (its button's number or text)
 //   gps LAT LON      the GPS now reports this position (gps off / gps on: the location switch)
@@ -192,6 +193,15 @@ namespace IXREMEX.Launcher
                 return true;
             }
 
+            if (_screen.PickerDialog is Picker dialog)
+            {
+                if (command == "back") MainLooper.Run(() => _screen.ClosePicker(-1));
+                else if (command == "pick" && words.Length == 2 && int.TryParse(words[1], out var choice) && choice >= 1 && choice <= dialog.Items.Count)
+                    MainLooper.Run(() => _screen.ClosePicker(choice - 1));
+                else Console.WriteLine("(a picker's list is open: pick ROW, or back)");
+                return true;
+            }
+
             if (command == "back") return Back();
 
             if (words.Length < 2 || !int.TryParse(words[1], out var n) || n < 1 || n > _screen.Items.Count)
@@ -223,7 +233,7 @@ namespace IXREMEX.Launcher
         }
 
         // A finger on the element: what Android's renderers do with the touch.
-        private static void Tap(Item item)
+        internal static void Tap(Item item)
         {
             var element = item.Element;
             if (element is VisualElement visual && !visual.IsEnabled) { Console.WriteLine("(disabled)"); return; }
@@ -244,6 +254,12 @@ namespace IXREMEX.Launcher
                     break;
                 case Kind.Row when element is View row && Screen.Taps(row).Any():
                     foreach (var tap in Screen.Taps(row).ToList()) tap.SendTapped(row);
+                    break;
+                case Kind.Link:
+                    item.Browser.Follow(item.Link);
+                    break;
+                case Kind.Picker when element is Picker picker:
+                    picker.Focus();
                     break;
                 case Kind.Row when element is SelectableItemsView selectable:
                     if (selectable.SelectionMode != SelectionMode.None) selectable.SelectedItem = item.RowItem;

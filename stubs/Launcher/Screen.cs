@@ -3,20 +3,23 @@
 // page (NavigationPage, TabbedPage, FlyoutPage's Detail or open Flyout). Labels, entries, pickers, buttons,
 // tappable views (TapGestureRecognizer) and list rows are numbered for the touch commands. Shown pages get
 // IsPlatformEnabled and Appearing/Disappearing as the platform gives them. DisplayAlert and DisplayActionSheet
-// (sent by Xamarin.Forms through MessagingCenter) are shown over the page until answered.
+// (sent by Xamarin.Forms through MessagingCenter) are shown over the page until answered. A web view shows its
+// page (Browser.cs) with the links and form buttons numbered; a picker the app focuses, shown or hidden, opens
+// its list of rows over the page, as Android's picker dialog, until a row is picked or back closes it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
+using IElement = AngleSharp.Dom.IElement;
 using MediaManager;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
 namespace IXREMEX.Launcher
 {
-    internal enum Kind { Label, Input, Picker, Button, Tap, Row }
+    internal enum Kind { Label, Input, Picker, Button, Tap, Row, Link }
 
     internal sealed class Item
     {
@@ -26,6 +29,9 @@ namespace IXREMEX.Launcher
         public int Group = -1, Index;
         public Cell Cell;
         public object RowItem;
+        public string Text;
+        public Browser Browser;
+        public IElement Link;
     }
 
     internal sealed class Alert
@@ -39,11 +45,14 @@ namespace IXREMEX.Launcher
     {
         private readonly ConditionalWeakTable<object, View> _collectionRows = new ConditionalWeakTable<object, View>();
         private readonly List<Alert> _alerts = new List<Alert>();
+        private readonly ConditionalWeakTable<Picker, object> _pickers = new ConditionalWeakTable<Picker, object>();
         private List<Page> _shown = new List<Page>();
         private StringBuilder _text;
         private bool _busy;
 
         public List<Item> Items { get; private set; } = new List<Item>();
+        /// <summary>The picker whose list of rows is open.</summary>
+        public Picker PickerDialog { get; private set; }
 
         public Screen()
         {
@@ -79,6 +88,17 @@ namespace IXREMEX.Launcher
             alert?.Answer(button);
         }
 
+        // A row of the open picker list (0-based), or -1 for the back key: the list closes and the picker loses
+        // the focus.
+        public void ClosePicker(int row)
+        {
+            var picker = PickerDialog;
+            PickerDialog = null;
+            if (picker == null) return;
+            if (row >= 0) picker.SelectedIndex = row;
+            ((IElementController)picker).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+        }
+
         // The page chain from the shown root (top modal or main page) down to the page in front.
         public static List<Page> ShownPages()
         {
@@ -104,8 +124,29 @@ namespace IXREMEX.Launcher
             {
                 page.IsPlatformEnabled = true;
                 if (!_shown.Contains(page)) page.SendAppearing();
+                if (page is ContentPage content) Attach(content.Content);
             }
             _shown = now;
+        }
+
+        // The renderers of the page's web views and pickers, shown or hidden: a web view loads its source, a
+        // picker opens its list when the app focuses it.
+        private void Attach(Element element)
+        {
+            if (element is WebView web) Browser.Of(web);
+            if (element is Picker picker)
+                _pickers.GetValue(picker, p =>
+                {
+                    p.FocusChangeRequested += (sender, args) =>
+                    {
+                        ((IElementController)p).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, args.Focus);
+                        if (args.Focus) PickerDialog = p;
+                        else if (PickerDialog == p) PickerDialog = null;
+                        args.Result = true;
+                    };
+                    return p;
+                });
+            foreach (var child in Children(element).Where(c => c != null)) Attach(child);
         }
 
         // Draws the shown page; returns its text and whether it shows work in progress.
@@ -122,6 +163,12 @@ namespace IXREMEX.Launcher
             _text.AppendLine($"=== {title ?? "(no title)"} [{page.GetType().Name}] ===");
             if (page.IsBusy) _busy = true;
             if (page is ContentPage content) Walk(content.Content, 0, false, items);
+            if (PickerDialog is Picker dialog)
+            {
+                _text.AppendLine($"+--- {dialog.Title} ---");
+                _text.AppendLine("| " + string.Join("   ", dialog.Items.Select((text, i) => $"{i + 1}) {text}")));
+                _text.AppendLine("+--- choose with pick ROW, or back");
+            }
             var alert = CurrentAlert;
             if (alert != null)
             {
@@ -177,6 +224,16 @@ namespace IXREMEX.Launcher
                     return;
                 case ActivityIndicator indicator:
                     if (indicator.IsRunning) { _busy = true; _text.AppendLine(indent + "   (working...)"); }
+                    return;
+                case WebView web:
+                    var browser = Browser.Of(web);
+                    _busy |= browser.Loading;
+                    _text.AppendLine($"{indent}   web page {browser.Url ?? "(html)"}{(browser.Loading ? " (loading...)" : "")}");
+                    foreach (var line in browser.Lines)
+                    {
+                        var shown = string.Concat(line.Select(part => part is IElement link ? $" [{AddLink(items, browser, link)} {Browser.Label(link)}] " : part));
+                        _text.AppendLine($"{indent}   | {string.Join(" ", shown.Split(' ', StringSplitOptions.RemoveEmptyEntries))}");
+                    }
                     return;
                 case MediaManager.Forms.VideoView video:
                     _text.AppendLine($"{indent}   video {video.Source} [{CrossMediaManager.Current.State}]");
@@ -253,10 +310,17 @@ namespace IXREMEX.Launcher
 
         private Item Add(List<Item> items, Kind kind, Element element, string indent, string text)
         {
-            var item = new Item { Kind = kind, Element = element };
+            var item = new Item { Kind = kind, Element = element, Text = text };
             items.Add(item);
             _text.AppendLine($"{indent}{items.Count,2}. {text}");
             return item;
+        }
+
+        // A link or form button of a web page, numbered in its line of text.
+        private static int AddLink(List<Item> items, Browser browser, IElement link)
+        {
+            items.Add(new Item { Kind = Kind.Link, Browser = browser, Link = link, Text = Browser.Label(link) });
+            return items.Count;
         }
 
         // The texts and images a view shows, without those of the tappable views and buttons inside it.
