@@ -1,8 +1,8 @@
 // Stand-in for the Android-only part of Xamarin.Forms (Xamarin.Forms.Platform.Android): Forms.Init gives
 // Xamarin.Forms its platform services (main thread = the calling thread, real timers and animation ticks,
-// Android's named font sizes, the screen from DisplayMetrics) and the system resources that new Application()
-// asks for; FormsApplicationActivity.LoadApplication makes the app current and starts it. Nothing is drawn:
-// pages are read by whoever shows the device's screen. Forms.Init(null, null) works without an activity.
+// Android's named font sizes, the screen from DisplayMetrics), the system resources that new Application()
+// asks for and the renderers the app exports (Renderers.cs); FormsApplicationActivity.LoadApplication makes the
+// app current and starts it. Nothing is drawn: pages are read by whoever shows the device's screen. Forms.Init(null, null) works without an activity.
 using System;
 using System.IO;
 using System.Net.Http;
@@ -25,6 +25,8 @@ namespace Xamarin.Forms
             Device.Info = new Platform.Android.AndroidDeviceInfo();
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.RegisterSingleton<ISystemResourcesProvider>(new Platform.Android.AndroidSystemResourcesProvider());
+            // The renderers the app's assemblies export ([assembly: ExportRenderer]), as Android's Forms.Init does.
+            Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
             IsInitialized = true;
         }
     }
