@@ -2,7 +2,8 @@
 // Xamarin.Forms its platform services (main thread = the calling thread, real timers and animation ticks,
 // Android's named font sizes, the screen from DisplayMetrics), the system resources that new Application()
 // asks for and the renderers the app exports (Renderers.cs); FormsApplicationActivity.LoadApplication makes the
-// app current and starts it. Nothing is drawn: pages are read by whoever shows the device's screen. Forms.Init(null, null) works without an activity.
+// app current and starts it. Nothing is drawn: pages are read by whoever shows the device's screen.
+// Forms.Init(null, null) works without an activity.
 using System;
 using System.IO;
 using System.Net.Http;
