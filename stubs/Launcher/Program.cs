@@ -11,6 +11,8 @@
 //   gps LAT LON      the GPS now reports this position (gps off / gps on: the location switch)
 //   file PATH        the next file the app asks the file chooser for is PATH (read from disk)
 //   photo PATH       the next photo the camera takes or the gallery gives is PATH (read from disk)
+//   operator answer | operator say TEXT | operator end   the insurer's operator at the other end of a video call
+//                    or chat (stubs/Android/OperatorConsole.cs); what the app sends it is shown as [operator] ...
 // After each line it waits until the app settles and shows the page again; it ends at end of input.
 // All logic stays in the app's code.
 using System;
@@ -141,6 +143,11 @@ namespace IXREMEX.Launcher
             var command = words[0].ToLowerInvariant();
             var alert = _screen.CurrentAlert;
 
+            if (command == "operator")
+            {
+                MainLooper.Run(() => Com.Opentok.Android.OperatorConsole.Handle(line.Substring(8)));
+                return true;
+            }
             if (command == "gps" && words.Length == 2)
             {
                 CrossGeolocator.Current.IsGeolocationEnabled = words[1].ToLowerInvariant() != "off";

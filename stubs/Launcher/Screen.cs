@@ -123,6 +123,7 @@ namespace IXREMEX.Launcher
             foreach (var page in now)
             {
                 page.IsPlatformEnabled = true;
+                Xamarin.Forms.Platform.Android.Platform.PageShown(page);
                 if (!_shown.Contains(page)) page.SendAppearing();
                 if (page is ContentPage content) Attach(content.Content);
             }
@@ -196,6 +197,9 @@ namespace IXREMEX.Launcher
             }
             switch (element)
             {
+                case VisualElement rendered when Xamarin.Forms.Platform.Android.Platform.GetRenderer(rendered)?.View is Android.Views.View native:
+                    Native(native, indent);
+                    return;
                 case Label label:
                     if (!folded) Add(items, Kind.Label, label, indent, "label \"" + Text(label) + "\"");
                     return;
@@ -257,6 +261,14 @@ namespace IXREMEX.Launcher
             }
             foreach (var child in children)
                 Walk(child, depth, folded, items);
+        }
+
+        // What a custom renderer's native view shows (its views' descriptions).
+        private void Native(Android.Views.View view, string indent)
+        {
+            if (view is Android.Views.ViewGroup group)
+                for (var i = 0; i < group.ChildCount; i++) Native(group.GetChildAt(i), indent);
+            else _text.AppendLine(indent + "   " + (view.ContentDescription ?? view.GetType().Name));
         }
 
         private void WalkList(ListView list, int depth, List<Item> items)
