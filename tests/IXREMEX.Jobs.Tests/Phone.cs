@@ -240,8 +240,8 @@ namespace IXREMEX.Jobs.Tests
     /// <summary>
     /// The phone's UI thread, as the device has it: the test and the app's work posted back to the main thread
     /// (await continuations) run on one thread, one item at a time; between items the platform's part for the
-    /// pages on screen is done (IsPlatformEnabled, Appearing and Disappearing). An exception escaping the app's
-    /// code stops the app and fails the test.
+    /// pages on screen is done (IsPlatformEnabled, renderers, Appearing and Disappearing). An exception escaping the
+    /// app's code stops the app and fails the test.
     /// </summary>
     public sealed class MainThread : SynchronizationContext
     {
@@ -306,6 +306,7 @@ namespace IXREMEX.Jobs.Tests
             foreach (var shown in now)
             {
                 shown.IsPlatformEnabled = true;
+                Xamarin.Forms.Platform.Android.Platform.PageShown(shown);
                 if (!_shown.Contains(shown)) shown.SendAppearing();
             }
             _shown = now;
