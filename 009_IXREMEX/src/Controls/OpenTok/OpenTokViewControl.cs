@@ -9,9 +9,8 @@ namespace IXREMEX.Controls.OpenTok
     /// Place of the video call / chat session on the videoconference page. The page binds the
     /// session to ConnectionValue and exchanges the session events through the Action properties:
     /// the session raises CallAccepted, CloseCall, ChatAccepted, EndChat, CloseChat and
-    /// MessageReceived; the page calls EndCall, SendLocation and SendMessage. The video SDK that
-    /// fills them on the device is not part of this repository, so on its own the view only holds
-    /// them.
+    /// MessageReceived; the page calls EndCall, SendLocation and SendMessage. The platform's renderer
+    /// (on Android OpenTokViewControlRenderer in the Android head) fills them over the video SDK.
     /// </summary>
     public class OpenTokViewControl : ContentView
     {
