@@ -9,8 +9,9 @@ using IXREMEX.AuthManager;
 namespace IXREMEX.UI
 {
     /// <summary>
-    /// The portal's start: the Web API route for the API controllers, the MVC routes, and
-    /// IxremexAuthorization over every MVC action ([AllowAnonymous] ones aside).
+    /// The portal's start: the Web API route for the API controllers, the MVC routes,
+    /// IxremexAuthorization over every MVC action ([AllowAnonymous] ones aside), and
+    /// UsageHistoryFilter's row before every MVC action (after the authorization filters).
     /// </summary>
     public class MvcApplication : HttpApplication
     {
@@ -22,6 +23,7 @@ namespace IXREMEX.UI
             LicenseManager.EnsureInitialize(ConnectionSettings.SQLServer, ConnectionSettings.Database, ConnectionSettings.Username, ConnectionSettings.Password, AssemblyInfo.AssemblyVersion);
 
             GlobalFilters.Filters.Add(new IxremexAuthorizationAttribute());
+            GlobalFilters.Filters.Add(new UsageHistoryFilter());
 
             GlobalConfiguration.Configure(config =>
                 config.Routes.MapHttpRoute("Api", "api/{controller}/{action}", new { action = "DefaultAction" }));

@@ -54,7 +54,8 @@ namespace IXREMEX.Portal.Tests
             {
                 try
                 {
-                    if (Client.GetAsync("Account/Login").Result.StatusCode == HttpStatusCode.OK)
+                    // Every MVC action stops at UsageHistoryFilter's insert here: any answer but nginx's own.
+                    if (Client.GetAsync("Account/Login").Result.StatusCode != HttpStatusCode.BadGateway)
                         break;
                 }
                 catch (AggregateException) when (i < 60) { }
@@ -82,7 +83,7 @@ namespace IXREMEX.Portal.Tests
         {
             string bin = Path.Combine(_dir, "site", "bin");
             string exe = Path.Combine(_dir, Path.ChangeExtension(program, "exe"));
-            Run("mcs", $"-r:{bin}/IXREMEX.Core.dll -r:{bin}/IXREMEX.UI.dll -r:System.Data.Entity -out:{exe} {AppContext.BaseDirectory}{program}");
+            Run("mcs", $"-r:{bin}/IXREMEX.Core.dll -r:{bin}/IXREMEX.UI.dll -r:{bin}/System.Web.Mvc.dll -r:System.Data.Entity -r:System.Web -out:{exe} {AppContext.BaseDirectory}{program}");
             File.Copy(Path.Combine(_dir, "site", "web.config"), exe + ".config", true);
             var run = new ProcessStartInfo("mono", exe);
             run.Environment["MONO_PATH"] = bin;

@@ -19,47 +19,36 @@ namespace IXREMEX.Portal.Tests
         }
 
         [Fact]
-        public async Task Login_renders_and_its_post_reaches_the_database_through_AuthenticationManager()
+        public async Task Every_MVC_action_writes_its_usage_row_first_so_Login_stops_at_the_database_connection()
         {
-            string page = await _portal.Client.GetStringAsync("Account/Login");
-            Assert.Contains("<form action=\"/Account/Login", page);
-            Assert.Contains("name=\"Password\"", page);
-
-            var post = await _portal.Client.PostAsync("Account/Login", new FormUrlEncodedContent(new Dictionary<string, string> { { "UserName", "bob" }, { "Password", "secret" } }));
-            Assert.Equal(HttpStatusCode.OK, post.StatusCode);
-            Assert.Contains(NoSqlServer, await post.Content.ReadAsStringAsync());
+            var login = await _portal.Client.GetAsync("Account/Login");
+            string body = await login.Content.ReadAsStringAsync();
+            Assert.Equal(HttpStatusCode.InternalServerError, login.StatusCode);
+            Assert.Contains(NoSqlServer, body);
+            Assert.Contains("IXREMEX.UI.UsageHistoryFilter.", body);
         }
 
         [Fact]
-        public async Task Anonymous_users_go_to_Login_and_may_see_UnlicensedUser()
+        public async Task The_licence_check_redirects_before_the_usage_row_is_written()
         {
             var denied = await _portal.Client.GetAsync("Account/AccessDenied");
             Assert.Equal(HttpStatusCode.Redirect, denied.StatusCode);
             Assert.Equal("/Account/Login?returnUrl=%2FAccount%2FAccessDenied", denied.Headers.Location.OriginalString);
 
-            Assert.Contains("<h2>Unlicensed user</h2>", await _portal.Client.GetStringAsync("Account/UnlicensedUser"));
-        }
-
-        [Fact]
-        public async Task A_signed_in_user_other_than_admin_is_refused_by_the_licence_check()
-        {
             var response = await _portal.Client.SendAsync(_portal.SignedIn("bob", "Account/AccessDenied"));
             Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);
             Assert.Equal("/Account/UnlicensedUser", response.Headers.Location.OriginalString);
         }
 
         [Fact]
-        public async Task Admin_sees_AccessDenied_and_data_pages_stop_at_the_database_connection()
+        public async Task Admin_pages_stop_at_the_usage_row_while_the_API_reaches_the_database()
         {
-            var denied = await _portal.Client.SendAsync(_portal.SignedIn("admin", "Account/AccessDenied"));
-            Assert.Equal(HttpStatusCode.OK, denied.StatusCode);
-            Assert.Contains("<h2>Access denied</h2>", await denied.Content.ReadAsStringAsync());
-
             var group = await _portal.Client.SendAsync(_portal.SignedIn("admin", "Groups/Details/1"));
             string body = await group.Content.ReadAsStringAsync();
             Assert.Equal(HttpStatusCode.InternalServerError, group.StatusCode);
             Assert.Contains(NoSqlServer, body);
-            Assert.Contains("IXREMEX.UI.Controllers.GroupsController.Details", body);
+            Assert.Contains("IXREMEX.UI.UsageHistoryFilter.", body);
+            Assert.DoesNotContain("GroupsController", body);
 
             var calls = await _portal.Client.GetAsync("api/calls");
             body = await calls.Content.ReadAsStringAsync();
@@ -77,16 +66,12 @@ namespace IXREMEX.Portal.Tests
         }
 
         [Fact]
-        public async Task Home_sends_admin_to_Administration_Index_which_checks_the_database_version()
+        public void Administration_Index_runs_its_version_check_as_far_as_the_SQL_Server_connection()
         {
-            var home = await _portal.Client.SendAsync(_portal.SignedIn("admin", "Home/Index"));
-            Assert.Equal("/Administration", home.Headers.Location.OriginalString);
-
-            var page = await _portal.Client.SendAsync(_portal.SignedIn("admin", "Administration/Index"));
-            string body = await page.Content.ReadAsStringAsync();
-            Assert.Equal(HttpStatusCode.InternalServerError, page.StatusCode);
-            Assert.Contains(NoSqlServer, body);
-            Assert.Contains("IXREMEX.UI.Controllers.AdministrationController.Index", body);
+            string error = _portal.RunWithSite("AdministrationIndex.cs");
+            Assert.Contains(NoSqlServer, error);
+            Assert.Contains("ApplicationCompliance.ApplicationVersionCheck.CheckCompatibility", error);
+            Assert.Contains("IXREMEX.UI.Controllers.AdministrationController.Index", error);
         }
     }
 }
