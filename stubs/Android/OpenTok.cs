@@ -155,6 +155,7 @@ namespace Com.Opentok.Android
             }
         }
 
+        /// <summary>The stream's picture and sound go to the subscriber's view; here the view describes the stream.</summary>
         public void Subscribe(Subscriber subscriber) { }
 
         public void SendSignal(string type, string data)
