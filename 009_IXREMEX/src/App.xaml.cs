@@ -112,7 +112,7 @@ namespace IXREMEX
             Current.Resources["PagarImageSource"] = ImageSource.FromFile("pagar.png");
             Current.Resources["NotificationImageSource"] = ImageSource.FromFile("notification.png");
             Current.Resources["NotificationListImageSource"] = ImageSource.FromFile("notifcolor.png");
-            Current.Resources["DocDni"] = ImageSource.FromFile("dni.png");
+            Current.Resources["DocDNI"] = ImageSource.FromFile("dni.png");
             Current.Resources["DocCarnetConducir"] = ImageSource.FromFile("carnetsconducir.png");
             Current.Resources["DocFichaVehiculo"] = ImageSource.FromFile("fichastecnicas.png");
             Current.Resources["DocPermisoCirculacion"] = ImageSource.FromFile("permisoscirculacion.png");

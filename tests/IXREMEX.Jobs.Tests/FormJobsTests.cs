@@ -195,7 +195,7 @@ namespace IXREMEX.Jobs.Tests
             var types = await phone.Screen<DocumentsViewModel>();
             await Phone.Until(() => types.DocumentTypes?.Count == 9);
 
-            types.DocumentTypeSelectedCommand.Execute(types.DocumentTypes.Single(t => t.DocType == DocumentTypeEnum.Dni));
+            types.DocumentTypeSelectedCommand.Execute(types.DocumentTypes.Single(t => t.DocType == DocumentTypeEnum.DNI));
             var list = await phone.Screen<DocumentsTypeViewModel>();
             await Phone.Until(() => list.DocumentList?.Count == 1);
             Assert.Equal(2, list.DocumentList[0].Images.Count);
@@ -216,7 +216,7 @@ namespace IXREMEX.Jobs.Tests
             list.DelDocumentCommand.Execute(old);
             Assert.Equal(Resources.QuestionDeleteDocument, await phone.Alert(1));
             await Phone.Until(() => list.DocumentList.Count == 1 && !list.IsBusy);
-            Assert.Equal("DNI renovado", Assert.Single(await phone.Get<Core.Managers.IDocumentManager>().GetDocumentsByType(DocumentTypeEnum.Dni)).Description);
+            Assert.Equal("DNI renovado", Assert.Single(await phone.Get<Core.Managers.IDocumentManager>().GetDocumentsByType(DocumentTypeEnum.DNI)).Description);
 
             list.GoBackCommand.Execute(null);
             types = await phone.Screen<DocumentsViewModel>();

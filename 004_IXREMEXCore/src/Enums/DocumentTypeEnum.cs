@@ -6,7 +6,7 @@ namespace IXREMEX.Core.Enums
     /// </summary>
     public enum DocumentTypeEnum
     {
-        Dni,
+        DNI,
         CarnetConducir,
         FichaVehiculo,
         PermisoCirculacion,
