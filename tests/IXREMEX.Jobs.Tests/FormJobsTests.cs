@@ -197,6 +197,7 @@ namespace IXREMEX.Jobs.Tests
 
             types.DocumentTypeSelectedCommand.Execute(types.DocumentTypes.Single(t => t.DocType == DocumentTypeEnum.DNI));
             var list = await phone.Screen<DocumentsTypeViewModel>();
+            Assert.Equal("DNI", list.PageTitle);
             await Phone.Until(() => list.DocumentList?.Count == 1);
             Assert.Equal(2, list.DocumentList[0].Images.Count);
             Assert.NotNull(list.DocumentList[0].Images[0].ImageSource);
@@ -232,7 +233,10 @@ namespace IXREMEX.Jobs.Tests
             await Phone.Until(() => add.ListImages.Count == 1 && !add.IsBusy);
             add.SendRequestCommand.Execute(null);
             Assert.Equal(Resources.HealthErrorFields, await phone.Alert(2));
-            add.OtherTypesSelectedItem = add.OtherTypes.Single(t => t.Subtype == "Mascotas");
+            // The subtype box (empty until chosen) opens the hidden picker's list; its third row.
+            await phone.Tap("tap \"\"");
+            await Phone.Until(() => phone.Device.PickerDialog?.Items[2] == "Mascotas");
+            phone.Device.ClosePicker(2);
             add.SendRequestCommand.Execute(null);
             Assert.Equal(Resources.HealthRequestResultOk, await phone.Alert(3));
             list = await phone.Screen<DocumentsTypeViewModel>();

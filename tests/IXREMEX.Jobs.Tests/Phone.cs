@@ -102,6 +102,8 @@ namespace IXREMEX.Jobs.Tests
         public App App { get; private set; }
         public List<string> Alerts { get; } = new List<string>();
         public bool AcceptAlerts { get; set; } = true;
+        /// <summary>The launcher's screen (stubs/Launcher): the device's part of web views and picker lists.</summary>
+        internal Launcher.Screen Device { get; private set; }
 
         public Phone(string storage = null) { Storage = storage ?? Directory.CreateTempSubdirectory("ixremex-phone").FullName; }
 
@@ -159,6 +161,7 @@ namespace IXREMEX.Jobs.Tests
             Application.Current = App;
             App.UpdateStylesFromDb();
             Get<IPushManager>().SetTokenValues(FirebaseInstanceId.Instance.Token);
+            Device = new Launcher.Screen();
             // The login form, another page, or an alert that leaves the start stopped (a newer app version).
             await Until(() => Login != null && (Login.LoginVisible || !Login.IsBusy && Alerts.Count > 0) || Top is not LoginViewModel);
         }
@@ -206,6 +209,25 @@ namespace IXREMEX.Jobs.Tests
             login.CredentialPassword = password;
             login.LoginCommand.Execute(null);
             return await Screen<InsurancesViewModel>();
+        }
+
+        /// <summary>Waits until the screen shows the element whose line reads TEXT (a web page's link: its text), and touches it.</summary>
+        public async Task Tap(string text)
+        {
+            Launcher.Item item = null;
+            await Until(() =>
+            {
+                Shown();
+                return (item = Device.Items.FirstOrDefault(i => i.Text == text)) != null;
+            });
+            Launcher.Program.Tap(item);
+        }
+
+        /// <summary>The screen's text as the launcher draws it, once the platform has done its part for the shown pages.</summary>
+        public string Shown()
+        {
+            Device.UpdateShownPages();
+            return Device.Render().Text;
         }
 
         public static async Task Until(Func<bool> condition, int timeoutMs = 15000)

@@ -73,16 +73,9 @@ namespace IXREMEX.Jobs.Tests
             Assert.Contains("(Importe: 325.00 EUR) Tj", pdf);
 
             MessagingCenter.Send(new ReceiptPayTemplate(), MessagingConstants.ListReceiptPay, pending);
-            // The web view, busy until it has loaded the payment page; then its "Pagar" link, which ends on the
-            // page for a payment made.
+            // The payment page in the web view; its "Pagar" link ends on the page for a payment made.
             var pay = await phone.Screen<PayReceiptViewModel>(idle: false);
-            using var web = new HttpClient();
-            var page = await web.GetStringAsync(pay.UrlPayment);
-            pay.NavigatedWebViewCommand.Execute(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = pay.UrlPayment }, pay.UrlPayment, WebNavigationResult.Success));
-            var link = Regex.Match(page, "href=\"(/tpv/[^\"]*/pay[^\"]*)\"").Groups[1].Value.Replace("&amp;", "&");
-            var paid = await web.GetAsync(server.BaseUrl + link.TrimStart('/'));
-            var landed = paid.RequestMessage.RequestUri.ToString();
-            pay.NavigatingWebViewCommand.Execute(new WebNavigatingEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = landed }, landed));
+            await phone.Tap("Pagar");
             Assert.Equal(Resources.PayReceiptOk, await phone.Alert(0));
 
             pay.GoBackCommand.Execute(null);
@@ -120,13 +113,9 @@ namespace IXREMEX.Jobs.Tests
 
             await Detail(phone, insurances.InsurancesList[0]);
             MessagingCenter.Send(new InsuranceDetailDuplicadoTemplate(), MessagingConstants.InsuranceDetailDuplicado);
-            // The web view: the signing page, and its link to the signed document.
-            var signing = await phone.Screen<SigningFileViewModel>(idle: false);
-            using var web = new HttpClient();
-            var page = await web.GetStringAsync(signing.UrlSign.Url);
-            signing.NavigatedWebViewCommand.Execute(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = signing.UrlSign.Url }, signing.UrlSign.Url, WebNavigationResult.Success));
-            var signed = server.BaseUrl + Regex.Match(page, "href=\"/([^\"]*\\[Firmado\\][^\"]*)\"").Groups[1].Value;
-            signing.NavigatingWebViewCommand.Execute(new WebNavigatingEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = signed }, signed));
+            // The signing page in the web view, and its link to the signed document.
+            await phone.Screen<SigningFileViewModel>(idle: false);
+            await phone.Tap("Firmar");
 
             await Phone.Until(() => File.Exists(Phone.SavedFile("101.pdf")));
             Assert.Contains("(Firmado digitalmente por Lucia Fernandez Gomez", Encoding.Latin1.GetString(File.ReadAllBytes(Phone.SavedFile("101.pdf"))));
@@ -172,8 +161,8 @@ namespace IXREMEX.Jobs.Tests
 
             phone.Menu(MenuOptionEnum.AboutUs);
             var about = await phone.Screen<AboutUsViewModel>();
-            await Phone.Until(() => about.AboutUsHtmlSource != null);
-            Assert.Contains("IXREMEX Seguros", about.AboutUsHtmlSource);
+            // The insurer's text in the web view.
+            await Phone.Until(() => phone.Shown().Contains("| IXREMEX Seguros"));
             about.GoBackCommand.Execute(null);
             await phone.Screen<InsurancesViewModel>();
 
