@@ -157,23 +157,16 @@ namespace IXREMEX.Droid.Renderers
         private void Session_ConnectionDestroyed(object sender, ConnectionEventArgs e)
         {
             // The operator left: the call or chat is over.
-            if (_ended)
-            {
-                return;
-            }
-
-            _ended = true;
-            if (IsVideo)
-            {
-                Element?.CloseCall?.Invoke();
-            }
-            else
-            {
-                Element?.EndChat?.Invoke();
-            }
+            Ended(Element?.EndChat);
         }
 
         private void Session_Disconnected(object sender, EventArgs e)
+        {
+            Ended(Element?.CloseChat);
+        }
+
+        // Reports the session's end to the page once: CloseCall for a video call, else the chat's end given.
+        private void Ended(Action chatEnded)
         {
             if (_ended)
             {
@@ -181,14 +174,7 @@ namespace IXREMEX.Droid.Renderers
             }
 
             _ended = true;
-            if (IsVideo)
-            {
-                Element?.CloseCall?.Invoke();
-            }
-            else
-            {
-                Element?.CloseChat?.Invoke();
-            }
+            (IsVideo ? Element?.CloseCall : chatEnded)?.Invoke();
         }
 
         private void Session_Error(object sender, OpentokErrorEventArgs e)
