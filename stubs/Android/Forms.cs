@@ -65,8 +65,11 @@ namespace Xamarin.Forms.Platform.Android
         public void QuitApplication() => global::Android.DeviceEvents.Record("quit application");
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size(0, 0));
 
-        public void StartTimer(TimeSpan interval, Func<bool> callback) =>
-            Task.Run(async () => { do await Task.Delay(interval); while (callback()); });
+        // As Android's timer, the callback runs on the thread that started it: its looper (SynchronizationContext).
+        public async void StartTimer(TimeSpan interval, Func<bool> callback)
+        {
+            do await Task.Delay(interval); while (callback());
+        }
 
         public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes)
         {
