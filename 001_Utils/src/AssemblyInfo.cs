@@ -21,7 +21,7 @@ namespace Utils {
         public static int AssemblyVersion_Minor { get { return _version.Minor; } }
         public static int AssemblyVersion_Build { get { return _version.Build; } }
         public static int AssemblyVersion_Revision { get { return _version.Revision; } }
-        public static readonly DateTime BuildDateTime = DateTime.Parse("11/21/2022 6:12:09 PM");
+        public static readonly DateTime BuildDateTime = DateTime.Parse("11/21/2022 6:12:09 PM", System.Globalization.CultureInfo.InvariantCulture);
         public static readonly Version _version = new Version(AssemblyVersion);
     } // public static class AssemblyInfo
 } // namespace Utils

@@ -83,7 +83,7 @@ namespace IXREMEX.Portal.Tests
         {
             string bin = Path.Combine(_dir, "site", "bin");
             string exe = Path.Combine(_dir, Path.ChangeExtension(program, "exe"));
-            Run("mcs", $"-r:{bin}/IXREMEX.Core.dll -r:{bin}/IXREMEX.UI.dll -r:{bin}/System.Web.Mvc.dll -r:System.Data.Entity -r:System.Web -out:{exe} {AppContext.BaseDirectory}{program}");
+            Run("mcs", $"-r:{bin}/IXREMEX.Core.dll -r:{bin}/IXREMEX.UI.dll -r:{bin}/IXREMEX.AuthManager.dll -r:{bin}/System.Web.Mvc.dll -r:System.Data.Entity -r:System.Web -out:{exe} {AppContext.BaseDirectory}{program}");
             File.Copy(Path.Combine(_dir, "site", "web.config"), exe + ".config", true);
             var run = new ProcessStartInfo("mono", exe);
             run.Environment["MONO_PATH"] = bin;

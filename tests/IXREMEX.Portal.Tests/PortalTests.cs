@@ -73,5 +73,13 @@ namespace IXREMEX.Portal.Tests
             Assert.Contains("ApplicationCompliance.ApplicationVersionCheck.CheckCompatibility", error);
             Assert.Contains("IXREMEX.UI.Controllers.AdministrationController.Index", error);
         }
+
+        [Fact]
+        public void Sign_in_on_a_day_first_machine_checks_the_password_as_far_as_the_SQL_Server_connection()
+        {
+            string error = _portal.RunWithSite("ValidatePassword.cs");
+            Assert.Contains(NoSqlServer, error);
+            Assert.Contains("ApplicationCompliance.ApplicationVersionCheck.CheckCompatibility", error);
+        }
     }
 }
