@@ -11,7 +11,7 @@ namespace IXREMEX.AuthManager
 		public static int AssemblyVersion_Revision { get { return _version.Revision; } }
 
 		public const string Title = "IXREMEX.AuthManager";
-		public static readonly DateTime BuildDateTime = DateTime.Parse("11/21/2022 6:12:09 PM");
+		public static readonly DateTime BuildDateTime = DateTime.Parse("11/21/2022 6:12:09 PM", System.Globalization.CultureInfo.InvariantCulture);
 
 		public const string Configuration = "Release";
 		public const string Product = "Remote Service Manager";
