@@ -115,6 +115,10 @@ namespace IXREMEX.UI.Controllers
 				{
 					ModelState.AddModelError("", "The user and password combination are not valid.");
 				}
+				catch (PasswordExpiredException)
+				{
+					ModelState.AddModelError("", "Your password has expired. Please change it via Remote Tech.");
+				}
 			}
 			return View(model);
 		}

@@ -170,7 +170,7 @@ WHERE u.Active = 1 AND (a.Active = 1 OR u.UserID LIKE 'admin')
 
 				blResults = true;
 			}
-			catch (Exception) { }
+			catch (PasswordInvalidException) { }
 			finally
 			{
 				Connection.CloseConnection();
