@@ -22,7 +22,7 @@ namespace IXREMEX.Core
             CopyrightYear_End = 2022;
 
         public readonly static System.DateTime
-            BuildDateTime = System.DateTime.Parse("11/21/2022 6:12:09 PM");
+            BuildDateTime = System.DateTime.Parse("11/21/2022 6:12:09 PM", System.Globalization.CultureInfo.InvariantCulture);
 
         public readonly static System.Version
             _version = new System.Version(AssemblyVersion);
