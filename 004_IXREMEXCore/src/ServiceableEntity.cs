@@ -187,16 +187,17 @@ namespace IXREMEX.Core
             ServiceableItemId = null;
             if (equipment != null)
             {
-                EquipmentId = equipment.EquipmentID;
+                EquipmentId = null;
                 Number = equipment.Number;
                 // equipment.Item must be non-null, or this throws. Both the description and the
                 // model come from it.
                 Description = equipment.Item.Description;
                 SerialNumber = equipment.SerialNumber;
                 SetModel(equipment.Item.Model);
-                // EquipmentId was assigned just above, and SetLocation skips any change while it
-                // is set. LocationId therefore keeps the value it had before this call.
+                // EquipmentId is assigned only after the location, because SetLocation skips any
+                // change while it is set.
                 SetLocation(equipment.Location ?? equipment.Customer);
+                EquipmentId = equipment.EquipmentID;
                 BranchId = equipment.BranchID;
             }
             else
