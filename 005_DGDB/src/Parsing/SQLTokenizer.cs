@@ -297,6 +297,8 @@ namespace DG.DB.Parsing
                             bExit = true;
                             break;
                         }
+
+                        iTestChar = iChar;
                     }
 
                     // If no name part follows the periods, they stay unread and the name built so
