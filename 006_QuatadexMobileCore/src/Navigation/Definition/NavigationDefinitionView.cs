@@ -39,6 +39,9 @@ namespace Quatadex.Mobile.Core.Navigation.Definition
         public virtual void CopyData<TEntity>(TEntity entity) where TEntity: NavigationDefinitionView
         {
             entity.ViewName = ViewName;
+            entity.IsMain = IsMain;
+            entity.IsDetailPage = IsDetailPage;
+            entity.IsMenu = IsMenu;
             entity.IsNavigationPage = IsNavigationPage;
             entity.IsModal = IsModal;
             entity.Animation = Animation;
