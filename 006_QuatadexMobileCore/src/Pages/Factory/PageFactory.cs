@@ -52,6 +52,11 @@ namespace Quatadex.Mobile.Core.Pages.Factory
         /// </summary>
         public IPage GetPage(NavigationPlatformViewDefinition definition)
         {
+            return GetPage(definition, definition.IsNavigationPage);
+        }
+
+        private IPage GetPage(NavigationPlatformViewDefinition definition, bool isNavigationPage)
+        {
             // Get the page
             var page = GetPage(definition.ViewType);
 
@@ -68,7 +73,7 @@ namespace Quatadex.Mobile.Core.Pages.Factory
             }
 
             // check if is a navigation page
-            if (definition.IsNavigationPage)
+            if (isNavigationPage)
                 page = GetNavigationPage(page);
 
 
@@ -81,13 +86,12 @@ namespace Quatadex.Mobile.Core.Pages.Factory
         /// </summary>
         public IPage GetPage(NavigationPlatformViewDefinition definition, IViewModel viewModel)
         {
-            var page = GetPage(definition);
+            var page = GetPage(definition, false);
             page.BindingContext = viewModel;
 
             // Bind master page binding context
             var masterPage = page as IMasterPage;
-            // When the definition asked for a navigation page, page is the wrapper here, so this
-            // cast can fail and the inner master and detail pages are left unbound.
+            // The page is not yet wrapped here, so the master and detail pages are reachable.
             if (masterPage != null)
             {
                 if (masterPage.MasterPage != null)
@@ -95,6 +99,12 @@ namespace Quatadex.Mobile.Core.Pages.Factory
 
                 if (masterPage.DetailPage != null)
                     masterPage.DetailPage.BindingContext = viewModel;
+            }
+
+            if (definition.IsNavigationPage)
+            {
+                page = GetNavigationPage(page);
+                page.BindingContext = viewModel;
             }
 
 
