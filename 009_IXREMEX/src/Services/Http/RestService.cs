@@ -109,7 +109,7 @@ namespace IXREMEX.Services.Http
         }
         private async Task<string> ExecuteAction(string url, Func< Task<HttpResponseMessage>> func)
         {
-            // Only 200 and 201 count as success. Every other status, including 204, falls into the
+            // Only 200, 201 and 204 count as success. Every other status falls into the
             // switch.
             string content = "";
             try
@@ -118,7 +118,8 @@ namespace IXREMEX.Services.Http
                 content = await ReadContent(response);
                 // The body is read before the status check, so an error message from the server
                 // can be used.
-                if (response.StatusCode != HttpStatusCode.OK && response.StatusCode != HttpStatusCode.Created)
+                if (response.StatusCode != HttpStatusCode.OK && response.StatusCode != HttpStatusCode.Created
+                    && response.StatusCode != HttpStatusCode.NoContent)
                 {
 
                     switch (response.StatusCode)
