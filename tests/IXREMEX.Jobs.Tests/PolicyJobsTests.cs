@@ -149,6 +149,12 @@ namespace IXREMEX.Jobs.Tests
             MessagingCenter.Send(new ListInsurancesSinisterTemplate(), MessagingConstants.ListProposalSinister, hers.InsurancesList[0]);
             await Phone.Until(() => Android.DeviceEvents.Recorded.Any(e => e.Contains("android.intent.action.DIAL tel:900700200")));
             await Phone.UntilAsync(async () => (await carmen.Get<IPushManager>().GetUserPushInfo()).Any(m => m.PushMessage == "Aviso de siniestro recibido para la poliza HOG-1004"));
+
+            // With the insurer out of reach the dialer still opens, and the report that fails leaves the app running.
+            await server.DisposeAsync();
+            MessagingCenter.Send(new ListInsurancesSinisterTemplate(), MessagingConstants.ListProposalSinister, hers.InsurancesList[0]);
+            await Phone.Until(() => Android.DeviceEvents.Recorded.Count(e => e.Contains("android.intent.action.DIAL tel:900700200")) == 2);
+            await Task.Delay(1000);
         });
 
         [Fact]

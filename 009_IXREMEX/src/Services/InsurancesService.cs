@@ -48,7 +48,13 @@ namespace IXREMEX.Services
                 PositionGps = positionGps,
                 AssistenceType = assistenceType
             };
-            var httpResponse = await _restService.PostAsync<RegisterIncidenceDto>("api/insurance/addincidence", addIncidence);
+            try
+            {
+                var httpResponse = await _restService.PostAsync<RegisterIncidenceDto>("api/insurance/addincidence", addIncidence);
+            }
+            catch (Exception)
+            {
+            }
         }
 
         public async Task<IEnumerable<Receipt>> GetReceiptsFromPolizaId(int polId)
