@@ -478,12 +478,12 @@ namespace IXREMEX.ViewModels.Documents
 		/// Writes the full-size bytes to a file named after the image and opens it with the
 		/// platform viewer; an image without bytes is ignored.
 		/// </summary>
-		public void ShowImage(ImageControlModel imageControlModel)
+		public async void ShowImage(ImageControlModel imageControlModel)
 		{
 			if(imageControlModel.ImageBytes != null && imageControlModel.ImageBytes.Length > 0)
 			{
 				var imageName = imageControlModel.ImageName + FileConstants.ExtensionImageFile;
-				_fileManagerService.SaveFile(imageName, imageControlModel.ImageBytes);
+				await _fileManagerService.SaveFile(imageName, imageControlModel.ImageBytes);
 				_fileManagerService.OpenFile(imageName);
 			}
 		}

@@ -272,12 +272,12 @@ namespace IXREMEX.ViewModels.Documents
 			SetInitialState();
 		}
 
-		public void ShowImage(ImageControlModel imageControlModel)
+		public async void ShowImage(ImageControlModel imageControlModel)
 		{
 			if (imageControlModel.ImageBytes != null && imageControlModel.ImageBytes.Length > 0)
 			{
 				var imageName = imageControlModel.ImageName + FileConstants.ExtensionImageFile;
-				_fileManagerService.SaveFile(imageName, imageControlModel.ImageBytes);
+				await _fileManagerService.SaveFile(imageName, imageControlModel.ImageBytes);
 				_fileManagerService.OpenFile(imageName);
 			}
 		}

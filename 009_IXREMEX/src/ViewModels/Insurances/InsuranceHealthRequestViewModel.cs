@@ -453,13 +453,13 @@ namespace IXREMEX.ViewModels.Insurances
         /// Photos without bytes are ignored; otherwise the full-size image is written to a file
         /// named after the photo and opened.
         /// </summary>
-        public void ShowImage(ImageControlModel imageControlModel)
+        public async void ShowImage(ImageControlModel imageControlModel)
         {
             if (imageControlModel.ImageBytes != null && imageControlModel.ImageBytes.Length > 0)
             {
                 var fileName = imageControlModel.ImageName + FileConstants.ExtensionImageFile;
 
-                _fileManagerService.SaveFile(fileName, imageControlModel.ImageBytes);
+                await _fileManagerService.SaveFile(fileName, imageControlModel.ImageBytes);
                 _fileManagerService.OpenFile(fileName);
             }
         }
