@@ -566,18 +566,25 @@ namespace IXREMEX.ViewModels
         /// </summary>
         async void SendNewIncidence(Insurance itemModel, int sinister)
         {
-            var position = "(0,0,0,0)";
-            if (_geolicationService.IsGpsActivated())
+            try
             {
-                if ((await _geolicationService.GetCurrentLocation()) is Plugin.Geolocator.Abstractions.Position location)
+                var position = "(0,0,0,0)";
+                if (_geolicationService.IsGpsActivated())
                 {
-                    position = "(" + location.Latitude.ToString() + "," + location.Longitude.ToString() + ")";
+                    if ((await _geolicationService.GetCurrentLocation()) is Plugin.Geolocator.Abstractions.Position location)
+                    {
+                        position = "(" + location.Latitude.ToString() + "," + location.Longitude.ToString() + ")";
+                    }
                 }
+
+                var user = _userService.GetCurrentUser();
+
+                _insurancesService.AddNewIncidence(user.Id, itemModel.Poliza, position, sinister, itemModel.InsuranceType);
             }
-
-            var user = _userService.GetCurrentUser();
-
-            _insurancesService.AddNewIncidence(user.Id, itemModel.Poliza, position, sinister, itemModel.InsuranceType);
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex);
+            }
         }
 
         #endregion
