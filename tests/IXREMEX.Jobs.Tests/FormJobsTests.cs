@@ -92,6 +92,26 @@ namespace IXREMEX.Jobs.Tests
             Assert.Equal("Documentacion recibida", claim.Subestado);
             Assert.Equal("Alcance en una retencion", claim.Descripcion);
             Assert.Equal("Autovia C-31 km 190, 08860 Castelldefels", claim.Lugar);
+
+            // A second claim from the same form, with no other party, goes without the first claim's one.
+            form.OpenNewSinisterCommand.Execute(null);
+            form.GetSinisterCausesCommand.Execute(form.SinisterTypologies.Single(t => t.Code == "COLISION"));
+            await Phone.Until(() => form.SinisterCausesSelectedItem != null && !form.IsBusy);
+            form.PostalCodeForm = "08860";
+            form.GetCityFromPostalCodeCommand.Execute(null);
+            await Phone.Until(() => form.CitiesFromPostalCodeSelectedItem == "Castelldefels" && !form.IsBusy);
+            form.AddressForm = "Calle Mayor 1";
+            form.CircumstancesForm = "Roce al aparcar";
+            form.DamagesForm = "Retrovisor";
+            form.NextTabAndAcceptCommand.Execute(null);
+            await Phone.Until(() => form.ShowContrariesDataTab);
+            form.RadioButtonNoContrariesTappedCommand.Execute(null);
+            form.NextTabAndAcceptCommand.Execute(null);
+            await Phone.Until(() => form.ShowDocumentsTab && !form.IsBusy);
+            form.SaveFormCommand.Execute(null);
+            await Phone.Until(() => form.ShowSuccessTab);
+            Assert.Equal("0", form.OpeningSinisterAuto.Contrary);
+            Assert.Equal("Roce al aparcar", (await LatestClaim(phone, 102)).Descripcion);
         });
 
         [Fact]

@@ -634,8 +634,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
         /// <summary>
         /// Loads the user, the policy's basic data and the user data, then checks the contact data
         /// before the first tab can be used. InsuranceModel must already be set from ContextData,
-        /// which is why Navigate assigns it first. Exceptions are swallowed without any message to
-        /// the user.
+        /// which is why Navigate assigns it first. Exceptions show an error message to the user.
         /// </summary>
         private async void SetInitialState()
         {
@@ -662,7 +661,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
                     {
                         // Picks the basic-data entry whose Riesgo equals the policy alias (the
                         // licence plate). If none matches, resultData is null, the next line
-                        // throws, and the empty catch swallows it, so the form stays without a
+                        // throws, and the catch shows an error, so the form stays without a
                         // holder NIF and typologies are never loaded.
                         var resultData = resultInsuranceBasicData.FirstOrDefault(i => i.Riesgo == InsuranceModel.PolAlias);
 
@@ -713,7 +712,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
             }
             catch (Exception ex)
             {
-
+                await CurrentPage.DisplayAlert(Resources.Alert, Resources.ErrorData, Resources.Accept);
             }
             finally
             {
@@ -888,18 +887,25 @@ namespace IXREMEX.ViewModels.OpeningSinister
 
         /// <summary>
         /// Does nothing while GrmId is 0, which is its value until CheckContactData succeeds.
-        /// Exceptions here are not caught.
+        /// Exceptions here show an error message to the user.
         /// </summary>
         private async void GetSinisterTypologies()
         {
-            if (GrmId != 0)
+            try
             {
-                var resultTypologies = await _openingSinisterService.GetSinisterTypologies(GrmId);
-
-                if (resultTypologies != null)
+                if (GrmId != 0)
                 {
-                    SinisterTypologies = new ObservableCollection<SinisterTypologyModel>(resultTypologies);
+                    var resultTypologies = await _openingSinisterService.GetSinisterTypologies(GrmId);
+
+                    if (resultTypologies != null)
+                    {
+                        SinisterTypologies = new ObservableCollection<SinisterTypologyModel>(resultTypologies);
+                    }
                 }
+            }
+            catch (Exception)
+            {
+                await CurrentPage.DisplayAlert(Resources.Alert, Resources.ErrorData, Resources.Accept);
             }
         }
 
@@ -1372,8 +1378,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
         /// <summary>
         /// Clears the form for another claim. Typologies, the contact-check data,
         /// SelectedDocumentsTypes and OpeningSinisterAuto are kept, so fields not reset here still
-        /// hold values from the previous claim. That includes Contraries: it is reassigned only
-        /// when a party is added or deleted, so the next save can still report the old parties.
+        /// hold values from the previous claim. Contraries is reset to an empty list here.
         /// </summary>
         private void OpenNewSinisterCommandExecute()
         {
@@ -1391,6 +1396,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
                 // Replacing the collection instead of clearing it raises PropertyChanged, so bound
                 // views pick up the new, empty list.
                 ContrariesList = new ObservableCollection<ContraryModel>();
+                OpeningSinisterAuto.Contraries = new List<ContraryModel>();
                 Contrary = new ContraryModel();
                 ShowDocumentsList = false;
                 FilesToAdd = new ObservableCollection<FileModel>();
