@@ -142,13 +142,27 @@ namespace IXREMEX.Jobs.Tests
             await Phone.Until(() => form.ShowInjuredInfoTab);
 
             form.ShowAddHarmedPersonCommand.Execute(null);
+            form.RadioButtonLegalPersonTappedCommand.Execute(null);
+            form.HarmedPersonCompany = "Vecinos del 1B SL";
+            form.HarmedUser.Name = "Ana";
+            form.HarmedUser.Surname = "Ruiz";
+            form.HarmedUser.Telf = "655000111";
+            form.HarmedUser.Email = "ana@correo.example";
+            form.SaveAddHarmedPersonCommand.Execute(null);
+            await Phone.Until(() => form.HarmedUsers.Count == 1);
+            form.ShowAddHarmedPersonCommand.Execute(null);
             form.RadioButtonPhysicalPersonTappedCommand.Execute(null);
             form.HarmedUser.Name = "Rosa";
             form.HarmedUser.Surname = "Diaz";
             form.HarmedUser.Telf = "644555666";
             form.HarmedUser.Email = "rosa@correo.example";
             form.SaveAddHarmedPersonCommand.Execute(null);
-            await Phone.Until(() => form.HarmedUsers.Count == 1);
+            await Phone.Until(() => form.HarmedUsers.Count == 2);
+            // Editing the company keeps its name.
+            form.EditHarmedPersonCommand.Execute(form.HarmedUsers[0]);
+            form.SaveAddHarmedPersonCommand.Execute(null);
+            await Phone.Until(() => !form.ShowAddHarmedPerson);
+            Assert.Equal("Vecinos del 1B SL", form.HarmedUsers[0].HarmedCompany);
             form.NextTabAndAcceptCommand.Execute(null);
             await Phone.Until(() => form.ShowDocumentsTab && form.DocumentsInfoDisplay?.Count == 3 && !form.IsBusy);
 

@@ -1027,6 +1027,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
             else
             {
                 RadioButtonLegalPersonTappedCommandExecute();
+                HarmedPersonCompany = HarmedUser.HarmedCompany;
             }
 
             ShowAddHarmedPerson = true;
@@ -1482,7 +1483,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
 
                 // This clears the claim data fields for a new claim on the same policy.
                 // OpeningSinisterCompany, GrmId, the typology and cause lists and
-                // SelectedDocumentsTypes are kept, so harmed persons and other values already
+                // SelectedDocumentsTypes are kept, so values other than harmed persons already
                 // copied into the model stay there until they are overwritten.
                 SinisterTypologiesSelectedItem = null;
                 SinisterCausesSelectedItem = null;
@@ -1493,6 +1494,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
                 CircumstancesForm = string.Empty;
                 DamagesForm = string.Empty;
                 HarmedUsers = new ObservableCollection<HarmedUserModel>();
+                OpeningSinisterCompany.HarmedPersons = new List<HarmedUserModel>();
                 HarmedUser = new HarmedUserModel();
                 HarmedPersonCompany = string.Empty;
                 FilesToAdd = new ObservableCollection<FileModel>();
