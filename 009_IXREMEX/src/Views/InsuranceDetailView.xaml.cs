@@ -58,7 +58,7 @@ namespace IXREMEX.Views
             var options = new Grid { HorizontalOptions = LayoutOptions.Start };
             options.RowDefinitions.Add(new RowDefinition {Height = GridLength.Auto });
             // Fractional tiles-per-row for 150-unit tiles. For example, a width of 360 gives 2.4,
-            // and a wrap happens once column passes that.
+            // and a wrap happens once the next tile would pass that.
             var columns = _lastWith / 150;
             var row = 0;
             var column = 0;
@@ -72,7 +72,7 @@ namespace IXREMEX.Views
             }
 
             // Starts a new auto-height row before placing the next tile.
-            if (column > columns)
+            if (column + 1 > columns)
             {
                 column = 0;
                 row++;
@@ -88,7 +88,7 @@ namespace IXREMEX.Views
                 }
             }
 
-            if (column > columns)
+            if (column + 1 > columns)
             {
                 column = 0;
                 row++;
