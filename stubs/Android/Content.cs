@@ -75,6 +75,7 @@ namespace Android.Content
         public string GetStringExtra(string name) => Extras.TryGetValue(name, out var value) ? value : null;
         public Intent SetDataAndType(Uri data, string type) { Data = data; Type = type; return this; }
         public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
+        public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
     }
 
     public class DialogClickEventArgs : EventArgs { }

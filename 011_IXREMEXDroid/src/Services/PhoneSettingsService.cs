@@ -19,6 +19,7 @@ namespace IXREMEX.Droid.Services
             if (!locationManager.IsProviderEnabled(LocationManager.GpsProvider))
             {
                 var intentSettingsGps = new Intent(Android.Provider.Settings.ActionLocationSourceSettings);
+                intentSettingsGps.AddFlags(ActivityFlags.NewTask);
                 Application.Context.StartActivity(intentSettingsGps);
             }
         }
