@@ -103,6 +103,7 @@ namespace Android.Content
             public string GetString(int column) => _rows[_position].TryGetValue(_columns[column], out var value) ? value : null;
             public int GetColumnIndexOrThrow(string name) =>
                 _columns.IndexOf(name) is int i && i >= 0 ? i : throw new ArgumentException("column '" + name + "' does not exist");
+            public void Dispose() { }
         }
     }
 }
@@ -140,7 +141,7 @@ namespace Android.Util
 
 namespace Android.Database
 {
-    public interface ICursor
+    public interface ICursor : IDisposable
     {
         bool MoveToFirst();
         bool MoveToNext();

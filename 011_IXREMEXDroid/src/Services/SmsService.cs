@@ -72,7 +72,7 @@ namespace IXREMEX.Droid.Services
         {
             var listCreate = new List<KeyValuePair<string, string>>();
             var uri = Uri.Parse("content://sms/inbox");
-            var cursor = Application.Context.ContentResolver.Query(uri, null, null, null, null);
+            using var cursor = Application.Context.ContentResolver.Query(uri, null, null, null, null);
 
             if (cursor.MoveToFirst())
             {
