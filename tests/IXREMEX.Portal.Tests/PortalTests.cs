@@ -53,8 +53,8 @@ namespace IXREMEX.Portal.Tests
             var calls = await _portal.Client.GetAsync("api/calls");
             body = await calls.Content.ReadAsStringAsync();
             Assert.Equal(HttpStatusCode.InternalServerError, calls.StatusCode);
-            Assert.Contains(NoSqlServer, body);
-            Assert.Contains("IXREMEX.UI.Controllers.API.CallsController.Get", body);
+            // CallsController.Get's own answer when its query fails: a plain message, no exception details
+            Assert.Equal("\"An internal error occurred.\"", body);
         }
 
         [Fact]

@@ -26,8 +26,8 @@ namespace IXREMEX.UI.Controllers.API {
             }
             catch (Exception ex)
             {
-                // Any failure becomes a 500 whose body is the serialized exception.
-                throw new HttpResponseException(new HttpResponseMessage { StatusCode = HttpStatusCode.InternalServerError, Content = new StringContent(JsonConvert.SerializeObject(ex)) });
+                // Any failure becomes a 500 whose body is a generic error message.
+                throw new HttpResponseException(new HttpResponseMessage { StatusCode = HttpStatusCode.InternalServerError, Content = new StringContent(JsonConvert.SerializeObject("An internal error occurred.")) });
             }
         }
 
@@ -51,7 +51,7 @@ namespace IXREMEX.UI.Controllers.API {
                         parameters);
                 }
                 catch (Exception ex) {
-                    throw new HttpResponseException(new HttpResponseMessage { StatusCode = HttpStatusCode.InternalServerError, Content = new StringContent(JsonConvert.SerializeObject(ex)) });
+                    throw new HttpResponseException(new HttpResponseMessage { StatusCode = HttpStatusCode.InternalServerError, Content = new StringContent(JsonConvert.SerializeObject("An internal error occurred.")) });
                 }
             }
         }
