@@ -429,6 +429,15 @@ namespace IXREMEX.UI.Controllers
             Call call = db.Calls.Include("Technician").Include("Technician.Agent").Single(c => c.CallID == id);
             Technician tech = call.Technician;
             Technician newtech = db.Technicians.Include("Agent").Single(t => t.TechnicianID == techid);
+
+            var managedTechs = IXREMEXUtils.GroupTechsByLogin(User.Identity.Name, IXREMEXUtils.VisibilityMode.Push | IXREMEXUtils.VisibilityMode.Pull);
+            var techDetail = managedTechs.FirstOrDefault(x => x.AgentID == call.TechnicianID);
+            var iManagedTechIDs = IXREMEXUtils.GroupTechIdsByLogin(User.Identity.Name, IXREMEXUtils.VisibilityMode.Push);
+            if (!(techDetail?.CanPull ?? false) || !iManagedTechIDs.Contains(techid))
+            {
+                return View("~/Views/Account/AccessDenied.cshtml");
+            }
+
             ViewBag.NewTech = newtech;
             ViewBag.SendEmailOld = true;
             ViewBag.SendEmailNew = true;
@@ -617,7 +626,21 @@ namespace IXREMEX.UI.Controllers
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                if (ConfigurationManager.AppSettings["VerboseErrors"] == "1")
+                {
+                    ModelState.AddModelError("", $"{ex.Message}{(ex.InnerException != null ? " | " + ex.InnerException.Message : "")}");
+                }
+                else
+                {
+                    ModelState.AddModelError("", "The call could not be canceled.");
+                }
+                ViewBag.CallNumber = call.CallNumber;
+                ViewBag.SendEmail = true;
+                ViewBag.CancelCodes = db.CancelCodes.Where(cc => cc.Active);
+                return View(call);
+            }
 
             return RedirectToAction("Details", new { id = id });
         }
@@ -900,8 +923,8 @@ namespace IXREMEX.UI.Controllers
                     break;
                 case "wo":
                     ViewBag.NoteType = "Work Order";
-                    ViewBag.EntityNumber = call.WorkOrder.WorkOrderNumber;
-                    if (call.WorkOrder.Note != null)
+                    ViewBag.EntityNumber = call.WorkOrder?.WorkOrderNumber;
+                    if (call.WorkOrder?.Note != null)
                     {
                         noteView.HasValue = true;
                         noteView.PrimaryNote = call.WorkOrder.Note.Note;
