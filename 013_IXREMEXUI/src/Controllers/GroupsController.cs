@@ -372,8 +372,8 @@ namespace IXREMEX.UI.Controllers
 				var model = new GroupRelationModel();
 				// The group flag says which side of the pair the edited rights belong to. When
 				// true, the request changes this group's rights toward the related group; when
-				// false, it changes the related group's rights toward this group, and the model is
-				// built from the related group's point of view.
+				// false, it changes the related group's rights toward this group. Either way the
+				// model is built from this group's point of view, as the group's page shows it.
 				if (group)
 				{
 					model.GroupID = from.GroupID;
@@ -389,18 +389,17 @@ namespace IXREMEX.UI.Controllers
 				}
 				else
 				{
-					model.GroupID = to.GroupID;
-					model.GroupName = to.Group.Name;
-					model.RelatedGroupID = from.GroupID;
-					model.RelatedGroupName = from.Group.Name;
-					// In this branch the Related fields take the new values while the Group fields
-					// show the other direction, so the row renders with the sides swapped.
-					model.RelatedCanPush = push ?? from.CanPush;
-					model.RelatedCanPull = pull ?? from.CanPull;
-					model.RelatedCanAdminister = admin ?? from.CanAdminister;
-					model.GroupCanPush = to.CanPush;
-					model.GroupCanPull = to.CanPull;
-					model.GroupCanAdminister = to.CanAdminister;
+					model.GroupID = from.GroupID;
+					model.GroupName = from.Group.Name;
+					model.RelatedGroupID = to.GroupID;
+					model.RelatedGroupName = to.Group.Name;
+					// In this branch the Related fields take the new values.
+					model.RelatedCanPush = push ?? to.CanPush;
+					model.RelatedCanPull = pull ?? to.CanPull;
+					model.RelatedCanAdminister = admin ?? to.CanAdminister;
+					model.GroupCanPush = from.CanPush;
+					model.GroupCanPull = from.CanPull;
+					model.GroupCanAdminister = from.CanAdminister;
 				}
 
 				// The procedure runs only when at least one flag was sent; an empty request just
