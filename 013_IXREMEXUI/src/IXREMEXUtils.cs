@@ -11,7 +11,7 @@ using IXREMEX.Core;
 namespace IXREMEX.UI
 {
     /// <summary>
-    /// Helpers shared by portal pages. All queries run through the single static Entities instance
+    /// Helpers shared by portal pages. All queries run through the per-request Entities instance
     /// declared below.
     /// </summary>
     public static class IXREMEXUtils
@@ -41,7 +41,24 @@ namespace IXREMEX.UI
             "\tINNER JOIN ManagedTechs mt ON a.ManagerID = mt.AgentID\n" +
             "WHERE a.Active = 1 AND t.Active = 1 AND t.TechnicianID <> mt.AgentID\n";
 
-        private static Entities db = new Entities(ConnectionSettings.ConnectionString);
+        private static Entities db
+        {
+            get
+            {
+                HttpContext context = HttpContext.Current;
+                if (context == null)
+                {
+                    return new Entities(ConnectionSettings.ConnectionString);
+                }
+                Entities entities = context.Items[typeof(IXREMEXUtils)] as Entities;
+                if (entities == null)
+                {
+                    entities = new Entities(ConnectionSettings.ConnectionString);
+                    context.Items[typeof(IXREMEXUtils)] = entities;
+                }
+                return entities;
+            }
+        }
 
         /// <summary>
         /// The stored procedure is always given the signed-in user's name from the current HTTP
