@@ -98,8 +98,8 @@ namespace IXREMEX.UI.Models.Api
                 switch (Status)
                 {
                     case "D": return DepartureDate ?? ArrivalDate ?? DispatchDate;
-                    // Calling .Value throws when a scheduled call has no EstStartDate.
-                    case "S": return EstStartDate.Value;
+                    // A scheduled call with no EstStartDate yields null.
+                    case "S": return EstStartDate;
                     case "P":
                     case "H":
                         return ReqDate;
