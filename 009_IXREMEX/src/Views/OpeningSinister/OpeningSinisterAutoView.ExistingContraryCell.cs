@@ -17,7 +17,7 @@ namespace IXREMEX.Views.OpeningSinister
         /// Builds one list cell: header in row 0, details in row 1, separator in row 2; all rows
         /// are Auto so the cell height follows its content.
         /// </summary>
-        private object LoadDataTemplate()
+        private object CreateExistingContraryView()
         {
             var rootGrid = new Grid
             {

@@ -13,7 +13,7 @@ namespace IXREMEX.Views.OpeningSinister
         /// Init DataTemplate Controls.
         /// </summary>
         /// <returns>Returns DataTemplate</returns>
-        private DataTemplate settingPageDataTemplate()
+        private DataTemplate CreateSinisterCauseItemTemplate()
         {
             // The factory runs once per row the list creates, so every row gets its own button,
             // grid, label and separator.

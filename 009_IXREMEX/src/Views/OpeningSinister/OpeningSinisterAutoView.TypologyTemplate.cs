@@ -9,9 +9,9 @@ namespace IXREMEX.Views.OpeningSinister
         #region Templates
 
         /// <summary>
-        /// Plantilla de cada causa de siniestro: botón con la descripción y una línea separadora
+        /// Plantilla de cada tipología de siniestro: botón con la descripción y una línea separadora
         /// </summary>
-        private DataTemplate CreateSinisterCauseItemTemplate()
+        private DataTemplate CreateTypologyItemTemplate()
         {
             // The factory runs once per row, so each row gets its own button, grid and bindings.
             return new DataTemplate(() =>

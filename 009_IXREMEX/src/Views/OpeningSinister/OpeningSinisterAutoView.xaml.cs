@@ -16,11 +16,11 @@ namespace IXREMEX.Views.OpeningSinister
             Xamarin.Forms.Application.Current.On<Xamarin.Forms.PlatformConfiguration.Android>().UseWindowSoftInputModeAdjust(Xamarin.Forms.PlatformConfiguration.AndroidSpecific.WindowSoftInputModeAdjust.Resize);
 
             // The templates are factory methods, so each row gets its own fresh view tree
-            // rather than sharing one instance. CreateSinisterCauseItemTemplate builds the
-            // typology rows: a tap loads that typology's causes (GetSinisterCausesCommand).
-            ExistingContrariesListView.ItemTemplate = new DataTemplate(LoadDataTemplate);
-            BindableLayout.SetItemTemplate(SinisterTypologiesStack, CreateSinisterCauseItemTemplate());
-            BindableLayout.SetItemTemplate(SinisterCausesStack, settingPageDataTemplate());
+            // rather than sharing one instance. A tap on a typology row loads that typology's causes
+            // (GetSinisterCausesCommand).
+            ExistingContrariesListView.ItemTemplate = new DataTemplate(CreateExistingContraryView);
+            BindableLayout.SetItemTemplate(SinisterTypologiesStack, CreateTypologyItemTemplate());
+            BindableLayout.SetItemTemplate(SinisterCausesStack, CreateSinisterCauseItemTemplate());
             BindableLayout.SetItemTemplate(DocumentsTypesStack, CreateDocumentItemTemplate());
         }
 
