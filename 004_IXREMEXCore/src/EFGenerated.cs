@@ -232,7 +232,7 @@ namespace IXREMEX.Core
             // nullable in the model, so a null or undecryptable value here depends on how the
             // encryptor's Decrypt handles it. The result is expected to be a comma-separated list
             // of user ids.
-            var permittedUsers = ((WebApp.Crypt.EaEncryptors.RijndaelEncryptor)new WebApp.Crypt.EaEncryptors.NoteTypeEncryptor()).Decrypt(PermittedUsers);
+            var permittedUsers = new WebApp.Crypt.EaEncryptors.NoteTypeEncryptor().Decrypt(PermittedUsers);
             // Matching trims each entry, skips empty entries from doubled or trailing commas, and
             // ignores case under the current culture. So " Bob, alice,," admits "ALICE" and "bob".
             // The user id itself is not trimmed, so a caller must pass it without surrounding
