@@ -973,7 +973,7 @@ namespace IXREMEX.UI.Controllers
             SqlParameter p2e = new SqlParameter() { ParameterName = "locationid", Value = locationid };
             object[] os = { p1e, p2e };
 
-            List<ServiceableEntity> entities = ((IEnumerable<ServiceableEntity>)db.ExecuteStoreQuery<ServiceableEntity>("EXEC ixremex.ServiceableEntity_Find @query, @locationid", os))
+            List<ServiceableEntity> entities = db.ExecuteStoreQuery<ServiceableEntity>("EXEC ixremex.ServiceableEntity_Find @query, @locationid", os)
                 .Where(se => !bFilterBranchData || iUserBranches.Contains(se.BranchId ?? 0)).ToList();
 
             List<EntityOptionModel> _entityOptions = new List<EntityOptionModel>();
@@ -1129,7 +1129,7 @@ EXEC ixremex.Calls_Create
             SqlParameter p2e = new SqlParameter() { ParameterName = "locationid", Value = locationid };
             object[] os = { p1e, p2e };
 
-            List<ServiceableEntity> entities = ((IEnumerable<ServiceableEntity>)db.ExecuteStoreQuery<ServiceableEntity>("EXEC ixremex.ServiceableEntity_Find @query, @locationid", os))
+            List<ServiceableEntity> entities = db.ExecuteStoreQuery<ServiceableEntity>("EXEC ixremex.ServiceableEntity_Find @query, @locationid", os)
                 .Where(se => !bFilterBranchData || iUserBranches.Contains(se.BranchId ?? 0)).ToList();
 
             List<EntityOptionModel> _entityOptions = new List<EntityOptionModel>();
