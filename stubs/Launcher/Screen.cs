@@ -57,7 +57,7 @@ namespace IXREMEX.Launcher
         public Screen()
         {
             // Page.DisplayAlert / DisplayActionSheet send these once the page's platform is enabled.
-            MessagingCenter.Subscribe<Page, AlertArguments>(this, "Xamarin.SendAlert", (page, args) =>
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, args) =>
             {
                 var alert = new Alert { Title = args.Title, Message = args.Message };
                 if (args.Accept != null) alert.Buttons.Add(args.Accept);
@@ -65,7 +65,7 @@ namespace IXREMEX.Launcher
                 alert.Answer = text => args.SetResult(text != null && text == args.Accept);
                 lock (_alerts) _alerts.Add(alert);
             });
-            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, "Xamarin.ShowActionSheet", (page, args) =>
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (page, args) =>
             {
                 var alert = new Alert { Title = args.Title };
                 if (args.Destruction != null) alert.Buttons.Add(args.Destruction);

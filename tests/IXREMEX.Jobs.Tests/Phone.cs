@@ -150,8 +150,8 @@ namespace IXREMEX.Jobs.Tests
                 .Register<ISmsService, SmsService>()
                 .Register<IPlatformService, IXREMEX.Droid.Services.PlatformService>();
 
-            MessagingCenter.Unsubscribe<Page, AlertArguments>(typeof(Phone), "Xamarin.SendAlert");
-            MessagingCenter.Subscribe<Page, AlertArguments>(typeof(Phone), "Xamarin.SendAlert", (page, alert) =>
+            MessagingCenter.Unsubscribe<Page, AlertArguments>(typeof(Phone), Page.AlertSignalName);
+            MessagingCenter.Subscribe<Page, AlertArguments>(typeof(Phone), Page.AlertSignalName, (page, alert) =>
             {
                 lock (Alerts) Alerts.Add(alert.Message);
                 alert.SetResult(AcceptAlerts);
