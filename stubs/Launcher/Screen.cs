@@ -345,7 +345,7 @@ namespace IXREMEX.Launcher
                 if (!top && (e is Button || e is ImageButton || e is View view && Taps(view).Any())) return;
                 if (e is Label label) parts.Add("\"" + Text(label) + "\"");
                 else if (e is Image image) parts.Add("[image " + Source(image.Source) + "]");
-                else if (e is Entry entry) parts.Add("[entry]");
+                else if (e is Entry) parts.Add("[entry]");
                 foreach (var child in Children(e)) Collect(child, false);
             }
             Collect(element, includeSelf);

@@ -119,7 +119,7 @@ namespace IXREMEX.Jobs.Tests
         {
             await using var server = await InsurerServer.Start();
             var phone = await Phone.Start(server);
-            var insurances = await phone.SignIn("12345678Z", "clave1");
+            await phone.SignIn("12345678Z", "clave1");
             phone.Menu(MenuOptionEnum.PersonalData);
             var data = await phone.Screen<PersonalDataViewModel>();
             await Phone.Until(() => data.UserData != null);
