@@ -85,8 +85,8 @@ namespace IXREMEX.Server
             app.MapGet("api/user/getappdata", (HttpContext c) => Json(Store.As<ApplicationDto>(store.App(c.Request.Headers["AppId"]))));
             app.MapGet("api/ConfigApp/GetConfigContactApp", (HttpContext c) =>
             {
-                var a = store.App(c.Request.Headers["AppId"]);
-                return Json(new ConfigContactDto { Status = a.ContactStatus, UrlChat = a.UrlChat });
+                var appRow = store.App(c.Request.Headers["AppId"]);
+                return Json(new ConfigContactDto { Status = appRow.ContactStatus, UrlChat = appRow.UrlChat });
             });
             app.MapGet("api/about", () => Json(store.AboutUs));
             app.MapGet("api/contactinfo", () => Json(store.Contact));
@@ -208,15 +208,15 @@ namespace IXREMEX.Server
         private static async Task<T> Body<T>(HttpContext c) =>
             JsonConvert.DeserializeObject<T>(await new StreamReader(c.Request.Body).ReadToEndAsync()) ?? Activator.CreateInstance<T>();
 
-        private static IResult Json(object value) => new JsonResultBody(JsonConvert.SerializeObject(value), "application/json");
-        private static IResult Html(string body) => new JsonResultBody($"<!DOCTYPE html><html><body>{body}</body></html>", "text/html");
+        private static IResult Json(object value) => new TextBody(JsonConvert.SerializeObject(value), "application/json");
+        private static IResult Html(string body) => new TextBody($"<!DOCTYPE html><html><body>{body}</body></html>", "text/html");
 
         /// <summary>A body with its Content-Length set, as the app's REST client reads only such bodies.</summary>
-        private class JsonResultBody : IResult
+        private class TextBody : IResult
         {
             private readonly byte[] _bytes;
             private readonly string _type;
-            public JsonResultBody(string text, string type) { _bytes = Encoding.UTF8.GetBytes(text); _type = type; }
+            public TextBody(string text, string type) { _bytes = Encoding.UTF8.GetBytes(text); _type = type; }
 
             public async Task ExecuteAsync(HttpContext c)
             {

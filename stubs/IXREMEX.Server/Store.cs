@@ -389,9 +389,9 @@ namespace IXREMEX.Server
         /// <summary>Checks a claim's typology, cause, date and address against the policy; the error text, or null.</summary>
         private string CheckClaim(PolicyRow policy, string typology, string cause, string date, string cp, string city)
         {
-            var tps = Typologies.FirstOrDefault(t => t.GrmId == policy.GrmId && t.tps_codigo == typology);
-            if (tps == null) return "Tipologia de siniestro no valida para la poliza";
-            if (cause != null && cause != "null" && cause != "-1" && !tps.Causes.Any(c => c.csn_id.ToString() == cause)) return "Causa de siniestro no valida";
+            var typologyRow = Typologies.FirstOrDefault(t => t.GrmId == policy.GrmId && t.tps_codigo == typology);
+            if (typologyRow == null) return "Tipologia de siniestro no valida para la poliza";
+            if (cause != null && cause != "null" && cause != "-1" && !typologyRow.Causes.Any(c => c.csn_id.ToString() == cause)) return "Causa de siniestro no valida";
             if (!DateTime.TryParse(date, CultureInfo.InvariantCulture, DateTimeStyles.None, out var when) || when.Date > DateTime.Today) return "Fecha de ocurrencia no valida";
             if (cp == null || !PostalCodes.TryGetValue(cp, out var cities) || !cities.Contains(city)) return "Codigo postal o poblacion no validos";
             return null;
