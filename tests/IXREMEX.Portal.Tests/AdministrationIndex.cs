@@ -1,5 +1,5 @@
 // Run under Mono with the portal's assemblies and web.config: Administration/Index's own code, which the
-// served page no longer reaches here (UsageHistoryFilter's insert stops it first); prints what it ends with.
+// served page does not reach here (UsageHistoryFilter's insert stops it first); prints what it ends with.
 using System;
 using IXREMEX.UI.Controllers;
 

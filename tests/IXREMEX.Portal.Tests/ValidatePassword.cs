@@ -1,5 +1,5 @@
 // Run under Mono with the portal's assemblies and web.config, on a machine whose dates put the day first: the
-// sign-in's password check (Account/Login, which the served page no longer reaches here); prints what it ends with.
+// sign-in's password check (Account/Login, which the served page does not reach here); prints what it ends with.
 using System;
 using System.Globalization;
 using System.Threading;
