@@ -31,7 +31,7 @@ namespace Utils {
         /// <summary>
         /// An empty page: Count 0 and no contents.
         /// </summary>
-        public PagedList(int size, int page) : this(size, page, (IOrderedQueryable<T>)null) {
+        public PagedList(int size, int page) : this(size, page, null) {
         } // public PagedList(int size, int page) {
 
         /// <summary>

@@ -175,7 +175,7 @@ namespace IXREMEX.UI.Controllers
                 // With no search term nothing is queried at all; the view receives an empty pager
                 // over a null source so the first visit shows the search box rather than the full
                 // history.
-                return View(new PagedList<ItemHistory>(size, page.HasValue == true ? page.Value : 0, (IOrderedQueryable<ItemHistory>)null));
+                return View(new PagedList<ItemHistory>(size, page.HasValue == true ? page.Value : 0, null));
             }
         }
 
@@ -311,7 +311,7 @@ namespace IXREMEX.UI.Controllers
             // pager built over a null source is handed to the view instead.
             if(notes.Details == null)
             {
-                notes.Details = new PagedList<Models.NoteDetail>(size, page, (IOrderedQueryable<Models.NoteDetail>)null);
+                notes.Details = new PagedList<Models.NoteDetail>(size, page, null);
             }
 
             return View(notes);
