@@ -139,13 +139,13 @@ namespace IXREMEX.ViewModels
         public void ShowDialogMessage(string message, string title)
         {
             _mainThreadingManager.LaunchInMainThread(async () =>
-                await ((Page)CurrentPage).DisplayAlert(title, message, Properties.Resources.Accept));
+                await CurrentPage.DisplayAlert(title, message, Properties.Resources.Accept));
         }
 
         public void ShowDialogMessageWithCancel(string message, string title)
         {
             _mainThreadingManager.LaunchInMainThread(async () =>
-                await ((Page)CurrentPage).DisplayAlert(title, message, Properties.Resources.Accept, Properties.Resources.Cancel));
+                await CurrentPage.DisplayAlert(title, message, Properties.Resources.Accept, Properties.Resources.Cancel));
         }
 
         public void CloseDialogMessage(ProcessErrorEnum? error = null)

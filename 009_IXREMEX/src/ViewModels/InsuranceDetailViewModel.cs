@@ -199,7 +199,7 @@ namespace IXREMEX.ViewModels
                             }
                             else
                             {
-                                var respuestaStr = await ((Page)CurrentPage).DisplayAlert(
+                                var respuestaStr = await CurrentPage.DisplayAlert(
                                                     Properties.Resources.DigitalSign,
                                                     Properties.Resources.ErrorSignFile,
                                                     Properties.Resources.Accept,
@@ -221,7 +221,7 @@ namespace IXREMEX.ViewModels
                         catch (Exception exSignFile)
                         {
                             // Mostrar mensaje de error y preguntar si se desea continuar
-                            var respuestaSO = await ((Page)CurrentPage).DisplayAlert(
+                            var respuestaSO = await CurrentPage.DisplayAlert(
                                                         Properties.Resources.DigitalSign,
                                                         Properties.Resources.ErrorSignFile,
                                                         Properties.Resources.Accept,

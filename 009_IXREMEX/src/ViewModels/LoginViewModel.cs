@@ -164,7 +164,7 @@ namespace IXREMEX.ViewModels
                 // the login panel stays hidden.
                 if (versionApp > 0.7)
                 {
-                    await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Properties.Resources.NewVersion, Properties.Resources.NewVwrsionMessage, Properties.Resources.Accept);
+                    await CurrentPage.DisplayAlert(Properties.Resources.NewVersion, Properties.Resources.NewVwrsionMessage, Properties.Resources.Accept);
                     LoadStore();
                     return;
                 }
@@ -237,7 +237,7 @@ namespace IXREMEX.ViewModels
 
                     if (loginUser == null)
                     {
-                        await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Properties.Resources.Login, Properties.Resources.ErrorCredentials, Properties.Resources.Accept);
+                        await CurrentPage.DisplayAlert(Properties.Resources.Login, Properties.Resources.ErrorCredentials, Properties.Resources.Accept);
                         return;
                     }
 
@@ -254,7 +254,7 @@ namespace IXREMEX.ViewModels
                 }
                 catch (Exception e)
                 {
-                    await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Properties.Resources.Login, Properties.Resources.ErrorConnection, Properties.Resources.Accept);
+                    await CurrentPage.DisplayAlert(Properties.Resources.Login, Properties.Resources.ErrorConnection, Properties.Resources.Accept);
                 }
                 finally
                 {
@@ -282,14 +282,14 @@ namespace IXREMEX.ViewModels
 
                     if (versionApp > 0.7)
                     {
-                        await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Properties.Resources.NewVersion, Properties.Resources.NewVwrsionMessage, Properties.Resources.Accept);
+                        await CurrentPage.DisplayAlert(Properties.Resources.NewVersion, Properties.Resources.NewVwrsionMessage, Properties.Resources.Accept);
                         LoadStore();
                         return;
                     }
 
                     if (string.IsNullOrEmpty(CredentialNif) || string.IsNullOrEmpty(CredentialPassword))
                     {
-                        await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Properties.Resources.Login, Properties.Resources.ErrorRequiredFields, Properties.Resources.Accept);
+                        await CurrentPage.DisplayAlert(Properties.Resources.Login, Properties.Resources.ErrorRequiredFields, Properties.Resources.Accept);
                         return;
                     }
 
@@ -297,7 +297,7 @@ namespace IXREMEX.ViewModels
 
                     if (user == null)
                     {
-                        await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Properties.Resources.Login, Properties.Resources.ErrorCredentials, Properties.Resources.Accept);
+                        await CurrentPage.DisplayAlert(Properties.Resources.Login, Properties.Resources.ErrorCredentials, Properties.Resources.Accept);
                         return;
                     }
                     // The service's user object gets the typed credentials before it is stored, so
@@ -320,7 +320,7 @@ namespace IXREMEX.ViewModels
                 }
                 catch (Exception e)
                 {
-                    await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Properties.Resources.Login, Properties.Resources.ErrorConnection, Properties.Resources.Accept);
+                    await CurrentPage.DisplayAlert(Properties.Resources.Login, Properties.Resources.ErrorConnection, Properties.Resources.Accept);
                 }
                 finally
                 {

@@ -163,7 +163,7 @@ namespace IXREMEX.ViewModels
                     return;
                 }
 
-                await ((Xamarin.Forms.Page)CurrentPage).DisplayAlert(Properties.Resources.RestorePassword, Properties.Resources.RecoverSuccessMessage, Properties.Resources.Accept);
+                await CurrentPage.DisplayAlert(Properties.Resources.RestorePassword, Properties.Resources.RecoverSuccessMessage, Properties.Resources.Accept);
                 // Not awaited: the page pops after the alert is dismissed, and IsBusy is reset in
                 // finally.
                 GoBackCommandExecute();

@@ -17,7 +17,6 @@ using IXREMEX.Properties;
 using Xamarin.Forms.Internals;
 using Applications = Xamarin.Forms.Application;
 using Command = Xamarin.Forms.Command;
-using Page = Xamarin.Forms.Page;
 using Quatadex.Mobile.Core.ViewModels;
 
 namespace IXREMEX.ViewModels.OpeningSinister
@@ -684,7 +683,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
                 }
                 else
                 {
-                    await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.ErrorData, Resources.Accept);
+                    await CurrentPage.DisplayAlert(Resources.Alert, Resources.ErrorData, Resources.Accept);
                 }
             }
             catch (Exception e)
@@ -804,7 +803,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
                 }
                 else
                 {
-                    await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.NifPolizaNotRelatedErrorText, Resources.Accept);
+                    await CurrentPage.DisplayAlert(Resources.Alert, Resources.NifPolizaNotRelatedErrorText, Resources.Accept);
                 }
             }
             catch (Exception e)
@@ -876,32 +875,32 @@ namespace IXREMEX.ViewModels.OpeningSinister
                                     }
                                     else
                                     {
-                                        await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.SelectCity, Resources.Accept);
+                                        await CurrentPage.DisplayAlert(Resources.Alert, Resources.SelectCity, Resources.Accept);
                                     }
                                 }
                                 else
                                 {
-                                    await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.DamagesErrorText, Resources.Accept);
+                                    await CurrentPage.DisplayAlert(Resources.Alert, Resources.DamagesErrorText, Resources.Accept);
                                 }
                             }
                             else
                             {
-                                await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.SinisterCircumstancesErrorText, Resources.Accept);
+                                await CurrentPage.DisplayAlert(Resources.Alert, Resources.SinisterCircumstancesErrorText, Resources.Accept);
                             }
                         }
                         else
                         {
-                            await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.AddressErrorText, Resources.Accept);
+                            await CurrentPage.DisplayAlert(Resources.Alert, Resources.AddressErrorText, Resources.Accept);
                         }
                     }
                     else
                     {
-                        await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.PostalCodeErrorText, Resources.Accept);
+                        await CurrentPage.DisplayAlert(Resources.Alert, Resources.PostalCodeErrorText, Resources.Accept);
                     }
                 }
                 else
                 {
-                    await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.DateErrorText, Resources.Accept);
+                    await CurrentPage.DisplayAlert(Resources.Alert, Resources.DateErrorText, Resources.Accept);
                 }
             }
             catch (Exception e)
@@ -985,32 +984,32 @@ namespace IXREMEX.ViewModels.OpeningSinister
                                 }
                                 else
                                 {
-                                    await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.HarmedCompanyErrorText, Resources.Accept);
+                                    await CurrentPage.DisplayAlert(Resources.Alert, Resources.HarmedCompanyErrorText, Resources.Accept);
                                 }
                             }
                             else
                             {
-                                await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.EmailErrorText2, Resources.Accept);
+                                await CurrentPage.DisplayAlert(Resources.Alert, Resources.EmailErrorText2, Resources.Accept);
                             }
                         }
                         else
                         {
-                            await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.EmailErrorText, Resources.Accept);
+                            await CurrentPage.DisplayAlert(Resources.Alert, Resources.EmailErrorText, Resources.Accept);
                         }
                     }
                     else
                     {
-                        await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.TelfErrorText2, Resources.Accept);
+                        await CurrentPage.DisplayAlert(Resources.Alert, Resources.TelfErrorText2, Resources.Accept);
                     }
                 }
                 else
                 {
-                    await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.SurnameErrorText, Resources.Accept);
+                    await CurrentPage.DisplayAlert(Resources.Alert, Resources.SurnameErrorText, Resources.Accept);
                 }
             }
             else
             {
-                await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.NameErrorText, Resources.Accept);
+                await CurrentPage.DisplayAlert(Resources.Alert, Resources.NameErrorText, Resources.Accept);
             }
         }
 
@@ -1258,12 +1257,12 @@ namespace IXREMEX.ViewModels.OpeningSinister
                 }
                 else
                 {
-                    await ((Page)CurrentPage).DisplayAlert(Resources.Alert, result.message, Resources.Accept);
+                    await CurrentPage.DisplayAlert(Resources.Alert, result.message, Resources.Accept);
                 }
             }
             catch (Exception e)
             {
-                await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.SavingSinisterErrorText, Resources.Accept);
+                await CurrentPage.DisplayAlert(Resources.Alert, Resources.SavingSinisterErrorText, Resources.Accept);
             }
             finally
             {
@@ -1313,7 +1312,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
             }
             catch (Exception e)
             {
-                await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGeneric, Resources.Accept);
+                await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGeneric, Resources.Accept);
             }
             finally
             {
@@ -1347,7 +1346,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
             }
             catch (Exception e)
             {
-                await ((Page)CurrentPage).DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto, Resources.Accept);
+                await CurrentPage.DisplayAlert(Resources.AlertErrorTitle, Resources.ErrorGetPhoto, Resources.Accept);
             }
             finally
             {
@@ -1407,7 +1406,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
             }
             else
             {
-                await ((Page)CurrentPage).DisplayAlert(Resources.Alert, Resources.OpeningSinisterSelectTypologyBeforeCauseText, Resources.Accept);
+                await CurrentPage.DisplayAlert(Resources.Alert, Resources.OpeningSinisterSelectTypologyBeforeCauseText, Resources.Accept);
             }
         }
 

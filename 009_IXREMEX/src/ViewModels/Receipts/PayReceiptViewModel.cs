@@ -162,9 +162,9 @@ namespace IXREMEX.ViewModels.Receipts {
 			var url = webViewArgs.Url;
 			if (url.Equals(_tpvModel.UrlOk)) {
 				// The alert does not close the page; the user leaves through GoBackCommand.
-				await ((Page)CurrentPage).DisplayAlert(Resources.Receipts, Resources.PayReceiptOk, Resources.Accept);
+				await CurrentPage.DisplayAlert(Resources.Receipts, Resources.PayReceiptOk, Resources.Accept);
 			} else if (url.Equals(_tpvModel.UrlError)) {
-				await ((Page)CurrentPage).DisplayAlert(Resources.Receipts, Resources.PayReceiptError, Resources.Accept);
+				await CurrentPage.DisplayAlert(Resources.Receipts, Resources.PayReceiptError, Resources.Accept);
 			}
 		}
 

@@ -188,7 +188,7 @@ namespace IXREMEX.ViewModels.Settings {
 
 				// Reached only when the response matches none of the three error values checked
 				// above.
-				await ((Page) CurrentPage).DisplayAlert(Resources.ChangePassword, Resources.ChangePassMsgOk, Resources.Accept);
+				await CurrentPage.DisplayAlert(Resources.ChangePassword, Resources.ChangePassMsgOk, Resources.Accept);
 
 			GoBackCommandExecute();
 

@@ -203,7 +203,7 @@ namespace IXREMEX.ViewModels.SigningFile {
 		/// policy file name and opened.
 		/// </summary>
 		private async void ShowFileNotSigned() {
-			if (await ((Page)CurrentPage).DisplayAlert(Resources.DigitalSign, Resources.ErrorSignFile, Resources.Accept, Resources.Cancel)) {
+			if (await CurrentPage.DisplayAlert(Resources.DigitalSign, Resources.ErrorSignFile, Resources.Accept, Resources.Cancel)) {
 				await _fileManagerService.SaveFile(UrlSign.Insurance.PolId + FileConstants.ExtensionPdfFile, UrlSign.FileBytes);
 			await _fileManagerService.OpenFile(UrlSign.Insurance.PolId + FileConstants.ExtensionPdfFile);
 			}
