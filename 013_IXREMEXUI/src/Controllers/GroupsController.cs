@@ -612,7 +612,7 @@ namespace IXREMEX.UI.Controllers
 				{
 					// Setting StatusCode on Response is needed because JsonResult alone would send
 					// 200.
-					Response.StatusCode = 403;
+					Response.StatusCode = (int)HttpStatusCode.Forbidden;
 					return new JsonResult { Data = "OtherGroupMember" };
 				}
 				throw;

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Web.Mvc;
 using System.Data.Objects;
 using System.Web.UI;
@@ -334,7 +335,7 @@ namespace IXREMEX.UI.Controllers
 			// since the form value can be anything; a failing id gets a 400 and nothing is saved.
 			if (backupId == unavailableEntry.AgentID || !myGroupTechIDs.Contains(backupId))
 			{
-				return new HttpStatusCodeResult(400);
+				return new HttpStatusCodeResult(HttpStatusCode.BadRequest);
 			}
 			unavailableEntry.BackupTechnicianID = backupId;
 			db.SaveChanges();
