@@ -24,7 +24,7 @@ namespace IXREMEX.Droid.Services
                     return GetBitmapBytes(originalImage, 100);
                 }
 
-                double ratio = (double)targetWidth / originalImage.Width;
+                double ratio = targetWidth / originalImage.Width;
 
                 var scaledImage = Bitmap.CreateScaledBitmap(originalImage, (int)(originalImage.Width * ratio), (int)(originalImage.Height * ratio), false);
 
@@ -47,7 +47,7 @@ namespace IXREMEX.Droid.Services
                     return GetBitmapBytes(originalImage, 100);
                 }
 
-                double ratio = (double)targetWidth / originalImage.Width;
+                double ratio = targetWidth / originalImage.Width;
 
                 // The height also comes from the width, so 4000x3000 with target 1000 becomes
                 // 1000x1000 and the aspect ratio is not kept.
