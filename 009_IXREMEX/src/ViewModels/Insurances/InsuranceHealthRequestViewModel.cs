@@ -356,9 +356,7 @@ namespace IXREMEX.ViewModels.Insurances
                         // view rebinds.
                         ListImages = new ObservableCollection<ImageControlModel>(ListImages);
 
-                        // The maximum is written here as the literal 4, while the limit check uses
-                        // AppConstants.RequestHealthInsuranceMaxImages.
-                        SelectImagesText = string.Format(Resources.ImagesSelected, ListImages.Count, 4);
+                        SelectImagesText = string.Format(Resources.ImagesSelected, ListImages.Count, AppConstants.RequestHealthInsuranceMaxImages);
                     }
                 }
                 catch (Exception)
@@ -406,7 +404,7 @@ namespace IXREMEX.ViewModels.Insurances
                         // to a new collection.
                         ListImages = new ObservableCollection<ImageControlModel>(ListImages);
 
-                        SelectImagesText = string.Format(Resources.ImagesSelected, ListImages.Count, 4);
+                        SelectImagesText = string.Format(Resources.ImagesSelected, ListImages.Count, AppConstants.RequestHealthInsuranceMaxImages);
                     }
                 }
                 catch (Exception)
