@@ -127,7 +127,7 @@ namespace IXREMEX.Droid.Services
             file.SetReadable(true);
             var contentUri = Android.Net.Uri.FromFile(file);
             var intent = new Intent(Intent.ActionView);
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 24)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.N)
             {
                 var packageName = Application.Context.PackageName;
                 contentUri = FileProvider.GetUriForFile(Application.Context, packageName + ".fileprovider", file);
