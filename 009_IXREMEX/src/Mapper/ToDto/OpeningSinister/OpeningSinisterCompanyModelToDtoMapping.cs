@@ -19,7 +19,7 @@ namespace IXREMEX.Mapper.ToDto.OpeningSinister
 			dto.nif = model.Nif;
 			dto.tipoSiniestro = model.SinisterType;
 			dto.tipologiaSiniestro = model.SinisterTypology;
-                //si el valor es "0", enviar "-1" (bug W21-365)
+                //si el valor es "0", enviar "-1"
                 dto.causaSiniestro = model.SinisterCause == "0" ? "-1" :  model.SinisterCause;
                 dto.fecha = model.Date;
 			dto.dirPerjudicado = model.Address;
