@@ -120,7 +120,7 @@ namespace IXREMEX.UI.Controllers
 				// string matches every such row.
 				IOrderedQueryable<ItemHistory> history = db.ItemHistory
 					.Where(h =>  h.AgentID == id
-						&& h.Type == 1
+						&& h.Type == (int)ItemHistoryEntryType.ServiceCall
 						&& (h.ParentNumber.Contains(search)
 							|| h.Item.Name.Contains(search)
 							|| h.Item.Description.Contains(search)
