@@ -94,14 +94,12 @@ namespace Quatadex.Mobile.Core.Navigation
             if (page.IsModal())
             {
 
-                var result = await navigation.PopModalAsync(isAnimated);
-                return result;
+                return await navigation.PopModalAsync(isAnimated);
 
             }
             else
             {
-                var result = await navigation.PopAsync(isAnimated);
-                return result;
+                return await navigation.PopAsync(isAnimated);
             }
 
         }

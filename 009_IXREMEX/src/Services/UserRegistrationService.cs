@@ -96,8 +96,7 @@ namespace IXREMEX.Services
             {
                 _pushManager.DisablePushToCurrentUser(currentUser.Id);
             }
-            var result = _userRepository.DeleteUser();
-            return result;
+            return _userRepository.DeleteUser();
         }
 
         public void SaveNewUser(User userInfo)
@@ -110,14 +109,12 @@ namespace IXREMEX.Services
             // If no user is stored, currentUser is null and RegisterUsingCode fails when it reads
             // user.Id.
             var currentUser = GetCurrentUser();
-            var result = await RegisterUsingCode(currentUser, smsCode);
-            return result;
+            return await RegisterUsingCode(currentUser, smsCode);
         }
 
         public User GetCurrentUser()
         {
-            var currentUser = _userRepository.CheckCurrentUser();
-            return currentUser;
+            return _userRepository.CheckCurrentUser();
         }
     }
 }

@@ -8,8 +8,7 @@ namespace IXREMEX.Droid.Services
     {
         public bool DatabaseFileExists(string path)
         {
-            var result = File.Exists(path);
-            return result;
+            return File.Exists(path);
         }
 
         public string GetDatabasePath()
@@ -17,8 +16,7 @@ namespace IXREMEX.Droid.Services
             // Personal resolves to the app's private files directory, so the database is removed
             // along with the app.
             var externalFilesDir = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            var databasePath = Path.Combine(externalFilesDir, "IXREMEXDatabase.db3");
-            return databasePath;
+            return Path.Combine(externalFilesDir, "IXREMEXDatabase.db3");
         }
     }
 }

@@ -84,9 +84,7 @@ namespace IXREMEX.ViewModels.Video
         }
         public string GetVideoSource()
         {
-            var videosource = _mediaManager.GetUrlVideoFromDb();
-
-            return videosource;
+            return _mediaManager.GetUrlVideoFromDb();
         }
 
         #endregion
