@@ -148,10 +148,9 @@ namespace IXREMEX.Services
             if (httpResponse.Entity.ResponseType == ChangePassResponseEnum.Ok)
             {
                 var userName = _authentication.GetUserName();
-                string userPass = newPassword;
-                _authentication.SetUserCredentials(userName, userPass);
+                _authentication.SetUserCredentials(userName, newPassword);
                 var user = _userRepository.CheckCurrentUser();
-                user.Password = userPass;
+                user.Password = newPassword;
                 _userRepository.SaveNewUser(user);
             }
             return httpResponse.Entity.ResponseType;

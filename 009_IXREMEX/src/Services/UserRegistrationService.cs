@@ -37,11 +37,10 @@ namespace IXREMEX.Services
         {
             try
             {
-                var userAppId = _applicationSettings.AppId;
                 var userRegisterDto = new RegisterDto
                 {
                     UserTelf = userTelf,
-                    AppId = userAppId
+                    AppId = _applicationSettings.AppId
                 };
 
                 var response = await _restService.PostAsync<RegisterDto>("api/user/register", userRegisterDto);
