@@ -32,13 +32,13 @@ namespace IXREMEX.Services
         public async Task<FormaBaseDataResultDto> CheckDniPoliza(FormBaseDataModel model)
         {
 
-            var MODEL = model.ToDto();
+            var dto = model.ToDto();
 
             // The generic order of IHttpRestService is the result type first, then the request
             // type, which is the reverse of IRestClientService.
             return await _httpRestService.PostAsync<FormaBaseDataResultDto, FormBaseDataDto>(
                 _applicationSettings.SinistersCompaniesUri + "checkDNIPoliza",
-                MODEL
+                dto
                );
    
         }
@@ -141,11 +141,11 @@ namespace IXREMEX.Services
 
         public async Task<OpeningSinisterAutoDataResultDto> CheckContactData(OpeningSinisterAutoDataModel model)
         {
-            var MODEL = model.ToDto();
+            var dto = model.ToDto();
 
             return await _httpRestService.PostAsync<OpeningSinisterAutoDataResultDto, OpeningSinisterAutoDataDto>(
                 _applicationSettings.SinistersAutosUri + "checkParams",
-                MODEL
+                dto
                );
         }
 
