@@ -61,10 +61,10 @@ namespace IXREMEX.UI.Controllers
                 activeHoldCodes = new Int32[0];
             }
 
-            var vThings = db.OnHoldCodes.Where(h => (h.TypeID & 1) > 0 
+            var holdCodes = db.OnHoldCodes.Where(h => (h.TypeID & 1) > 0 
                                                     && (bHasSetReleaseRight || !h.RequireSecurity)
                                                     && !activeHoldCodes.Contains(h.OnHoldCodeID)).OrderBy(h => h.Name);
-            return View(vThings);
+            return View(holdCodes);
         }
 
         [IxremexAuthorization(Roles = "Calls_HoldSet")]
@@ -378,12 +378,12 @@ namespace IXREMEX.UI.Controllers
             ViewBag.Call = call;
             ViewBag.CheckTime = DateTime.Now;
             var iManagedTechIDs = IXREMEXUtils.GroupTechIdsByLogin(User.Identity.Name, IXREMEXUtils.VisibilityMode.Push);
-            IQueryable<Technician> vThings = db.Technicians
+            IQueryable<Technician> technicians = db.Technicians
                 .Include("Agent")
                 .Include("Agent.UnavailableHistory")
                 .Where(t => iManagedTechIDs.Contains(t.TechnicianID) && t.TechnicianID != call.TechnicianID)
                 .OrderBy(t => t.Agent.AgentNumber);
-            return View(vThings);
+            return View(technicians);
         }
 
         [IxremexAuthorization(Roles = "Calls_Reassign")]
@@ -502,13 +502,13 @@ namespace IXREMEX.UI.Controllers
 
             var iManagedTechIDs = IXREMEXUtils.GroupTechIdsByLogin(User.Identity.Name, IXREMEXUtils.VisibilityMode.Push);
             var iCallTechnicians = call.Assistants.Select(a => a.TechnicianID).ToList();
-            IQueryable<Technician> vThings = db.Technicians
+            IQueryable<Technician> technicians = db.Technicians
                 .Include("Agent")
                 .Include("Agent.UnavailableHistory")
                 .Where(t => iManagedTechIDs.Contains(t.TechnicianID) && !iCallTechnicians.Contains(t.TechnicianID) && t.TechnicianID != call.TechnicianID)
                 .OrderBy(t => t.Agent.AgentNumber); 
             
-            return View(vThings);
+            return View(technicians);
         }
 
         [HttpPost]
@@ -839,17 +839,17 @@ namespace IXREMEX.UI.Controllers
                     ViewBag.NoteType = "Make";
                     if (model != null)
                     {
-                        var val = model.Make;
-                        ViewBag.EntityNumber = val.Name;
-                        if (val.Note != null)
+                        var make = model.Make;
+                        ViewBag.EntityNumber = make.Name;
+                        if (make.Note != null)
                         {
                             noteView.HasValue = true;
-                            noteView.PrimaryNote = val.Note.Note;
-                            noteView.CreatorID = val.Note.CreatorID;
-                            noteView.CreateDate = val.Note.CreateDate;
-                            noteView.UpdatorID = val.Note.UpdatorID;
-                            noteView.LastUpdate = val.Note.LastUpdate;
-                            noteView.Details = new PagedList<NoteDetail>(size, page, val.Note.NoteDetails
+                            noteView.PrimaryNote = make.Note.Note;
+                            noteView.CreatorID = make.Note.CreatorID;
+                            noteView.CreateDate = make.Note.CreateDate;
+                            noteView.UpdatorID = make.Note.UpdatorID;
+                            noteView.LastUpdate = make.Note.LastUpdate;
+                            noteView.Details = new PagedList<NoteDetail>(size, page, make.Note.NoteDetails
                                 .Where(x => visibleNoteTypes.Any(y => y.NoteTypeID == x.TypeID))
                                 .Select(nd => new NoteDetail
                                 {
@@ -980,7 +980,7 @@ namespace IXREMEX.UI.Controllers
 
             foreach (ServiceableEntity se in entities)
             {
-                EntityOptionModel _models = new EntityOptionModel
+                EntityOptionModel entityOption = new EntityOptionModel
                 {
                     EntityID = se.EquipmentId ?? (se.ServiceableItemId != null ? -se.ServiceableItemId ?? 0 : 0),
                     Number = se.Number,
@@ -988,10 +988,10 @@ namespace IXREMEX.UI.Controllers
                     Model = se.ModelNumber,
                     Serial = se.SerialNumber
                 };
-                _models.Selected = (_models.EntityID == entityid);
-                if (_models.EntityID != 0)
+                entityOption.Selected = (entityOption.EntityID == entityid);
+                if (entityOption.EntityID != 0)
                 {
-                    _entityOptions.Add(_models);
+                    _entityOptions.Add(entityOption);
                 }
             }
             _entityOptions.Insert(0, new EntityOptionModel
@@ -1136,7 +1136,7 @@ EXEC ixremex.Calls_Create
 
             foreach (ServiceableEntity se in entities)
             {
-                EntityOptionModel _models = new EntityOptionModel
+                EntityOptionModel entityOption = new EntityOptionModel
                 {
                     EntityID = se.EquipmentId ?? (se.ServiceableItemId != null ? -se.ServiceableItemId ?? 0 : 0),
                     Number = se.Number,
@@ -1144,10 +1144,10 @@ EXEC ixremex.Calls_Create
                     Model = se.ModelNumber,
                     Serial = se.SerialNumber
                 };
-                _models.Selected = (_models.EntityID == entityid);
-                if (_models.EntityID != 0)
+                entityOption.Selected = (entityOption.EntityID == entityid);
+                if (entityOption.EntityID != 0)
                 {
-                    _entityOptions.Add(_models);
+                    _entityOptions.Add(entityOption);
                 }
             }
             _entityOptions.Insert(0, new EntityOptionModel

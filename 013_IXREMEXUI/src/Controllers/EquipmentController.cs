@@ -56,9 +56,9 @@ namespace IXREMEX.UI.Controllers
 
         public ActionResult Calls(int id, int? page, int size = 25, string filter = "all")
         {
-            var equipment = GetEquipmentDetails(id);
+            var equipmentDetails = GetEquipmentDetails(id);
 
-            ViewBag.EquipmentNumber = equipment.Equipment.Number;
+            ViewBag.EquipmentNumber = equipmentDetails.Equipment.Number;
             ViewBag.EquipmentID = id;
 
             IOrderedQueryable<Call> calls;

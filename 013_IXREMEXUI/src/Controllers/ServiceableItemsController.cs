@@ -168,14 +168,14 @@ namespace IXREMEX.UI.Controllers
         public ActionResult Notes(int id, int locationid,  string type = "si", int page = 0, int size = 25)
         {
             ServiceableItemDetails model = this.GetServiceableItemDetails(id, locationid);
-            var model2 = model.ServiceableItem.Model;
+            var itemModel = model.ServiceableItem.Model;
 
             ViewBag.ServiceableItemName = model.ServiceableItem.Name;
             ViewBag.ServiceableItemID = id;
             ViewBag.LocationID = locationid;
 
             ViewBag.Type = type;
-            ViewBag.HasModel = model2 != null;
+            ViewBag.HasModel = itemModel != null;
 
             // Only note details whose type is in the user's visible note types are listed. The
             // primary note is always shown.
@@ -216,7 +216,7 @@ namespace IXREMEX.UI.Controllers
                     break;
 
                 case "ma":
-                    var m = model2;
+                    var m = itemModel;
                     ViewBag.NoteType = "Make";
                     // With no model there is no make either, so EntityNumber is left unset and the
                     // empty note is returned.
@@ -247,7 +247,7 @@ namespace IXREMEX.UI.Controllers
                     break;
 
                 case "mo":
-                    var mo = model2;
+                    var mo = itemModel;
                     ViewBag.NoteType = "Model";
                     if (mo == null)
                         break;
