@@ -50,7 +50,7 @@ namespace IXREMEX.Services
             };
             try
             {
-                var httpResponse = await _restService.PostAsync<RegisterIncidenceDto>("api/insurance/addincidence", addIncidence);
+                await _restService.PostAsync<RegisterIncidenceDto>("api/insurance/addincidence", addIncidence);
             }
             catch (Exception)
             {
@@ -124,7 +124,7 @@ namespace IXREMEX.Services
                     PolId = insurancePolId,
                     FileBytes = file
                 };
-                var httResponse = await _restService.PostAsync<UploadCopyInsuranceDto, bool>("api/insurance/uploadcopysigned", uploadDto);
+                await _restService.PostAsync<UploadCopyInsuranceDto, bool>("api/insurance/uploadcopysigned", uploadDto);
 
             }
             catch (Exception)

@@ -43,7 +43,7 @@ namespace IXREMEX.Services
                     AppId = _applicationSettings.AppId
                 };
 
-                var response = await _restService.PostAsync<RegisterDto>("api/user/register", userRegisterDto);
+                await _restService.PostAsync<RegisterDto>("api/user/register", userRegisterDto);
                 return true;
             }
             catch (ResourceNotFoundException)
@@ -60,7 +60,7 @@ namespace IXREMEX.Services
             try
             {
                 var sendSmsDto = new RegisterSmsDto { SmsCode = smsCode };
-                var response = await _restService.PostAsync<RegisterSmsDto>("api/user/registersms/", sendSmsDto);
+                await _restService.PostAsync<RegisterSmsDto>("api/user/registersms/", sendSmsDto);
                 return true;
             }
             catch (ResourceNotFoundException)
