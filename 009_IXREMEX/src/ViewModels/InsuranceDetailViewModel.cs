@@ -182,15 +182,15 @@ namespace IXREMEX.ViewModels
                     {
                         try
                         {
-                            var ss = await _digitalSignatureManager.SignFile(copyDto.File);
+                            var signResult = await _digitalSignatureManager.SignFile(copyDto.File);
 
                             // A signing result counts only when Status is true and it has a link;
                             // the signing view needs the link plus the original bytes.
-                            if (ss.Status && !string.IsNullOrEmpty(ss.Link))
+                            if (signResult.Status && !string.IsNullOrEmpty(signResult.Link))
                             {
                                 SignModel signModel = new SignModel()
                                 {
-                                    Url = ss.Link,
+                                    Url = signResult.Link,
                                     FileBytes = copyDto.File,
                                     Insurance = InsuranceModel
                                 };
@@ -199,7 +199,7 @@ namespace IXREMEX.ViewModels
                             }
                             else
                             {
-                                var respuestaStr = await CurrentPage.DisplayAlert(
+                                var openUnsigned = await CurrentPage.DisplayAlert(
                                                     Properties.Resources.DigitalSign,
                                                     Properties.Resources.ErrorSignFile,
                                                     Properties.Resources.Accept,
@@ -208,7 +208,7 @@ namespace IXREMEX.ViewModels
                                 // Accepting saves and opens the unsigned copy, and cancelling does
                                 // nothing. The file is named after the policy id, so each download
                                 // overwrites the previous copy of the same policy.
-                                if (respuestaStr)
+                                if (openUnsigned)
                                 {
                                     await _fileManagerService.SaveFile(
                                         $"{InsuranceModel.PolId}{FileConstants.ExtensionPdfFile}",
@@ -221,13 +221,13 @@ namespace IXREMEX.ViewModels
                         catch (Exception exSignFile)
                         {
                             // Mostrar mensaje de error y preguntar si se desea continuar
-                            var respuestaSO = await CurrentPage.DisplayAlert(
+                            var openUnsigned = await CurrentPage.DisplayAlert(
                                                         Properties.Resources.DigitalSign,
                                                         Properties.Resources.ErrorSignFile,
                                                         Properties.Resources.Accept,
                                                         Properties.Resources.Cancel);
 
-                            if (respuestaSO)
+                            if (openUnsigned)
                             {
                                 await _fileManagerService.SaveFile(
                                     $"{InsuranceModel.PolId}{FileConstants.ExtensionPdfFile}",
