@@ -11,8 +11,8 @@ namespace IXREMEX.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class InsuranceDetailView
     {
-        private Insurance _incidenceBc;
-        private double _lastWith;
+        private Insurance _insurance;
+        private double _lastWidth;
         public InsuranceDetailView()
         {
             InitializeComponent();
@@ -34,7 +34,7 @@ namespace IXREMEX.Views
             {
                 // Kept so that a later size change can rebuild the tiles without a new binding
                 // context.
-                _incidenceBc = model;
+                _insurance = model;
                 LoadGridOptionsDetail();
             }
         }
@@ -46,23 +46,23 @@ namespace IXREMEX.Views
             if (DetailOptionsMenu == null || !(DetailOptionsMenu.Width > 0)) return;
             // Size events can repeat the same width, so the grid is rebuilt only when the width
             // actually changes.
-            if (DetailOptionsMenu?.Width == _lastWith) return;
-            _lastWith = DetailOptionsMenu.Width;
+            if (DetailOptionsMenu?.Width == _lastWidth) return;
+            _lastWidth = DetailOptionsMenu.Width;
             LoadGridOptionsDetail();
         }
 
         private void LoadGridOptionsDetail()
         {
             // Until an Insurance arrives as the binding context, there is nothing to lay out.
-            if (_incidenceBc == null) return;
+            if (_insurance == null) return;
             var options = new Grid { HorizontalOptions = LayoutOptions.Start };
             options.RowDefinitions.Add(new RowDefinition {Height = GridLength.Auto });
             // Fractional tiles-per-row for 150-unit tiles. For example, a width of 360 gives 2.4,
             // and a wrap happens once the next tile would pass that.
-            var columns = _lastWith / 150;
+            var columns = _lastWidth / 150;
             var row = 0;
             var column = 0;
-            if (_incidenceBc.ShowReceipts)
+            if (_insurance.ShowReceipts)
             {
                 if (new DataTemplate(typeof(InsuranceDetail.InsuranceDetailReciboTemplate)).CreateContent() is View receiptOption)
                 {
@@ -79,7 +79,7 @@ namespace IXREMEX.Views
                 options.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             }
 
-            if (_incidenceBc.ShowSinisters)
+            if (_insurance.ShowSinisters)
             {
                 if (new DataTemplate(typeof(InsuranceDetailSiniestroTemplate)).CreateContent() is View sinisterOption)
                 {
@@ -95,7 +95,7 @@ namespace IXREMEX.Views
                 options.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             }
 
-            if (_incidenceBc.Duplicado)
+            if (_insurance.Duplicado)
             {
                 if (new DataTemplate(typeof(InsuranceDetail.InsuranceDetailDuplicadoTemplate)).CreateContent() is View duplicatedOption)
                 {
