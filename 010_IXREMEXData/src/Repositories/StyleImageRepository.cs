@@ -22,9 +22,9 @@ namespace IXREMEX.Data.Repositories
             {
                 // Existing rows are removed first so only one style is ever kept; the new one is
                 // then inserted.
-                foreach (var user in GetAll())
+                foreach (var styleImage in GetAll())
                 {
-                    Remove(user);
+                    Remove(styleImage);
                 }
 
                 return InsertOrUpdate(userStyle) > 0;

@@ -22,9 +22,9 @@ namespace IXREMEX.Data.Repositories
             {
                 // Clearing before inserting keeps a single stored style, so GetUserStyle has only
                 // one row to pick from.
-                foreach (var user in GetAll())
+                foreach (var style in GetAll())
                 {
-                    Remove(user);
+                    Remove(style);
                 }
 
                 return InsertOrUpdate(userStyle) > 0;
@@ -51,9 +51,9 @@ namespace IXREMEX.Data.Repositories
         /// </summary>
         public void RemoveStyles()
         {
-            foreach (var user in GetAll())
+            foreach (var style in GetAll())
             {
-                Remove(user);
+                Remove(style);
             }
         }
     }
