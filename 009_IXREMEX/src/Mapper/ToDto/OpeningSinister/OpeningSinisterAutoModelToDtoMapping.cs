@@ -49,15 +49,15 @@ namespace IXREMEX.Mapper.ToDto.OpeningSinister
 		/// </summary>
 		public static IEnumerable<ContraryDto> ToDto(this IEnumerable<ContraryModel> modelList)
 		{
-			List<ContraryDto> documentDtoList = new List<ContraryDto>();
+			List<ContraryDto> dtoList = new List<ContraryDto>();
 			if (modelList != null)
 			{
 				foreach (ContraryModel model in modelList)
 				{
-					documentDtoList.Add(model.ToDto());
+					dtoList.Add(model.ToDto());
 				}
 			}
-			return documentDtoList;
+			return dtoList;
 		}
 
 		public static ContraryDto ToDto(this ContraryModel model)

@@ -39,15 +39,15 @@ namespace IXREMEX.Mapper.ToDto.OpeningSinister
 
 		public static IEnumerable<HarmedPersonDto> ToDto(this IEnumerable<HarmedUserModel> modelList)
 		{
-			List<HarmedPersonDto> documentDtoList = new List<HarmedPersonDto>();
+			List<HarmedPersonDto> dtoList = new List<HarmedPersonDto>();
 			if (modelList != null)
 			{
 				foreach (HarmedUserModel model in modelList)
 				{
-					documentDtoList.Add(model.ToDto());
+					dtoList.Add(model.ToDto());
 				}
 			}
-			return documentDtoList;
+			return dtoList;
 		}
 
 		public static HarmedPersonDto ToDto(this HarmedUserModel model)
