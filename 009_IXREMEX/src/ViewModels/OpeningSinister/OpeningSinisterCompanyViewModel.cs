@@ -1183,8 +1183,8 @@ namespace IXREMEX.ViewModels.OpeningSinister
                     // Only slots with picked content are uploaded. Slots added from the type
                     // picker start with Content set to string.Empty and are skipped until a file
                     // or photo fills them.
-                    var file = FilesToAdd.Where(f => !string.IsNullOrEmpty(f.Content));
-                    foreach (var item in file)
+                    var filesToUpload = FilesToAdd.Where(f => !string.IsNullOrEmpty(f.Content));
+                    foreach (var item in filesToUpload)
                     {
                         // Each file is uploaded against the claim id that SaveSinister returned.
                         // The claim is therefore already stored on the server before any file goes
