@@ -218,7 +218,7 @@ namespace IXREMEX.ViewModels.Documents
 		{
 			get
 			{
-				_addPhotoFromGalleryCommand = _addPhotoFromGalleryCommand ?? new Command(CommandAddPhotoFromGalleryCommandExecute);
+				_addPhotoFromGalleryCommand = _addPhotoFromGalleryCommand ?? new Command(AddPhotoFromGalleryCommandExecute);
 				return _addPhotoFromGalleryCommand;
 			}
 		}
@@ -351,7 +351,7 @@ namespace IXREMEX.ViewModels.Documents
 			}
 		}
 
-		private async void CommandAddPhotoFromGalleryCommandExecute()
+		private async void AddPhotoFromGalleryCommandExecute()
 		{
 			await AddImageFromGallery();
 		}

@@ -164,7 +164,7 @@ namespace IXREMEX.ViewModels.Insurances
             get
             {
                 _addPhotoFromGalleryCommand = _addPhotoFromGalleryCommand ??
-                                              new Command(CommandAddPhotoFromGalleryCommandExecute);
+                                              new Command(AddPhotoFromGalleryCommandExecute);
                 return _addPhotoFromGalleryCommand;
             }
         }
@@ -308,7 +308,7 @@ namespace IXREMEX.ViewModels.Insurances
         }
 
 
-        private async void CommandAddPhotoFromGalleryCommandExecute()
+        private async void AddPhotoFromGalleryCommandExecute()
         {
             await AddImageFromGallery();
         }

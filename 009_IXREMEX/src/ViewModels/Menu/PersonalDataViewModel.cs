@@ -118,7 +118,7 @@ namespace IXREMEX.ViewModels.Menu
         {
             get
             {
-                _editCommand = _editCommand ?? new Command(EditCommandCommandExecute);
+                _editCommand = _editCommand ?? new Command(EditCommandExecute);
                 return _editCommand;
             }
         }
@@ -127,7 +127,7 @@ namespace IXREMEX.ViewModels.Menu
         {
             get
             {
-                _cancelEditCommand = _cancelEditCommand ?? new Command(CommandCancelEditCommandExecute);
+                _cancelEditCommand = _cancelEditCommand ?? new Command(CancelEditCommandExecute);
                 return _cancelEditCommand;
             }
         }
@@ -170,7 +170,7 @@ namespace IXREMEX.ViewModels.Menu
         /// Editing works on a clone so cancelling leaves UserData untouched. Nothing happens until
         /// the data has loaded.
         /// </summary>
-        private void EditCommandCommandExecute()
+        private void EditCommandExecute()
         {
             if (UserData != null)
             {
@@ -226,7 +226,7 @@ namespace IXREMEX.ViewModels.Menu
             }
         }
 
-        private void CommandCancelEditCommandExecute()
+        private void CancelEditCommandExecute()
         {
             ShowEdit = false;
         }
