@@ -113,16 +113,16 @@ namespace Quatadex.Mobile.Core.Ioc
         /// </summary>
         private LifeTimeEnum GetLifeTime(Type type)
         {
-            var isLifeTime = GetCustomAttribute<LifeTimeAttribute>(type);
-            if (isLifeTime != null)
+            var lifeTimeAttribute = GetCustomAttribute<LifeTimeAttribute>(type);
+            if (lifeTimeAttribute != null)
             {
-                return isLifeTime.LifeTime;
+                return lifeTimeAttribute.LifeTime;
             }
 
-            var isRegistry = GetCustomAttribute<RegisterAttribute>(type);
-            if (isRegistry != null)
+            var registerAttribute = GetCustomAttribute<RegisterAttribute>(type);
+            if (registerAttribute != null)
             {
-                return isRegistry.LifeTime;
+                return registerAttribute.LifeTime;
             }
 
             return LifeTimeEnum.Singleton;
