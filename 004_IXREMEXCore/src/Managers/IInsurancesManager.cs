@@ -18,6 +18,6 @@ namespace IXREMEX.Core.Managers
         /// </summary>
         Task<bool> InsuranceRequestHealth(HealthRequestModel requestModel, ObservableCollection<ImageControlModel> listImages, string insuranceRequestComment, string insuranceRequestUser);
 
-        Task UploadCopySigned(Insurance urlSignInsurance, byte[] file);
+        Task UploadCopySigned(Insurance insurance, byte[] file);
     }
 }

@@ -62,9 +62,9 @@ namespace IXREMEX.Managers
             return await _insurancesService.AddInsuranceRequest(dto);
         }
 
-        public async Task UploadCopySigned(Insurance urlSignInsurance, byte[] file)
+        public async Task UploadCopySigned(Insurance insurance, byte[] file)
         {
-            await _insurancesService.UploadCopySigned(urlSignInsurance.PolId, file);
+            await _insurancesService.UploadCopySigned(insurance.PolId, file);
         }
     }
 }
