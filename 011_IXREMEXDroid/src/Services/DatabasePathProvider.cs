@@ -15,8 +15,8 @@ namespace IXREMEX.Droid.Services
         {
             // Personal resolves to the app's private files directory, so the database is removed
             // along with the app.
-            var externalFilesDir = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            return Path.Combine(externalFilesDir, "IXREMEXDatabase.db3");
+            var personalFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            return Path.Combine(personalFolder, "IXREMEXDatabase.db3");
         }
     }
 }

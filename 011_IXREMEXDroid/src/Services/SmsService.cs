@@ -29,16 +29,16 @@ namespace IXREMEX.Droid.Services
                 // Captured before polling starts, so a code that arrived just before this call is
                 // ignored.
                 var nowDate = new Date();
-                var intents = 0;
+                var attempts = 0;
                 do
                 {
                     // The wait comes first, so the first check happens after one second.
                     await Task.Delay(1000);
                     var smsList = GetSmsContents();
                     result = GetIxremexCodeFromSmsList(smsList, nowDate);
-                    intents++;
+                    attempts++;
                 }
-                while (string.IsNullOrEmpty(result) && intents < 30);
+                while (string.IsNullOrEmpty(result) && attempts < 30);
             }
             catch (System.Exception)
             {
@@ -70,7 +70,7 @@ namespace IXREMEX.Droid.Services
 
         private IEnumerable<KeyValuePair<string, string>> GetSmsContents()
         {
-            var listCreate = new List<KeyValuePair<string, string>>();
+            var smsList = new List<KeyValuePair<string, string>>();
             var uri = Uri.Parse("content://sms/inbox");
             using var cursor = Application.Context.ContentResolver.Query(uri, null, null, null, null);
 
@@ -81,10 +81,10 @@ namespace IXREMEX.Droid.Services
                     string datetime = cursor.GetString(cursor.GetColumnIndexOrThrow("date"));
                     string body = cursor.GetString(cursor.GetColumnIndexOrThrow("body"));
                     var smsRecord = new KeyValuePair<string, string>(datetime, body);
-                    listCreate.Add(smsRecord);
+                    smsList.Add(smsRecord);
                 } while (cursor.MoveToNext());
             }
-            return listCreate;
+            return smsList;
         }
     }
 }
