@@ -16,7 +16,7 @@ namespace IXREMEX.Droid.Services
         {
             try
             {
-                if (GetTelephoneCpmatibility(Application.Context))
+                if (GetTelephoneCompatibility(Application.Context))
                 {
                     // ACTION_DIAL only fills in the dialer and places no call, so no call
                     // permission is needed. NewTask is required when starting from the application
@@ -44,7 +44,7 @@ namespace IXREMEX.Droid.Services
         /// <summary>
         /// PhoneType.None means the device has no telephony radio, as on Wi-Fi-only tablets.
         /// </summary>
-        public bool GetTelephoneCpmatibility(Context context)
+        public bool GetTelephoneCompatibility(Context context)
         {
             var telephonyManager = (TelephonyManager)context.GetSystemService(Context.TelephonyService);
             if (telephonyManager.PhoneType == PhoneType.None)
