@@ -24,6 +24,6 @@ namespace IXREMEX.Core.Managers
         /// </summary>
         Task<bool> AddDocument(DocumentTypeModel documentType, string insuranceRequestComment, ObservableCollection<ImageControlModel> listImages, DocumentSubtype otherTypesSelectedItem);
 
-        Task<IEnumerable<DocumentSubtype>> GetOtherInmsuranceTypes();
+        Task<IEnumerable<DocumentSubtype>> GetOtherInsuranceTypes();
     }
 }

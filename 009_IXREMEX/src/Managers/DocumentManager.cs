@@ -77,9 +77,9 @@ namespace IXREMEX.Managers
             return await _documentService.AddDocumentToCurrentUser(document.ToDto());
         }
 
-        public async Task<IEnumerable<DocumentSubtype>> GetOtherInmsuranceTypes()
+        public async Task<IEnumerable<DocumentSubtype>> GetOtherInsuranceTypes()
         {
-            return (await _documentService.GetOtherInmsuranceTypes()).ToModel();
+            return (await _documentService.GetOtherInsuranceTypes()).ToModel();
         }
     }
 }

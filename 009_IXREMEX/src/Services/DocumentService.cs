@@ -65,7 +65,7 @@ namespace IXREMEX.Services
             return httpResponse.Entity;
         }
 
-        public async Task<IEnumerable<DocumentSubtypeDto>> GetOtherInmsuranceTypes()
+        public async Task<IEnumerable<DocumentSubtypeDto>> GetOtherInsuranceTypes()
         {
             var httpResponse = await _restService.GetAsync<IEnumerable<DocumentSubtypeDto>>("api/insurance/getotherinsurancetypes");
             return httpResponse.Entity;

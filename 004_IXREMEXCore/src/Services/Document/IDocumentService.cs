@@ -22,6 +22,6 @@ namespace IXREMEX.Core.Services.Document
 
         Task<bool> DelDocument(DocumentDto documentDto);
 
-        Task<IEnumerable<DocumentSubtypeDto>> GetOtherInmsuranceTypes();
+        Task<IEnumerable<DocumentSubtypeDto>> GetOtherInsuranceTypes();
     }
 }

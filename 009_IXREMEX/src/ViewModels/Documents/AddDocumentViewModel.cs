@@ -288,7 +288,7 @@ namespace IXREMEX.ViewModels.Documents
 					ShowPickerSubtype = true;
 					// The subtype list is loaded only for Others; other categories leave
 					// OtherTypes empty and the picker hidden.
-					var list = await _documentManager.GetOtherInmsuranceTypes();
+					var list = await _documentManager.GetOtherInsuranceTypes();
 					OtherTypes = new ObservableCollection<DocumentSubtype>(list);
 				}
 			}
