@@ -11,7 +11,7 @@ namespace IXREMEX.Core.Managers
     /// </summary>
     public interface ICallManager
     {
-        Task<IEnumerable<OperatorRoleModel>> GetCurrentOperatos();
+        Task<IEnumerable<OperatorRoleModel>> GetCurrentOperators();
 
         /// <summary>
         /// Null when no operator of the role can take the connection type now.

@@ -28,7 +28,7 @@ namespace IXREMEX.Managers
             _callService = callService;
         }
 
-        public async Task<IEnumerable<OperatorRoleModel>> GetCurrentOperatos()
+        public async Task<IEnumerable<OperatorRoleModel>> GetCurrentOperators()
         {
             var roles = await _callService.GetCurrentOperators();
             return roles?.ToModel();
@@ -39,13 +39,13 @@ namespace IXREMEX.Managers
         /// </summary>
         public async Task<Operator> GetOperatorFromRole(GetOperatorModel getOperatorModel)
         {
-            var operatorDto = await _callService.GetOperatorAvaliable(getOperatorModel.ToDto());
+            var operatorDto = await _callService.GetOperatorAvailable(getOperatorModel.ToDto());
             return operatorDto?.ToModel();
         }
 
         public async Task<TokSession> GetTokenFromSession(Operator operatorModel)
         {
-            return (await _callService.GetTokemFromSessionId(operatorModel)).ToModel();
+            return (await _callService.GetTokenFromSessionId(operatorModel)).ToModel();
         }
 
         public async Task<ApplicationModel> GetCurrentAppData()

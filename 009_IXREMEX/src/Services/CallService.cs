@@ -25,7 +25,7 @@ namespace IXREMEX.Services
         /// Requests a session token for the chosen operator. selectedItem must not be null, because
         /// its Id is used as the path segment.
         /// </summary>
-        public async Task<TokSessionDto> GetTokemFromSessionId(Operator selectedItem)
+        public async Task<TokSessionDto> GetTokenFromSessionId(Operator selectedItem)
         {
             // Only the response Entity is returned, so callers cannot tell an empty response from
             // a failed one.
@@ -47,7 +47,7 @@ namespace IXREMEX.Services
         /// The server picks an available operator from the posted criteria. This client does no
         /// selection of its own.
         /// </summary>
-        public async Task<OperatorDto> GetOperatorAvaliable(GetOperatorDto dto)
+        public async Task<OperatorDto> GetOperatorAvailable(GetOperatorDto dto)
         {
             var httpResponse = await _restService.PostAsync<GetOperatorDto, OperatorDto>("api/operator/getavailable", dto);
             return httpResponse.Entity;

@@ -14,11 +14,11 @@ namespace IXREMEX.Core.Services.Call
         /// <summary>
         /// Gets a session token for the operator the user selected.
         /// </summary>
-        Task<TokSessionDto> GetTokemFromSessionId(Operator selectedItem);
+        Task<TokSessionDto> GetTokenFromSessionId(Operator selectedItem);
 
         Task<IEnumerable<OperatorRoleDto>> GetCurrentOperators();
 
-        Task<OperatorDto> GetOperatorAvaliable(GetOperatorDto dto);
+        Task<OperatorDto> GetOperatorAvailable(GetOperatorDto dto);
 
         Task<ApplicationDto> GetCurrentAppData();
 

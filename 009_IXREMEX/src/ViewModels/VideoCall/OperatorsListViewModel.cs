@@ -245,7 +245,7 @@ namespace IXREMEX.ViewModels.VideoCall
                     {
                         IsBusy = true;
                     }
-                    var operatorList = await _callManager.GetCurrentOperatos();
+                    var operatorList = await _callManager.GetCurrentOperators();
 
                     if (operatorList != null)
                     {
