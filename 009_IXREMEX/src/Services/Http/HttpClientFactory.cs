@@ -34,7 +34,7 @@ namespace IXREMEX.Services.Http
             var settings = _factory.GetSettings();
             // The base address has to be set before the client is returned, because RestService
             // passes relative paths such as "api/push/register".
-            SetBaseAdress(settings, client);
+            SetBaseAddress(settings, client);
             // Credentials are read at creation time, so new credentials only reach clients created
             // after SetUserCredentials.
             SetCredentials(client);
@@ -60,7 +60,7 @@ namespace IXREMEX.Services.Http
             }
         }
 
-        protected virtual void SetBaseAdress(ApplicationSettings appSettings, HttpClient client)
+        protected virtual void SetBaseAddress(ApplicationSettings appSettings, HttpClient client)
         {
             // A base URL saved in user settings wins over the configured BackendUri. new Uri
             // throws on a value that is not absolute.
