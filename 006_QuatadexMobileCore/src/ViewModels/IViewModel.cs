@@ -22,7 +22,7 @@ namespace Quatadex.Mobile.Core.ViewModels
         Type ViewModelFromType { get; set; }
 
         void Navigate();
-        IViewModel NavigateTo(IPageNavigation navigation, Type viewModelTyle, object contextData = null);
+        IViewModel NavigateTo(IPageNavigation navigation, Type viewModelType, object contextData = null);
         IViewModel NavigateTo<TViewModel>(IPageNavigation navigation, object contextData = null) where TViewModel : IViewModel;
         /// <summary>
         /// Overload without a navigation argument.

@@ -79,9 +79,9 @@ namespace IXREMEX.ViewModels
             MessagingCenter.SendMessage(message, messageKey, callback);
         }
 
-        public IViewModel NavigateTo(IPageNavigation navigation, Type viewModelTyle, object contextData = null)
+        public IViewModel NavigateTo(IPageNavigation navigation, Type viewModelType, object contextData = null)
         {
-            return _viewModelNavigation.Navigate(navigation, GetType(), viewModelTyle, contextData);
+            return _viewModelNavigation.Navigate(navigation, GetType(), viewModelType, contextData);
         }
 
         public IViewModel NavigateTo<TViewModel>(IPageNavigation navigation, object contextData = null) where TViewModel : IViewModel
