@@ -71,7 +71,7 @@ namespace IXREMEX.ViewModels.OpeningSinister
         private string _damagesForm;
 
         private bool _showSinisterDataTab;
-        private bool _showContariesDataTab;
+        private bool _showContrariesDataTab;
         private bool _showDocumentsTab;
         private bool _radioButtonClient = true;
         private bool _radioButtonCollaborator;
@@ -383,10 +383,10 @@ namespace IXREMEX.ViewModels.OpeningSinister
 
         public bool ShowContrariesDataTab
         {
-            get => _showContariesDataTab;
+            get => _showContrariesDataTab;
             set
             {
-                _showContariesDataTab = value;
+                _showContrariesDataTab = value;
                 OnPropertyChanged(nameof(ShowContrariesDataTab));
             }
         }
