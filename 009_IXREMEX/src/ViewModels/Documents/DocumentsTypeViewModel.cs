@@ -50,7 +50,7 @@ namespace IXREMEX.ViewModels.Documents
 		{
 			await PushPage(Navigation, NavigationConstants.ViewName.DocumentsTypeView);
 
-			SuscribeEvents();
+			SubscribeEvents();
 			SetInitialState();
 		}
 
@@ -259,7 +259,7 @@ namespace IXREMEX.ViewModels.Documents
 			SetInitialState();
 		}
 
-		private void SuscribeEvents()
+		private void SubscribeEvents()
 		{
 			// Raised by AddDocumentViewModel after a successful send, so the list reloads on
 			// return.
@@ -284,11 +284,11 @@ namespace IXREMEX.ViewModels.Documents
 
 		private async void GoBackCommandExecute()
 		{
-			UnsuscribeEvents();
+			UnsubscribeEvents();
 			await PopPage(Navigation, CurrentPage);
 		}
 
-		private void UnsuscribeEvents()
+		private void UnsubscribeEvents()
 		{
 			MessagingCenter.UnSubscribe<BaseViewModel>(this, MessagingConstants.RefreshDocumentTypeList);
 		}

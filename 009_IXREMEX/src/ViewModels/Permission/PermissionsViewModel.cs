@@ -80,7 +80,7 @@ namespace IXREMEX.ViewModels.Permission {
 		public override async void Navigate() {
 			await PushPage(Navigation, "PermissionsView");
 
-			Suscribe();
+			SubscribeEvents();
 
 			// The received tab is shown first.
 			ShowReceivedOption();
@@ -422,7 +422,7 @@ namespace IXREMEX.ViewModels.Permission {
 			ShowReceived = false;
 		}
 
-		private void Suscribe() {
+		private void SubscribeEvents() {
 			// The message payload is ignored; any UpdateListRequests message reloads both lists.
 			MessagingCenter.Subscribe<string>(this, MessagingConstants.UpdateListRequests, UpdateListRequests);
 		}
