@@ -56,7 +56,7 @@ namespace Quatadex.Mobile.Core.Navigation.Definition
             return list;
         }
 
-        private NavigationDefinitionView GetEntryfor(NavigationFormDefinitionList defList, string viewName, PlatformEnum platform)
+        private NavigationDefinitionView GetEntryFor(NavigationFormDefinitionList defList, string viewName, PlatformEnum platform)
         {
             NavigationDefinitionView defView = null;
 
@@ -89,8 +89,8 @@ namespace Quatadex.Mobile.Core.Navigation.Definition
                         // Master and detail pages are taken from the same platform as the view,
                         // falling back to ALL. The detail page is looked up only when a master
                         // name is set.
-                        view.MasterPage = GetEntryfor(defList, view.MasterPageName, view.Platform);
-                        view.DetailPage = GetEntryfor(defList, view.DetailPageName, view.Platform);
+                        view.MasterPage = GetEntryFor(defList, view.MasterPageName, view.Platform);
+                        view.DetailPage = GetEntryFor(defList, view.DetailPageName, view.Platform);
 
                     }
                 }
