@@ -147,7 +147,7 @@ namespace IXREMEX.IOC
 		/// </summary>
 		private void RegisterServices()
 		{
-            _container.Register<IGeolicationService, GeolicationService>(LifeTimeEnum.Singleton);
+            _container.Register<IGeolocationService, GeolocationService>(LifeTimeEnum.Singleton);
 	        _container.Register<IPushService, PushService>(LifeTimeEnum.Singleton);
             _container.Register<IAuthentication, RequestAuthentication>(LifeTimeEnum.Singleton);
             _container.Register<ISmsService, SmsService>(LifeTimeEnum.Singleton);

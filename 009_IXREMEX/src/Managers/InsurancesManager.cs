@@ -18,13 +18,13 @@ namespace IXREMEX.Managers
     {
         private readonly IInsurancesService _insurancesService;
         private readonly IUserRepository _userRepository;
-        private readonly IGeolicationService _geolicationService;
+        private readonly IGeolocationService _geolocationService;
 
-        public InsurancesManager(IInsurancesService insurancesService, IUserRepository userRepository, IGeolicationService geolicationService)
+        public InsurancesManager(IInsurancesService insurancesService, IUserRepository userRepository, IGeolocationService geolocationService)
         {
             _insurancesService = insurancesService;
             _userRepository = userRepository;
-            _geolicationService = geolicationService;
+            _geolocationService = geolocationService;
         }
 
         public async Task<IEnumerable<Insurance>> GetInsurancesFromUser()
@@ -39,9 +39,9 @@ namespace IXREMEX.Managers
         public async Task<bool> InsuranceRequestHealth(HealthRequestModel requestModel, ObservableCollection<ImageControlModel> listImages, string insuranceRequestComment, string insuranceRequestUser)
         {
             var position = "(0,0,0,0)";
-            if (_geolicationService.IsGpsActivated())
+            if (_geolocationService.IsGpsActivated())
             {
-                if ((await _geolicationService.GetCurrentLocation()) is Plugin.Geolocator.Abstractions.Position location)
+                if ((await _geolocationService.GetCurrentLocation()) is Plugin.Geolocator.Abstractions.Position location)
                 {
                     position = "(" + location.Latitude.ToString() + "," + location.Longitude.ToString() + ")";
                 }

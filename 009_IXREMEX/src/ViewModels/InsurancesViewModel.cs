@@ -36,7 +36,7 @@ namespace IXREMEX.ViewModels
     {
         readonly IInsurancesService _insurancesService;
         readonly IPhoneDialerService _phoneDialerService;
-        readonly IGeolicationService _geolicationService;
+        readonly IGeolocationService _geolocationService;
         readonly IPhoneSettingsService _phoneSettingsService;
         readonly IUserRegistrationService _userService;
         readonly IDeviceService _deviceService;
@@ -66,14 +66,14 @@ namespace IXREMEX.ViewModels
 
         public InsurancesViewModel(IViewModelServicesFactory serviceFactory, ILoginService loginService,
                                     IInsurancesService insurancesService, IPhoneDialerService phoneDialerService,
-                                    IGeolicationService geolicationService, IPhoneSettingsService phoneSettingsService,
+                                    IGeolocationService geolocationService, IPhoneSettingsService phoneSettingsService,
                                     IUserRegistrationService userService, IDeviceService deviceService, IConfigAppManager configAppManager,
                                     ISettingsFactory<ApplicationSettings> settingsFactory)
                                     : base(serviceFactory)
         {
             _insurancesService = insurancesService;
             _phoneDialerService = phoneDialerService;
-            _geolicationService = geolicationService;
+            _geolocationService = geolocationService;
             _phoneSettingsService = phoneSettingsService;
             _userService = userService;
             _deviceService = deviceService;
@@ -569,9 +569,9 @@ namespace IXREMEX.ViewModels
             try
             {
                 var position = "(0,0,0,0)";
-                if (_geolicationService.IsGpsActivated())
+                if (_geolocationService.IsGpsActivated())
                 {
-                    if ((await _geolicationService.GetCurrentLocation()) is Plugin.Geolocator.Abstractions.Position location)
+                    if ((await _geolocationService.GetCurrentLocation()) is Plugin.Geolocator.Abstractions.Position location)
                     {
                         position = "(" + location.Latitude.ToString() + "," + location.Longitude.ToString() + ")";
                     }

@@ -25,7 +25,7 @@ namespace IXREMEX.ViewModels.VideoCall
     public class VideoconferenceViewModel : BaseViewModel
     {
         private readonly ICallManager _callManager;
-        private readonly IGeolicationService _geolicationService;
+        private readonly IGeolocationService _geolocationService;
         private CallingModel _videoSession;
         private bool _showLoadingMessages;
         private bool _showErrorLoadingMessages;
@@ -45,10 +45,10 @@ namespace IXREMEX.ViewModels.VideoCall
         private bool _pageHided;
         private CallingModel _callingModel;
 
-        public VideoconferenceViewModel(IViewModelServicesFactory serviceFactory, ICallManager callManager, IGeolicationService geolicationService) : base(serviceFactory)
+        public VideoconferenceViewModel(IViewModelServicesFactory serviceFactory, ICallManager callManager, IGeolocationService geolocationService) : base(serviceFactory)
         {
             _callManager = callManager;
-            _geolicationService = geolicationService;
+            _geolocationService = geolocationService;
         }
 
         public override async void Navigate()
@@ -242,9 +242,9 @@ namespace IXREMEX.ViewModels.VideoCall
         public async Task<LocationCallModel> GetCurrentLocation()
         {
 
-            if (_geolicationService.IsGpsActivated())
+            if (_geolocationService.IsGpsActivated())
             {
-                var location = await _geolicationService.GetCurrentLocation() as Plugin.Geolocator.Abstractions.Position;
+                var location = await _geolocationService.GetCurrentLocation() as Plugin.Geolocator.Abstractions.Position;
                 if (location != null)
                 {
                     return new LocationCallModel

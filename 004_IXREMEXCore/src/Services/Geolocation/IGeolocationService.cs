@@ -5,7 +5,7 @@ namespace IXREMEX.Core.Services.Geolocation
     /// <summary>
     /// Location is returned as object, so callers must cast it to the platform type.
     /// </summary>
-    public interface IGeolicationService
+    public interface IGeolocationService
     {
         bool IsGpsActivated();
 

@@ -5,9 +5,9 @@ using System.Threading.Tasks;
 
 namespace IXREMEX.Services.Geolocation
 {
-    public class GeolicationService : IGeolicationService
+    public class GeolocationService : IGeolocationService
     {
-        public GeolicationService()
+        public GeolocationService()
         {
             // This is set on the shared geolocator instance, so it affects every user of
             // CrossGeolocator.
