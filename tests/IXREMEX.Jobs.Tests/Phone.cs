@@ -103,7 +103,7 @@ namespace IXREMEX.Jobs.Tests
         public List<string> Alerts { get; } = new List<string>();
         public bool AcceptAlerts { get; set; } = true;
         /// <summary>The launcher's screen (stubs/Launcher): the device's part of web views and picker lists.</summary>
-        internal Launcher.Screen Device { get; private set; }
+        internal Launcher.Screen Device => ((MainThread)SynchronizationContext.Current).Device;
 
         public Phone(string storage = null) { Storage = storage ?? Directory.CreateTempSubdirectory("ixremex-phone").FullName; }
 
@@ -161,7 +161,6 @@ namespace IXREMEX.Jobs.Tests
             Application.Current = App;
             App.UpdateStylesFromDb();
             Get<IPushManager>().SetTokenValues(FirebaseInstanceId.Instance.Token);
-            Device = new Launcher.Screen();
             // The login form, another page, or an alert that leaves the start stopped (a newer app version).
             await Until(() => Login != null && (Login.LoginVisible || !Login.IsBusy && Alerts.Count > 0) || Top is not LoginViewModel);
         }
@@ -262,15 +261,16 @@ namespace IXREMEX.Jobs.Tests
     /// <summary>
     /// The phone's UI thread, as the device has it: the test and the app's work posted back to the main thread
     /// (await continuations) run on one thread, one item at a time; between items the platform's part for the
-    /// pages on screen is done (IsPlatformEnabled, renderers, Appearing and Disappearing). An exception escaping the
-    /// app's code stops the app and fails the test.
+    /// pages on screen is done by the launcher's screen (IsPlatformEnabled, renderers, web views and pickers, Appearing
+    /// and Disappearing). An exception escaping the app's code stops the app and fails the test.
     /// </summary>
     public sealed class MainThread : SynchronizationContext
     {
         private readonly BlockingCollection<(SendOrPostCallback Callback, object State)> _queue = new BlockingCollection<(SendOrPostCallback, object)>();
         private readonly Thread _thread = Thread.CurrentThread;
-        private List<Page> _shown = new List<Page>();
         private Exception _crash;
+
+        internal Launcher.Screen Device { get; } = new Launcher.Screen();
 
         public override void Post(SendOrPostCallback d, object state)
         {
@@ -299,7 +299,7 @@ namespace IXREMEX.Jobs.Tests
                 while (task != null && !task.IsCompleted && looper._crash == null)
                 {
                     if (looper._queue.TryTake(out var work, 20)) looper.Execute(() => work.Callback(work.State));
-                    looper.Execute(looper.UpdateShownPages);
+                    looper.Execute(looper.Device.UpdateShownPages);
                 }
                 looper._queue.CompleteAdding();
                 error = looper._crash ?? task?.Exception?.InnerException;
@@ -312,26 +312,6 @@ namespace IXREMEX.Jobs.Tests
         private void Execute(Action action)
         {
             try { action(); } catch (Exception ex) { _crash ??= ex; }
-        }
-
-        private void UpdateShownPages()
-        {
-            var now = new List<Page>();
-            var app = Application.Current;
-            var page = app?.MainPage?.Navigation.ModalStack.LastOrDefault() ?? app?.MainPage;
-            while (page != null)
-            {
-                now.Add(page);
-                page = (page as IPageContainer<Page>)?.CurrentPage;
-            }
-            foreach (var gone in Enumerable.Reverse(_shown).Where(p => !now.Contains(p)).ToList()) gone.SendDisappearing();
-            foreach (var shown in now)
-            {
-                shown.IsPlatformEnabled = true;
-                Xamarin.Forms.Platform.Android.Platform.PageShown(shown);
-                if (!_shown.Contains(shown)) shown.SendAppearing();
-            }
-            _shown = now;
         }
     }
 }
