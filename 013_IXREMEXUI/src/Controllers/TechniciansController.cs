@@ -158,7 +158,12 @@ namespace IXREMEX.UI.Controllers
 
 			if (search != null)
 			{
-				var tools = db.Items;
+				// The technician's items are those of the equipment assigned to them, matched by
+				// name or description; an empty search matches them all.
+				var tools = db.Items
+					.Where(i => i.Equipment.Any(e => e.TechnicianID == id)
+						&& (i.Name.Contains(search) || i.Description.Contains(search)))
+					.OrderBy(i => i.Name);
 				return View(new PagedList<Item>(size, page ?? 0, tools));
 			}
 
